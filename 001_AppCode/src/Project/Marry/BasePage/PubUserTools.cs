@@ -1,0 +1,8 @@
+using System.Web;
+
+public class JsonGradeItem 
+{
+    public string Name = "";
+    public float Value;
+    public int Count;
+}

@@ -1,0 +1,43 @@
+using System;
+using Marry.DAL.Details.Base;
+
+namespace Marry.DAL.Details
+{
+	/// <summary>
+	/// 相册基本信息表详细信息类(与相关表的少量字段和视图扩展字段一一映射)
+	/// </summary>
+	[Serializable]
+	public class Mry_businessphotoDetails:Mry_businessphotoDetailsBase,IPhotoDetails
+	{
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		public Mry_businessphotoDetails():base()
+		{
+		}
+		
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		/// <param name="SrcObject">数据源对象</param>
+		public Mry_businessphotoDetails(Mry_businessphotoDetails SrcObject):base(SrcObject)
+		{
+		}
+
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		/// <param name="SrcObject">数据源对象</param>
+		public Mry_businessphotoDetails(Mry_businessphotoDetailsBase SrcObject):base(SrcObject)
+		{
+		}
+
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		/// <param name="dataRow">数据行对象</param>
+		public Mry_businessphotoDetails(System.Data.DataRow dataRow):base(dataRow)
+		{
+		}
+	}
+}

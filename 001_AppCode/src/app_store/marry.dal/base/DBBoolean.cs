@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace Marry.DAL.Base
+{
+	public enum DBBoolean 
+	{
+		True, 
+		False,
+		None
+	}
+}

@@ -1,0 +1,154 @@
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Data.SqlClient;
+using System.Web.Caching;
+
+namespace Marry.DAL
+{
+	public class QueryParameter
+	{
+		protected string _ColumnName;
+		protected object _ColumnValue;
+		protected QueryMethodOperator _Operator;
+		protected QueryDataType _DataType;
+		protected object _BetweenValue1;
+		protected object _BetweenValue2;
+		protected bool _IsBetween;
+		protected string _leftExtends;
+		protected string _rightExtends;
+
+		public string LeftExtends
+		{
+			get{return _leftExtends;}
+			set{this._leftExtends=value;}
+		}
+		public string RightExtends
+		{
+			get{return _rightExtends;}
+			set{this._rightExtends=value;}
+		}
+
+		public string _BeforeText ;
+		public string Logic ;
+		private bool IsNoInit ;
+		public QueryParameter()
+		{
+			IsNoInit = true;
+		}
+
+		public QueryParameter(string ColumnName,object ColumnValue,QueryMethodOperator Operator,QueryDataType DataType)
+		{
+			this._leftExtends="";
+			this._rightExtends="";
+			this._ColumnName=ColumnName;
+			this._ColumnValue=ColumnValue;
+			this._Operator=Operator;
+			this._DataType=DataType;
+			IsNoInit = false;
+			this.Logic = "AND";
+		}
+
+		public QueryParameter(string ColumnName,object ColumnValue,QueryMethodOperator Operator,QueryDataType DataType
+			,string LeftExtend,string RightExtend,string Logic)
+		{
+			this._leftExtends=LeftExtend;
+			this._rightExtends=RightExtend;
+			this._ColumnName=ColumnName;
+			this._ColumnValue=ColumnValue;
+			this._Operator=Operator;
+			this._DataType=DataType;
+			IsNoInit = false;
+			this.Logic = Logic;
+		}
+
+		public QueryParameter(string ColumnName,object BetweenValue1,object BetweenValue2,QueryDataType DataType)
+		{
+			this._IsBetween=true;
+			this._ColumnName=ColumnName;
+			this._DataType=DataType;
+			this._BetweenValue1=BetweenValue1;
+			this._BetweenValue2=BetweenValue2;
+			IsNoInit = false;
+			this.Logic = "AND";
+		}
+
+		public override string ToString()
+		{
+			string temp1="";
+			string temp2="";
+			string temp3="";
+			string temp5="";
+			string temp6="";
+
+			if(this.IsNoInit)
+			{
+				return "";
+			}
+			if(this._DataType==QueryDataType.Text)
+			{
+				temp5="'";
+				temp6="'";
+			}
+			else if(this._DataType==QueryDataType.Number)
+			{
+				temp5="";
+				temp6="";
+			}
+			else if(this._DataType==QueryDataType.AccessDbDate)
+			{
+				temp5="#";
+				temp6="#";
+			}
+			else if(this._DataType==QueryDataType.IN)
+			{
+				temp5="(";
+				temp6=")";
+			}
+
+			if(this._IsBetween)
+			{
+				temp2=temp2+ temp5+this._BetweenValue1.ToString()+temp6;
+				temp3=temp3+ temp5+this._BetweenValue2.ToString()+temp6;
+				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +temp2 +" AND "+temp3+" "+this._rightExtends;
+			}
+
+			temp1= temp1+ temp5+this._ColumnValue.ToString()+temp6;
+			
+
+			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+temp1+this._rightExtends;
+		}
+
+		private string getOperatorString(QueryMethodOperator qmo)
+		{
+			switch(qmo)
+			{
+				case QueryMethodOperator.Equation:
+					return "=";
+
+				case QueryMethodOperator.In:
+					return "IN";
+
+				case QueryMethodOperator.Like:
+					return "Like";
+
+				case QueryMethodOperator.NotEquation:
+					return "<>";
+
+				case QueryMethodOperator.BigTo:
+					return ">";
+
+				case QueryMethodOperator.SmallTo:
+					return "<";
+
+				case QueryMethodOperator.SmallEquaTo:
+					return "<=";
+
+				case QueryMethodOperator.BigEquaTo:
+					return ">=";
+				default:
+					return null;
+			}
+		}
+
+	}
+}

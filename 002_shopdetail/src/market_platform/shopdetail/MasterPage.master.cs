@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Net;
+using System.Web;
+using System.Web.Profile;
+using System.Web.UI;
+using Marry.DAL;
+using Marry.DAL.Base;
+using Newtonsoft.Json;
+
+public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
+{
+    protected System.Web.UI.WebControls.ContentPlaceHolder head;
+    protected System.Web.UI.HtmlControls.HtmlHead Head1;
+    protected System.Web.UI.WebControls.Repeater rptStors;
+    protected System.Web.UI.WebControls.ContentPlaceHolder ContentPlaceHolder1;
+    protected inc_PageFooter PageFooter1;
+    protected System.Web.UI.HtmlControls.HtmlForm form2;
+
+    protected DefaultProfile Profile
+    {
+        get
+        {
+            return (DefaultProfile)this.Context.Profile;
+        }
+    }
+
+    protected HttpApplication ApplicationInstance
+    {
+        get
+        {
+            return this.Context.ApplicationInstance;
+        }
+    }
+    protected int buid=1;
+    protected Marry.DAL.Details.Mry_businessuserDetails details;
+    protected string def_grade_json = "";
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        using (Mry_businessuser user = new Mry_businessuser())
+        {
+            if (Request.QueryString["buid"] != null)
+                buid = Convert.ToInt32(Request.QueryString["buid"]);
+            string remoteAddr = Request.ServerVariables["REMOTE_ADDR"];
+            IPAddress remoteIp;
+            remoteAddr = IPAddress.TryParse(remoteAddr, out remoteIp) ? remoteIp.ToString() : "";
+            user.BuildCommand(
+                string.Format("UPDATE Mry_businessuser SET visits = visits + 1,lastvisitIP = '{1}' WHERE BUID = {0} ",
+                buid, remoteAddr)).
+                ExecuteNonQuery();
+            details = user.GetDetails(buid);
+            //检查分数
+            JsonSerializer jsonserializer = new JsonSerializer();
+            List<JsonGradeItem> temp = new List<JsonGradeItem>();
+            List<Dictionary<string, string>> categorys = new List<Dictionary<string, string>>();
+            foreach (string[] s in Utils.arrBusinessCategorys)
+            {
+                if (s[0] == details.cid.ToString())
+                {
+                    var arr = s[3].Split('|');
+                    foreach (string aa in arr)
+                    {
+                        var type = new Dictionary<string, string>();
+                        string[] a = aa.Split(',');
+                        type.Add("id",a[0]);
+                        type.Add("text", a[1]);
+                        categorys.Add(type);
+                        if (details.grade == "")
+                        {
+                            temp.Add(new JsonGradeItem()
+                            {
+                                Name = a[0],
+                                Value = 4,
+                                Count = 1
+                            });
+                        }
+                    }
+                    break;
+                }
+            }
+            if (details.grade == "")
+            {
+                using (var sw = new System.IO.StringWriter())
+                {
+                    using (JsonWriter writer = new JsonTextWriter(sw))
+                    {
+                        jsonserializer.Serialize(writer, temp);
+                        sw.Flush();
+                        details.grade = sw.ToString();
+                        writer.Close();
+                        sw.Close();
+                    }
+                }
+            }
+            this.rptStors.DataSource = categorys;
+            this.rptStors.DataBind();
+            if (this.Page.Title != "" && this.Page.Title != null)
+            {
+                this.Page.Title = Page.Title + "_" + details.companyname + "_" + ConfigurationManager.AppSettings["app_name"];
+            }
+            else
+            {
+                this.Page.Title = details.companyname + "_" + ConfigurationManager.AppSettings["app_name"];
+            }
+        }
+
+    }
+}

@@ -1,0 +1,75 @@
+namespace ASP {
+    using System;
+    using System.Collections.Generic;
+    using System.Web;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.Profile;
+    using System.Web.Security;
+    using System.Web.Caching;
+    using System.Web.UI.WebControls;
+    
+    
+    public class inc_PageHead : System.Web.UI.UserControl {
+        
+        #line default
+        #line hidden
+        
+        public static Marry.DAL.Details.Mry_chineselunisolarDetails payable = new Marry.DAL.Details.Mry_chineselunisolarDetails();
+        
+        protected System.Web.HttpApplication ApplicationInstance {
+            get {
+                return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            }
+        }
+        
+        protected DefaultProfile Profile {
+            get {
+                return ((DefaultProfile)(this.Context.Profile));
+            }
+        }
+public inc_PageHead() {
+}
+
+protected void Page_Load(object sender, System.EventArgs e) {
+		if (!base.IsPostBack && (payable == null || payable.cldate.ToLongDateString() != DateTime.Now.ToLongDateString()))
+		{
+			using (Marry.DAL.Mry_chineselunisolar dal = new Marry.DAL.Mry_chineselunisolar())
+			{
+				Marry.DAL.QueryParamsCollection qParam=new Marry.DAL.QueryParamsCollection(); 
+				qParam.Add("cldate",DateTime .Now.ToString ("yyyy-MM-dd")); 
+				System.Collections.Generic.List<Marry.DAL.Details.Mry_chineselunisolarDetails> dals = dal.GetDataSourceLST(qParam);
+				if (dals.Count > 0)
+				{
+				payable = dals[0];
+               payable.payable = this.GetFront(payable.payable); 
+			   payable.taboo= this.GetFront(payable.taboo); 
+			   payable.conflict = this.GetFront(payable.conflict  ); 
+				}
+		   }
+	   }
+	}
+
+protected string GetFront(string Src)
+  {
+    string result = "";
+	int i=0;
+    string[] sx = Src.Split(new string[]{"　"," "},StringSplitOptions.RemoveEmptyEntries);
+	bool f = false;
+    foreach(string s in sx)
+	{   
+	  i++;
+	  if(s=="嫁娶") f=true;
+	  else
+	  {
+	    result+=s + " ";
+	    if(i>3) break;
+	  }
+	}
+      if (f) result = "嫁娶 " + result;
+    return result.Trim();
+  }
+}
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,90 @@
+using System;
+using System.Configuration;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using Marry.DAL;
+using Marry.DAL.EntityBase;
+using System.Data.SqlClient;
+
+public partial class Mry_newscommentList : Page
+{
+    //宏定义－页面标签，在页面中引用<%=PageTitle%>
+    protected const string PageTitle = "资讯信息留言";
+
+    //宏定义 - 每页记录数
+    protected const int PAGESIZE = 30;
+
+
+    #region 页面事件
+
+    /// <summary>
+    /// 页面加载
+    /// </summary> 
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        Title = "资讯信息留言列表 | " + ConfigurationManager.AppSettings["app_name"];
+
+        if (!IsPostBack)
+        {
+            int n = 0, pageCount = 0, pageIndex = 0;
+            Mry_newscomment logic = new Marry.DAL.Mry_newscomment();
+            QueryParamsCollection paramCollection = new QueryParamsCollection();
+
+            #region 查询参数
+            if (Request.QueryString["keywords"] != null)
+            {
+                paramCollection.BeginBracket();
+                paramCollection.Add("newsid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                paramCollection.EndBracket();
+                txtKeywords.Text = Request.QueryString["keywords"];
+            }
+            if (Request.QueryString["page"] != null)
+            {
+                pageIndex = Convert.ToInt32(Request.QueryString["page"]);
+            }
+            #endregion
+
+            //获取数据列表
+
+            rptMain.DataSource = logic.GetDataSource(pageIndex,
+                                                     PAGESIZE,
+                                                      "commentid,newsid,bbsuid,postname,content,postdate",
+                                                     out n,
+                                                     out pageCount,
+                                                     paramCollection);
+            rptMain.DataBind();
+
+            //分页控件初始化
+            ParamPageNavigator1.PageCount = pageCount;
+            ParamPageNavigator1.Bind();
+        }
+    }
+    #endregion
+
+    protected void rptMain_ItemCommand(object source, RepeaterCommandEventArgs e)
+    {
+        switch (e.CommandName)
+        {
+            case "update":
+                Response.Redirect("Mry_newscommentManage.aspx?id=" + e.CommandArgument.ToString());
+                break;
+            case "delete":
+                using (Marry.DAL.Mry_newscomment logic = new Marry.DAL.Mry_newscomment())
+                {
+                    logic.Delete(Convert.ToInt32(e.CommandArgument));
+                }
+                Response.Redirect(Request.UrlReferrer.ToString());
+                break;
+            default:
+                return;
+        }
+    }
+    protected void btnSearch_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("Mry_newscommentlist.aspx?keywords=" + Server.UrlEncode(txtKeywords.Text));
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using Marry.DAL;
+using Marry.DAL.Base;
+using Marry.DAL.Details;
+using Marry.DAL.Details.Base;
+
+public partial class shopdetail_Coupons : System.Web.UI.Page
+{
+    protected int RecordCount;
+    protected int PageCount;
+    protected int PageIndex;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            int buid = 1;
+            if (Request.QueryString["buid"] != null)
+            {
+                buid = Convert.ToInt32(Request.QueryString["buid"]);
+            }
+            using (Mry_businesscoupon dal = new Mry_businesscoupon())
+            {
+                string sqlMember = "SELECT companyname FROM Mry_businessuser WHERE buid = " + buid;
+                string adtitle = dal.BuildCommand(sqlMember).ExecuteScalar().ToString();
+                QueryParamsCollection QPC = new QueryParamsCollection();
+                QPC.Add("buid", buid, QueryMethodOperator.Like, QueryDataType.StringType);
+                QPC.Add("enabled", 1, QueryMethodOperator.Equal, QueryDataType.NumberType);
+
+                rptMain.DataSource = dal.GetDataSource(1, 999, "couponid,startdate,enddate,title,picurl,enabled", out RecordCount, out PageCount, QPC);
+                rptMain.DataBind();
+            }
+        }
+    }
+
+}
