@@ -104,6 +104,7 @@ namespace Marry.DAL
 				temp5="(";
 				temp6=")";
 			}
+			if(this._Operator==QueryMethodOperator.IsIn) {temp5="(";temp6=")";}
 
 			if(this._IsBetween)
 			{
@@ -125,6 +126,7 @@ namespace Marry.DAL
 				case QueryMethodOperator.Equation:
 					return "=";
 
+				case QueryMethodOperator.IsIn:
 				case QueryMethodOperator.In:
 					return "IN";
 

@@ -5,7 +5,8 @@ public class LoginedUserDescription {
 	public enum EnumUserType
 	{
 		Person = 0,
-		Business
+		Business,
+		Personal = Person
 	}
 	
 	public int userid;

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+
+namespace Marry.Tests
+{
+    /// <summary>The site that site.sh started: its address, its database and its folder.</summary>
+    public static class Site
+    {
+        public const string Url = "http://127.0.0.1:8080";
+        public const string ConnectionString = "Data Source=127.0.0.1,14330;Initial Catalog=marry;User ID=sa;Password=sa";
+        public static readonly string WebDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../web"));
+
+        /// <summary>A name no other test run has used.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                return new SqlCommand(sql, conn).ExecuteScalar();
+            }
+        }
+
+        public static int Execute(string sql)
+        {
+            using (var conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                return new SqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+    }
+
+    /// <summary>A browser: keeps cookies, gets pages and posts their forms back.</summary>
+    public class Browser
+    {
+        public readonly CookieContainer Cookies = new CookieContainer();
+        public string Html = "";
+        public string Location = "";
+        public int Status;
+
+        /// <summary>Signs in as the admin: the master page of /admini/ only asks for the login cookie.</summary>
+        public Browser AsAdmin()
+        {
+            Cookies.Add(new Cookie("islogined", "admin", "/", "127.0.0.1"));
+            return this;
+        }
+
+        public string Get(string path)
+        {
+            return Send(Request(path, "GET"));
+        }
+
+        /// <summary>Posts the page's form back as a browser does: every field as shown, the changes given, and the button pressed.</summary>
+        public string PostBack(string button, params string[] nameValues)
+        {
+            var fields = FormFields();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                fields[Field(nameValues[i])] = nameValues[i + 1];
+            if (button != null)
+                fields[Field(button)] = "submit";
+            return Post(FormAction(), fields, null);
+        }
+
+        /// <summary>As PostBack, with files: field name → (file name, bytes).</summary>
+        public string PostBackFiles(string button, Dictionary<string, Tuple<string, byte[]>> files, params string[] nameValues)
+        {
+            var fields = FormFields();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                fields[Field(nameValues[i])] = nameValues[i + 1];
+            if (button != null)
+                fields[Field(button)] = "submit";
+            var named = new Dictionary<string, Tuple<string, byte[]>>();
+            foreach (var f in files)
+                named[Field(f.Key)] = f.Value;
+            return Post(FormAction(), fields, named);
+        }
+
+        /// <summary>Follows a __doPostBack link (LinkButton, paging) of the page.</summary>
+        public string DoPostBack(string target, string argument)
+        {
+            var fields = FormFields();
+            fields["__EVENTTARGET"] = Field(target);
+            fields["__EVENTARGUMENT"] = argument;
+            return Post(FormAction(), fields, null);
+        }
+
+        /// <summary>The full name of a control whose ID ends as given (e.g. "txtTitle" → "ctl00$ContentPlaceHolder1$txtTitle").</summary>
+        public string Field(string id)
+        {
+            if (id.StartsWith("__")) return id;
+            var m = Regex.Match(Html, "name=\"([^\"]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")\"");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : id;
+        }
+
+        Dictionary<string, string> FormFields()
+        {
+            var fields = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(Html, "<input[^>]*>", RegexOptions.IgnoreCase))
+            {
+                string tag = m.Value, name = Attr(tag, "name"), type = (Attr(tag, "type") ?? "text").ToLower();
+                if (name == null || type == "submit" || type == "button" || type == "image" || type == "file") continue;
+                if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(tag, "checked", RegexOptions.IgnoreCase)) continue;
+                fields[name] = Attr(tag, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match m in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+                fields[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+            foreach (Match m in Regex.Matches(Html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+            {
+                var opt = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"[^>]*selected", RegexOptions.IgnoreCase);
+                if (!opt.Success) opt = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+                if (opt.Success) fields[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(opt.Groups[1].Success ? opt.Groups[1].Value : opt.Groups[2].Value);
+            }
+            return fields;
+        }
+
+        string FormAction()
+        {
+            var m = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            string action = m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : "";
+            return new Uri(new Uri(Location), action).PathAndQuery;
+        }
+
+        static string Attr(string tag, string name)
+        {
+            var m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+
+        public string Post(string path, Dictionary<string, string> fields, Dictionary<string, Tuple<string, byte[]>> files)
+        {
+            var req = Request(path, "POST");
+            var body = new MemoryStream();
+            if (files == null)
+            {
+                var sb = new StringBuilder();
+                foreach (var f in fields)
+                    sb.Append(sb.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(f.Key)).Append('=').Append(HttpUtility.UrlEncode(f.Value));
+                var bytes = Encoding.UTF8.GetBytes(sb.ToString());
+                body.Write(bytes, 0, bytes.Length);
+                req.ContentType = "application/x-www-form-urlencoded";
+            }
+            else
+            {
+                string boundary = "----marry" + Guid.NewGuid().ToString("N");
+                Action<string> write = s => { var b = Encoding.UTF8.GetBytes(s); body.Write(b, 0, b.Length); };
+                foreach (var f in fields)
+                    write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+                foreach (var f in files)
+                {
+                    write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"; filename=\"" + f.Value.Item1 + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+                    body.Write(f.Value.Item2, 0, f.Value.Item2.Length);
+                    write("\r\n");
+                }
+                write("--" + boundary + "--\r\n");
+                req.ContentType = "multipart/form-data; boundary=" + boundary;
+            }
+            using (var s = req.GetRequestStream())
+                body.WriteTo(s);
+            return Send(req);
+        }
+
+        HttpWebRequest Request(string path, string method)
+        {
+            var req = (HttpWebRequest)WebRequest.Create(path.StartsWith("http") ? path : Site.Url + path);
+            req.Method = method;
+            req.CookieContainer = Cookies;
+            req.AllowAutoRedirect = false;
+            req.Timeout = 60000;
+            return req;
+        }
+
+        /// <summary>Sends the request and follows redirects as a browser does; Html, Status and Location tell where it landed.</summary>
+        string Send(HttpWebRequest req)
+        {
+            for (int hops = 0; ; hops++)
+            {
+                HttpWebResponse resp;
+                try { resp = (HttpWebResponse)req.GetResponse(); }
+                catch (WebException e) when (e.Response != null) { resp = (HttpWebResponse)e.Response; }
+                using (resp)
+                {
+                    Status = (int)resp.StatusCode;
+                    Location = resp.ResponseUri.ToString();
+                    using (var r = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
+                        Html = r.ReadToEnd();
+                    string next = resp.Headers["Location"];
+                    if (Status < 300 || Status >= 400 || next == null || hops > 5)
+                        return Html;
+                    req = Request(new Uri(resp.ResponseUri, next).ToString(), "GET");
+                }
+            }
+        }
+    }
+}
