@@ -31,7 +31,7 @@ public partial class Mry_businessactivityList : System.Web.UI.Page
                 {
                     paramlist.BeginBracket();
                     paramlist.Add("buid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like);
-                    paramlist.Add("descr", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like);
+                    paramlist.Add("descrfile", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like);
                     paramlist.EndBracket();
                     txtKeywords.Text = Request.QueryString["keywords"];
                 }
@@ -66,7 +66,7 @@ public partial class Mry_businessactivityList : System.Web.UI.Page
                 {
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
                 break;
         }
     }

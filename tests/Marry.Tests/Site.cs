@@ -99,7 +99,7 @@ namespace Marry.Tests
         public string Field(string id)
         {
             if (id.StartsWith("__")) return id;
-            var m = Regex.Match(Html, "name=\"([^\"]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")\"");
+            var m = Regex.Match(Html, "(?:name=\"|__doPostBack\\(&#39;|__doPostBack\\(')([^\"'&]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")[\"'&]");
             return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : id;
         }
 

@@ -13,7 +13,7 @@ namespace Marry.DAL
 
 		public void Add(QueryParameter param)
 		{
-			(_bracket ?? _terms).Add(param.ToString());
+			if (param.ToString() != "") (_bracket ?? _terms).Add(param.ToString());
 		}
 
 		public void Add(string ColumnName, object ColumnValue)

@@ -135,8 +135,8 @@ public partial class CssTest : System.Web.UI.Page
     }
     protected void Page_Load(object sender, EventArgs e)
     {
-        string originalImagePath = "D:\\i77output\\Html\\images\\ent_inc2.gif";
-        string thumbnailPath = "c:\\test.jpg";
+        string originalImagePath = Server.MapPath("~/images/ent_inc2.gif");
+        string thumbnailPath = Server.MapPath("~/upload/test.jpg");
         int width = 100;
         int height = 150;
         MakeThumbnail(originalImagePath, thumbnailPath, width, height, MakeThumbnailLockMode.MT_LOCK_MIN);

@@ -33,8 +33,8 @@ using Marry.DAL.Details.Base;
 			Title = "图库照片列表 | " + ConfigurationManager.AppSettings["app_name"];
 			if(!IsPostBack)
 			{
-				int recordCount;
-				int pageCount;
+				int recordCount = 0;
+				int pageCount = 0;
                 int pageIndex = 0;
                
 					using (Mry_picturephoto _Mry_picturephoto = new Mry_picturephoto())
@@ -56,7 +56,7 @@ using Marry.DAL.Details.Base;
                         {
                             queryParams.Add("albumid", Request.QueryString["albumid"], QueryMethodOperator.Equal, QueryDataType.Int);
                         }
-                        rptMain.DataSource = _Mry_picturephoto.GetDataSource(pageIndex, PAGESIZE, "picurl,picid,albumid,picname,clicks", out recordCount, out pageCount, queryParams);  
+                        rptMain.DataSource = _Mry_picturephoto.GetDataSource(pageIndex, PAGESIZE, "picurl,picid,albumid,picname,clicks", ref recordCount, ref pageCount, queryParams);  
 						rptMain.DataBind();
 
 						ParamPageNavigator1.PageCount = pageCount;
@@ -78,7 +78,7 @@ using Marry.DAL.Details.Base;
 						_mry_picturephoto.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	AdminUtils.ShowMessage("删除图库照片成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("删除图库照片成功", (Request.UrlReferrer ?? Request.Url).ToString());
 					break;
                 case "surface":					
 					using (Mry_picturephoto _mry_picturephoto = new Mry_picturephoto())
@@ -92,7 +92,7 @@ using Marry.DAL.Details.Base;
                         _mry_picturephoto.BuildCommand("UPDATE mry_picturealbum set picurl = (select picurl from mry_picturephoto where picid = @picid) WHERE albumid in (select albumid from mry_picturephoto where picid = @picid)", new SqlParameter("picid", e.CommandArgument)).ExecuteNonQuery();
 						
 					}
-				 	AdminUtils.ShowMessage("设置成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("设置成功", (Request.UrlReferrer ?? Request.Url).ToString());
 					break;
 					
 			}

@@ -32,8 +32,8 @@ using Marry.DAL.Details.Base;
 			Title = "商家相册列表 | " + ConfigurationManager.AppSettings["app_name"];
 			if(!IsPostBack)
 			{
-				int recordCount;
-				int pageCount;
+				int recordCount = 0;
+				int pageCount = 0;
                 int pageIndex = 0;
                
 					using (Mry_businessalbum _Mry_businessalbum = new Mry_businessalbum())
@@ -52,7 +52,7 @@ using Marry.DAL.Details.Base;
                         {
                             pageIndex = Convert.ToInt32(Request.QueryString["page"]);
                         }
-                        rptMain.DataSource = _Mry_businessalbum.GetDataSource(pageIndex, PAGESIZE, "albumid,buid,albumname,photocount", out recordCount, out pageCount, queryParams);
+                        rptMain.DataSource = _Mry_businessalbum.GetDataSource(pageIndex, PAGESIZE, "albumid,buid,albumname,photocount", ref recordCount, ref pageCount, queryParams);
 						rptMain.DataBind();
                         noData.Visible = recordCount == 0;
 
@@ -75,7 +75,7 @@ using Marry.DAL.Details.Base;
 						_mry_businessalbum.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	Response.Redirect(Request.UrlReferrer.ToString());
+				 	Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
 					break;
 					
 			}

@@ -32,8 +32,8 @@ using Marry.DAL.Details.Base;
 			Title = "商家咨询板列表 | " + ConfigurationManager.AppSettings["app_name"];
 			if(!IsPostBack)
 			{
-				int recordCount;
-				int pageCount;
+				int recordCount = 0;
+				int pageCount = 0;
                 int pageIndex = 0;
                
 					using (Mry_businessquestions _Mry_businessquestions = new Mry_businessquestions())
@@ -54,7 +54,7 @@ using Marry.DAL.Details.Base;
                         {
                             pageIndex = Convert.ToInt32(Request.QueryString["page"]);
                         }
-                        rptMain.DataSource = _Mry_businessquestions.GetDataSource(pageIndex, PAGESIZE, "questionid,buid,bbsuid,postuname,content,postdate,ask", out recordCount, out pageCount, queryParams);
+                        rptMain.DataSource = _Mry_businessquestions.GetDataSource(pageIndex, PAGESIZE, "questionid,buid,bbsuid,postuname,content,postdate,ask", ref recordCount, ref pageCount, queryParams);
 						rptMain.DataBind();
                         noData.Visible = recordCount == 0;
 
@@ -77,7 +77,7 @@ using Marry.DAL.Details.Base;
 						_mry_businessquestions.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	Response.Redirect(Request.UrlReferrer.ToString());
+				 	Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
 					break;
 					
 			}

@@ -32,8 +32,8 @@ using Marry.DAL.Details.Base;
 			Title = "友情链接列表 | " + ConfigurationManager.AppSettings["app_name"];
 			if(!IsPostBack)
 			{
-				int recordCount;
-				int pageCount;
+				int recordCount = 0;
+				int pageCount = 0;
                 int pageIndex = 0;
                
 					using (Mry_friendlinks _Mry_friendlinks = new Mry_friendlinks())
@@ -53,7 +53,7 @@ using Marry.DAL.Details.Base;
                         {
                             pageIndex = Convert.ToInt32(Request.QueryString["page"]);
                         }
-                        rptMain.DataSource = _Mry_friendlinks.GetDataSource(pageIndex, PAGESIZE, "flid,sitename,keywords,picurl,url,ishome,isbusiness", out recordCount, out pageCount, queryParams);
+                        rptMain.DataSource = _Mry_friendlinks.GetDataSource(pageIndex, PAGESIZE, "flid,sitename,keywords,picurl,url,ishome,isbusiness", ref recordCount, ref pageCount, queryParams);
 						rptMain.DataBind();
 
 						ParamPageNavigator1.PageCount = pageCount;
@@ -75,7 +75,7 @@ using Marry.DAL.Details.Base;
 						_mry_friendlinks.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	AdminUtils.ShowMessage("删除友情链接成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("删除友情链接成功", (Request.UrlReferrer ?? Request.Url).ToString());
 					break;
 					
 			}

@@ -32,8 +32,8 @@ using Marry.DAL.Details.Base;
 			Title = "个人相片列表 | " + ConfigurationManager.AppSettings["app_name"];
 			if(!IsPostBack)
 			{
-				int recordCount;
-				int pageCount;
+				int recordCount = 0;
+				int pageCount = 0;
                 int pageIndex = 0;
                
 					using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
@@ -52,7 +52,7 @@ using Marry.DAL.Details.Base;
                         {
                             pageIndex = Convert.ToInt32(Request.QueryString["page"]);
                         }
-                        rptMain.DataSource = _Mry_personphoto.GetDataSource(pageIndex, PAGESIZE, "photoid,albumid,puid,photourl,browsecount", out recordCount, out pageCount, queryParams);
+                        rptMain.DataSource = _Mry_personphoto.GetDataSource(pageIndex, PAGESIZE, "photoid,albumid,puid,photourl,browsecount", ref recordCount, ref pageCount, queryParams);
 						rptMain.DataBind();
                         noData.Visible = recordCount == 0;
 
@@ -75,7 +75,7 @@ using Marry.DAL.Details.Base;
 						_mry_personphoto.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	Response.Redirect(Request.UrlReferrer.ToString());
+				 	Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
 					break;
 					
 			}

@@ -33,14 +33,14 @@ public partial class NewsDetail : System.Web.UI.Page
         {
             if (Request.QueryString["id"] == null)
             {
-                Utils.ShowMessage("抱歉，无法找到您要的资讯内容。", "/news/");
+                Utils.ShowMessage("抱歉，无法找到您要的资讯内容。", "/NewsHome.aspx");
             }
             using (Marry.DAL.Mry_news bll = new Marry.DAL.Mry_news())
             {
                 newsDetails = bll.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
                 if (newsDetails == null)
                 {
-                    Utils.ShowMessage("抱歉，无法找到您要的资讯内容。", "/news/");
+                    Utils.ShowMessage("抱歉，无法找到您要的资讯内容。", "/NewsHome.aspx");
                     Response.End();
                     return;
                 }

@@ -10,6 +10,6 @@ public partial class ask_Ask : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if(!IsPostBack && !Utils.IsLogined) Utils.ShowMessage("抱歉，您必须登录后再继续","/Login.aspx?returnurl=/ask/postquestion.aspx");
+        if(!IsPostBack && !Utils.IsLogined) Utils.ShowMessage("抱歉，您必须登录后再继续","/Login.aspx?returnurl=/ask/PostQuestion.aspx");
     }
 }

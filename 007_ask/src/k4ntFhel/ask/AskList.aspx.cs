@@ -20,7 +20,7 @@ public partial class ask_AskList : System.Web.UI.Page
                 qp.Add("ishide", 0);
                 qp.Add("subject", "%"+Request.QueryString["keyword"]+"%", QueryMethodOperator.Like);
                 rptMain.DataSource=a.Page("Mry_asktopics", "topcid", "topcid,topicdescr,askdescr,subcateid,subject", "lastaskdate desc",
-                    qp.ToString(), ParamPageNavigator1.CurrentPageIndex, 20, out recordCount, out pageCount);
+                    qp.ToString(), ParamPageNavigator1.CurrentPageIndex, 20, ref recordCount, ref pageCount);
                 rptMain.DataBind();
                 if (Request.QueryString["keyword"] == null || recordCount == 0)
                 {

@@ -75,7 +75,7 @@ public partial class ask_List : System.Web.UI.Page
 
                 rptMain.DataSource = a.Page("Mry_asktopics", "topcid", "store,topcid,subcateid,subject,isbest,asks,hots,isdone,lastaskdate",
                     (Request.QueryString["status"] == "goodstore" ? "store desc" : "lastaskdate desc"),
-                    qp.ToString(), ParamPageNavigator1.CurrentPageIndex, 40, out recordCount, out pageCount);
+                    qp.ToString(), ParamPageNavigator1.CurrentPageIndex, 40, ref recordCount, ref pageCount);
                 rptMain.DataBind();
                 ParamPageNavigator1.Bind(pageCount);
             }

@@ -13,7 +13,7 @@ public partial class ask_PostQuestion : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            if (!Utils.IsLogined) Utils.ShowMessage("抱歉，您必须登录后再继续", "/Login.aspx?returnurl=/ask/postquestion.aspx");
+            if (!Utils.IsLogined) Utils.ShowMessage("抱歉，您必须登录后再继续", "/Login.aspx?returnurl=/ask/PostQuestion.aspx");
             if (Request.QueryString["keyword"] != null) txtSubject.Text = Request.QueryString["keyword"];
         }
     }

@@ -62,7 +62,7 @@ public partial class Mry_adsList : Page
                     currentPage = Convert.ToInt32(Request.QueryString["page"]);
                 }
  
-                rptMain.DataSource = odata.Page("v_AdsNewsName", "adid", "adid,keywords,disptext,chsname,picurl,url,title,newsid", "keywords", myParams.ToString(), currentPage, PAGESIZE, out RecordCount, out PageCount);
+                rptMain.DataSource = odata.Page("v_AdsNewsName", "adid", "adid,keywords,disptext,chsname,picurl,url,title,newsid", "keywords", myParams.ToString(), currentPage, PAGESIZE, ref RecordCount, ref PageCount);
                 rptMain.DataBind();
 
                 ParamPageNavigator1.PageCount = PageCount;
@@ -102,7 +102,7 @@ public partial class Mry_adsList : Page
 				{
 					if (data != null) (data as IDisposable).Dispose();
 				}
-			AdminUtils.ShowMessage("删除广告信息成功", Request.UrlReferrer.ToString());
+			AdminUtils.ShowMessage("删除广告信息成功", (Request.UrlReferrer ?? Request.Url).ToString());
 				break;
         }
     }

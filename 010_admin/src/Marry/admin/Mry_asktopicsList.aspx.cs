@@ -67,8 +67,8 @@ public partial class Mry_asktopicsList : Page
                     currentPage, 
                     PAGESIZE,
                     "topcid,uid,poster,subject,store,asks,hots,questiondate,donedate,lastaskdate",
-                    out RecordCount,
-                    out PageCount,
+                    ref RecordCount,
+                    ref PageCount,
                     myParams);
                 rptMain.DataBind();
 
@@ -109,7 +109,7 @@ public partial class Mry_asktopicsList : Page
 				{
 					if (data != null) (data as IDisposable).Dispose();
 				}
-			AdminUtils.ShowMessage("删除问答主题成功", Request.UrlReferrer.ToString());
+			AdminUtils.ShowMessage("删除问答主题成功", (Request.UrlReferrer ?? Request.Url).ToString());
 				break;
         }
     }

@@ -82,8 +82,8 @@ public partial class admin_NewsList : Page
                     currentPage,
                     PAGESIZE,
                     "newsid,parentcid,cid,title,postdate",
-                    out RecordCount,
-                    out PageCount,
+                    ref RecordCount,
+                    ref PageCount,
                     myParams);
                 rptMain.DataBind();
                 noData.Visible = (0 == RecordCount);
@@ -127,7 +127,7 @@ public partial class admin_NewsList : Page
                 {
                     if (data != null) (data as IDisposable).Dispose();
                 }
-                AdminUtils.ShowMessage("删除新闻资料成功", Request.UrlReferrer.ToString());
+                AdminUtils.ShowMessage("删除新闻资料成功", (Request.UrlReferrer ?? Request.Url).ToString());
                 break;
         }
     }

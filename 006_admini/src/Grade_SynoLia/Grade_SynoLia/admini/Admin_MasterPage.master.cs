@@ -46,7 +46,7 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
     public static List<LeftMenu> GetDataSourceByID(string ID)
     {
         XmlDocument doc1 = new XmlDocument();
-        doc1.Load(HttpContext.Current.Request.MapPath("~/") + @"\admini\MenuConfigs.xml");
+        doc1.Load(HttpContext.Current.Request.MapPath("~/") + @"/admini/MenuConfigs.xml");
         List<LeftMenu> SourceList = new List<LeftMenu>();
         foreach (XmlNode item in doc1.LastChild.LastChild.ChildNodes)
         {

@@ -53,8 +53,8 @@ public partial class Mry_businessphotoList : Page
             rptMain.DataSource = logic.GetDataSource(pageIndex,
                                                      PAGESIZE,
                                                       "photoid,albumid,buid,browsecount",
-                                                     out n,
-                                                     out pageCount,
+                                                     ref n,
+                                                     ref pageCount,
                                                      paramCollection);
             rptMain.DataBind();
             noData.Visible = (n == 0);
@@ -77,7 +77,7 @@ public partial class Mry_businessphotoList : Page
                 {
                     logic.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
                 break;
             default:
                 return;

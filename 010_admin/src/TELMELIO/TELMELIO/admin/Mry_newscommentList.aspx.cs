@@ -53,8 +53,8 @@ public partial class Mry_newscommentList : Page
             rptMain.DataSource = logic.GetDataSource(pageIndex,
                                                      PAGESIZE,
                                                       "commentid,newsid,bbsuid,postname,content,postdate",
-                                                     out n,
-                                                     out pageCount,
+                                                     ref n,
+                                                     ref pageCount,
                                                      paramCollection);
             rptMain.DataBind();
 
@@ -77,7 +77,7 @@ public partial class Mry_newscommentList : Page
                 {
                     logic.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
                 break;
             default:
                 return;

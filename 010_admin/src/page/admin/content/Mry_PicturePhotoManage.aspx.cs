@@ -105,14 +105,14 @@ public partial class Mry_PicturePhotoManage : System.Web.UI.Page
             if (Request.QueryString["id"] != null)
 			{
 				dal.Update(_Mry_PicturePhotoDetails);
-                AdminUtils.ShowMessage("修改图库照片成功", "Mry_PicturePhotolist.aspx?albumid=" + Request.QueryString["albumid"]);
+                AdminUtils.ShowMessage("修改图库照片成功", "Mry_PicturePhotolist.aspx?albumid=" + _Mry_PicturePhotoDetails.albumid);
 			}
             else
             {
                 dal.Add(_Mry_PicturePhotoDetails);
                 dal.BuildCommand("UPDATE mry_picturealbum set piccount = (select count(albumid) from mry_picturephoto where albumid= @albumid) WHERE albumid = @albumid",
                     new System.Data.SqlClient.SqlParameter("albumid", _Mry_PicturePhotoDetails.albumid)).ExecuteNonQuery();
-                AdminUtils.ShowMessage("添加图库照片成功", "Mry_PicturePhotolist.aspx?albumid=" + Request.QueryString["albumid"]);
+                AdminUtils.ShowMessage("添加图库照片成功", "Mry_PicturePhotolist.aspx?albumid=" + _Mry_PicturePhotoDetails.albumid);
             }
 		}
         

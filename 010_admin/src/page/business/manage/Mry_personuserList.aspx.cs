@@ -45,7 +45,7 @@ public partial class Mry_personuserList : System.Web.UI.Page
                 rptMain.DataSource = dal.Page(sql, "puid",
                     "puid,bbsuid,engagementdate,marrydate,username", "",
                     querys.ToString(),
-                    pageIndex, PAGESIZE, out count, out PageCount);
+                    pageIndex, PAGESIZE, ref count, ref PageCount);
 
                 rptMain.DataBind();
                 noData.Visible = count == 0;
@@ -73,7 +73,7 @@ public partial class Mry_personuserList : System.Web.UI.Page
                     if (dal != null) ((IDisposable)dal).Dispose();
                 }
 
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
                 break;
         }
 	}

@@ -31,11 +31,11 @@ public partial class shopdetail_Activitys : System.Web.UI.Page
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 Mry_businessactivity businessdal = new Mry_businessactivity(commonDal.Conn);
                 QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
-                rptActivitys.DataSource = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid", out recordCount, out recordCount, QPC);
+                rptActivitys.DataSource = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid", ref recordCount, ref recordCount, QPC);
                 rptActivitys.DataBind();
 
                 ImageLinks = "";
-                DataTable dtXML = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", out recordCount, out recordCount, QPC);
+                DataTable dtXML = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", ref recordCount, ref recordCount, QPC);
                 for (int i = 0; i < dtXML.Rows.Count; i++)
                 {
                     ImageLinks += "/uploadfiles/" + dtXML.Rows[i]["picurl"];
@@ -70,7 +70,7 @@ public partial class shopdetail_Activitys : System.Web.UI.Page
                         PageIndex = Convert.ToInt32(Request.QueryString["page"]);
                     }
 
-                    rptMain.DataSource = dal.GetDataSource(PageIndex, PAGESIZE, "activityid,activityname,startdate,enddate,picurl", out RecordCount, out PageCount, QPC);
+                    rptMain.DataSource = dal.GetDataSource(PageIndex, PAGESIZE, "activityid,activityname,startdate,enddate,picurl", ref RecordCount, ref PageCount, QPC);
                     rptMain.DataBind();
 
                     ParamPageNavigator1.PageCount = PageCount;

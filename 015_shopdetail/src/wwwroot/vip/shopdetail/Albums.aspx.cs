@@ -24,7 +24,7 @@ public partial class shopdetail_Albums : System.Web.UI.Page
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
                 Mry_businessalbum businessdal = new Mry_businessalbum(dal.Conn);
-                rptAlbums.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 12, out RecordCount, out PageCount, QPC);
+                rptAlbums.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 12, ref RecordCount, ref PageCount, QPC);
                 rptAlbums.DataBind();
                 ParamPageNavigator1.Bind(PageCount);
             }

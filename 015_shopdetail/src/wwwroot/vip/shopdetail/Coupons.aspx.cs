@@ -30,7 +30,7 @@ public partial class shopdetail_Coupons : System.Web.UI.Page
                 QPC.Add("buid", buid, QueryMethodOperator.Like, QueryDataType.StringType);
                 QPC.Add("enabled", 1, QueryMethodOperator.Equal, QueryDataType.NumberType);
 
-                rptMain.DataSource = dal.GetDataSource(1, 999, "couponid,startdate,enddate,title,picurl,enabled", out RecordCount, out PageCount, QPC);
+                rptMain.DataSource = dal.GetDataSource(1, 999, "couponid,startdate,enddate,title,picurl,enabled", ref RecordCount, ref PageCount, QPC);
                 rptMain.DataBind();
             }
         }

@@ -39,7 +39,7 @@ public partial class shopdetail_Photos : System.Web.UI.Page
                 QPC.Add("albumid", albumid, QueryMethodOperator.Equal, QueryDataType.NumberType);  
 
                 Mry_businessphoto businessdal = new Mry_businessphoto(commonDal.Conn);
-                rptMain.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 10, out RecordCount, out PageCount, QPC);
+                rptMain.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 10, ref RecordCount, ref PageCount, QPC);
                 rptMain.DataBind();
                 ParamPageNavigator1.Bind(PageCount);
             }

@@ -35,7 +35,7 @@ public partial class ShopDetail : System.Web.UI.Page
             QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
 
             ImageLinks = "";
-             System.Data.DataTable dtXML = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", out recordCount, out recordCount, QPC);
+             System.Data.DataTable dtXML = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", ref recordCount, ref recordCount, QPC);
             for (int i = 0; i < dtXML.Rows.Count; i++)
             {
                 ImageLinks += "/uploadfiles/" + dtXML.Rows[i]["picurl"];
@@ -60,7 +60,7 @@ public partial class ShopDetail : System.Web.UI.Page
             QPC.Clear();
             Mry_businessalbum albumdal = new Mry_businessalbum(commonDal.Conn);
             QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
-            rptAlbums.DataSource = albumdal.GetDataSource(1, 999, out recordCount, out recordCount, QPC);
+            rptAlbums.DataSource = albumdal.GetDataSource(1, 999, ref recordCount, ref recordCount, QPC);
             rptAlbums.DataBind();
 
             QPC.Clear();
@@ -72,7 +72,7 @@ public partial class ShopDetail : System.Web.UI.Page
             Mry_businessquestions businessdal2 = new Mry_businessquestions(commonDal.Conn);
             QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
 
-            rptLevewords.DataSource = businessdal2.GetDataSource(PageIndex, PAGESIZE, out RecordCount, out PageCount, QPC);
+            rptLevewords.DataSource = businessdal2.GetDataSource(PageIndex, PAGESIZE, ref RecordCount, ref PageCount, QPC);
             rptLevewords.DataBind();
 
            
@@ -82,7 +82,7 @@ public partial class ShopDetail : System.Web.UI.Page
         //检测用户是否已经登录
         using (DbObject dal = new DbObject(ConfigurationManager.ConnectionStrings["forum"].ConnectionString))
         {
-            if (Utils.IsLogined)
+            if (!IsPostBack && Utils.IsLogined)
             {
 
                 DataTable dt = dal.SelectTable("SELECT nickname,email,qq,msn,phone,mobile FROM dnt_users AS T1 left join dnt_userfields AS T2 on t1.uid = t2.uid WHERE t1.uid = " + Utils.GetLoginedUserDescr().bbsUid);

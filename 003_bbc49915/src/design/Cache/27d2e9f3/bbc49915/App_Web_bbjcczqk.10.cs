@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -30,7 +29,6 @@ public inc_UserPlanTask() {
 
 protected void Page_Load(object sender, System.EventArgs e) {
 	}
-}
 }
 
 #pragma warning restore 1591

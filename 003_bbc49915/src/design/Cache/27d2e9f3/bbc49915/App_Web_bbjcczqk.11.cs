@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Collections.Generic;
     using System.Web;
@@ -166,7 +165,6 @@ public string GetPageUrl(int Page,string[] Filters)
     result+="page="+Page.ToString();
   }
   return Request.Url.AbsolutePath+(result!=""?"?":"")+(result=="&"?"":result);
-}
 }
 }
 

@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -31,7 +30,6 @@ public inc_NewsTopAds() {
 protected void Page_Load(object sender, System.EventArgs e) {
 
 	}
-}
 }
 
 #pragma warning restore 1591

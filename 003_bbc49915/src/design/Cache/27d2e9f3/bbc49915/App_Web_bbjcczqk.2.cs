@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Collections.Generic;
     using System.Web;
@@ -69,7 +68,6 @@ protected string GetFront(string Src)
       if (f) result = "嫁娶 " + result;
     return result.Trim();
   }
-}
 }
 
 #pragma warning restore 1591

@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -38,7 +37,6 @@ public string Title
 {
   set { hidTitle.Value = value; }
   get { return hidTitle.Value; }
-}
 }
 }
 

@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -42,7 +41,6 @@ protected void Page_Load(object sender, System.EventArgs e) {
 		}
 		
 	}
-}
 }
 }
 

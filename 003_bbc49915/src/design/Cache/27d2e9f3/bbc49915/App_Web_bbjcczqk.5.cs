@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -43,7 +42,7 @@ protected void Page_Load(object sender, System.EventArgs e) {
 				{
 				int totalCount=0;
 				int totalPage=0;
-				this.rptHot.DataSource=dal.Page("Mry_news","newsid","newsid,cid,title,postdate","newsid desc","parentcid <> 3",1,20,out totalCount ,out totalPage);
+				this.rptHot.DataSource=dal.Page("Mry_news","newsid","newsid,cid,title,postdate","newsid desc","parentcid <> 3",1,20,ref totalCount ,ref totalPage);
 				this.rptHot .DataBind() ;
 				
 			}
@@ -51,7 +50,6 @@ protected void Page_Load(object sender, System.EventArgs e) {
 		
 		}
 	}
-}
 }
 
 #pragma warning restore 1591

@@ -1,0 +1,4 @@
+public partial class ask_AskPostItemPage
+{
+    protected global::ask_AskPostItem AskPostItem1;
+}

@@ -1,0 +1,4 @@
+public partial class shopdetail_Coupons
+{
+    protected global::System.Web.UI.WebControls.Repeater rptMain;
+}

@@ -1,0 +1,358 @@
+// T-SQL → SQLite rewriting: only the constructs the Marry project sends (see Program.cs).
+// The text is tokenized, parentheses are nested into groups, and each statement is rewritten on that tree.
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SqlServerStandIn;
+
+enum K { Ws, Word, Str, Num, Var, Op, Comma, Semi, Dot, Group, Raw }
+
+sealed class Tok
+{
+    public K Kind; public string Text; public List<Tok> Kids;
+    public Tok(K kind, string text, List<Tok> kids = null) { Kind = kind; Text = text; Kids = kids; }
+    public bool Sig => Kind != K.Ws;
+    public string Name => Kind == K.Word ? (Text.StartsWith('[') || Text.StartsWith('"') ? Text[1..^1] : Text).ToLowerInvariant() : null;
+    public bool Is(string word) => Kind == K.Word && Name == word;
+}
+
+/// <summary>One statement ready for SQLite, or a T-SQL SET option (Set = "fmtonly on").</summary>
+sealed class Stmt { public string Sql; public string Set; public override string ToString() => Sql ?? "SET " + Set; }
+
+static class Rewriter
+{
+    const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+    static readonly Regex GoLine = new(@"^[ \t]*GO[ \t]*(?:\r?\n|$)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+    static readonly string[] Starters = { "create", "alter", "drop", "insert", "update", "delete", "set", "use", "exec", "execute", "grant", "print", "declare" };
+    static readonly string[] Skipped = { "use", "exec", "execute", "grant", "print", "declare", "if", "deny" };
+
+    /// <summary>Splits a T-SQL batch (or script with GO lines) into rewritten SQLite statements.</summary>
+    public static List<Stmt> Split(string tsql)
+    {
+        var result = new List<Stmt>();
+        foreach (var batch in GoLine.Split(tsql))
+        {
+            var toks = Nest(Tokenize(batch));
+            var cur = new List<Tok>();
+            foreach (var t in toks)
+            {
+                if (t.Kind == K.Semi) { Finish(cur, result); cur = new List<Tok>(); continue; }
+                if (t.Kind == K.Word && Starters.Contains(t.Name) && cur.Any(x => x.Sig))
+                {
+                    var prev = cur.Last(x => x.Sig);
+                    bool alter = cur.First(x => x.Sig).Is("alter");
+                    bool inner = (t.Name is "update" or "delete" && prev.Is("on")) || (t.Name == "set" && cur.First(x => x.Sig).Is("update")) || (t.Name == "drop" && alter)
+                                 || cur.First(x => x.Sig).Is("with")
+                                 || (t.Name == "insert" && prev.Is("instead"));
+                    if (!inner) { Finish(cur, result); cur = new List<Tok>(); }
+                }
+                cur.Add(t);
+            }
+            Finish(cur, result);
+        }
+        return result;
+    }
+
+    static void Finish(List<Tok> st, List<Stmt> result)
+    {
+        var sig = st.Where(t => t.Sig).ToList();
+        if (sig.Count == 0) return;
+        string first = sig[0].Name;
+        if (first == "set")
+        {
+            // SET option[, option] ON|OFF, or SET option value: a session option, not run on SQLite.
+            int i = 1;
+            var names = new List<string>();
+            while (i < sig.Count && sig[i].Kind == K.Word) { names.Add(sig[i].Name); i++; if (i < sig.Count && sig[i].Kind == K.Comma) i++; else break; }
+            if (names.Count > 0 && names[0] == "identity_insert") // SET IDENTITY_INSERT table ON: SQLite takes explicit keys anyway
+                while (i < sig.Count && !sig[i].Is("on") && !sig[i].Is("off")) i++;
+            if (i < sig.Count) i++; // value
+            string val = i - 1 < sig.Count ? (sig[i - 1].Name ?? sig[i - 1].Text) : "";
+            foreach (var n in names) result.Add(new Stmt { Set = n + " " + val });
+            if (i < sig.Count) Finish(st.SkipWhile(t => t != sig[i]).ToList(), result);
+            return;
+        }
+        if (Skipped.Contains(first)) { Warn("skipped", st); return; }
+        if (first == "alter" && sig.Any(t => t.Is("constraint") || t.Is("check") || t.Is("nocheck"))) { Warn("skipped (SQLite cannot add constraints)", st); return; }
+        if (first == "begin" || first == "commit" || first == "rollback") { if (sig.Count > 1 && sig[1].Is("tran")) sig[1].Text = "transaction"; }
+        if (first == "create" && sig.Count > 2 && sig[1].Is("table")) st = CreateTable(st);
+        if ((first == "insert" && sig.Count > 1 && !sig[1].Is("into")) || (first == "delete" && sig.Count > 1 && !sig[1].Is("from")))
+            st.Insert(st.IndexOf(sig[0]) + 1, Raw(first == "insert" ? "INTO" : "FROM")); // T-SQL lets INTO / FROM out
+        if (first == "drop" && sig.Count > 2 && (sig[1].Is("table") || sig[1].Is("view") || sig[1].Is("index")) && !sig[2].Is("if"))
+            st.Insert(st.IndexOf(sig[1]) + 1, Raw("IF EXISTS"));
+        var sql = Emit(Rw(st)).Trim();
+        if (sql.Length > 0) result.Add(new Stmt { Sql = sql });
+    }
+
+    static void Warn(string what, List<Tok> st)
+    {
+        var s = Emit(st).Trim();
+        Console.Error.WriteLine($"SqlServer stand-in: {what}: {(s.Length > 120 ? s[..120] + "..." : s)}");
+    }
+
+    // ---------- tokens ----------
+    static List<Tok> Tokenize(string s)
+    {
+        var r = new List<Tok>();
+        int i = 0, n = s.Length;
+        while (i < n)
+        {
+            char c = s[i]; int st = i;
+            if (char.IsWhiteSpace(c)) { while (i < n && char.IsWhiteSpace(s[i])) i++; r.Add(new Tok(K.Ws, s[st..i])); }
+            else if (c == '-' && i + 1 < n && s[i + 1] == '-') { while (i < n && s[i] != '\n') i++; r.Add(new Tok(K.Ws, " ")); }
+            else if (c == '/' && i + 1 < n && s[i + 1] == '*') { int e = s.IndexOf("*/", i + 2); i = e < 0 ? n : e + 2; r.Add(new Tok(K.Ws, " ")); }
+            else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\''))
+            {
+                if (c != '\'') { i++; st = i; }
+                i++;
+                while (i < n) { if (s[i] == '\'') { if (i + 1 < n && s[i + 1] == '\'') i += 2; else { i++; break; } } else i++; }
+                r.Add(new Tok(K.Str, s[st..i]));
+            }
+            else if (c == '[') { int e = s.IndexOf(']', i); i = e < 0 ? n : e + 1; r.Add(new Tok(K.Word, s[st..i])); }
+            else if (c == '"') { int e = s.IndexOf('"', i + 1); i = e < 0 ? n : e + 1; r.Add(new Tok(K.Word, s[st..i])); }
+            else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
+            {
+                while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
+                r.Add(new Tok(K.Num, s[st..i]));
+            }
+            else if (c == '@') { i++; if (i < n && s[i] == '@') i++; while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++; r.Add(new Tok(K.Var, s[st..i])); }
+            else if (char.IsLetter(c) || c == '_' || c == '#')
+            {
+                while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++;
+                r.Add(new Tok(K.Word, s[st..i]));
+            }
+            else if (c == ',') { i++; r.Add(new Tok(K.Comma, ",")); }
+            else if (c == ';') { i++; r.Add(new Tok(K.Semi, ";")); }
+            else if (c == '.') { i++; r.Add(new Tok(K.Dot, ".")); }
+            else if (c == '(' || c == ')') { i++; r.Add(new Tok(K.Op, c.ToString())); }
+            else
+            {
+                i++;
+                if (i < n && "<>!=".Contains(c) && "<>=".Contains(s[i])) i++;
+                r.Add(new Tok(K.Op, s[st..i]));
+            }
+        }
+        return r;
+    }
+
+    static List<Tok> Nest(List<Tok> flat)
+    {
+        var stack = new Stack<List<Tok>>();
+        var cur = new List<Tok>();
+        foreach (var t in flat)
+        {
+            if (t.Kind == K.Op && t.Text == "(") { stack.Push(cur); cur = new List<Tok>(); }
+            else if (t.Kind == K.Op && t.Text == ")" && stack.Count > 0) { var g = new Tok(K.Group, null, cur); cur = stack.Pop(); cur.Add(g); }
+            else cur.Add(t);
+        }
+        while (stack.Count > 0) { var g = new Tok(K.Group, null, cur); cur = stack.Pop(); cur.Add(g); }
+        return cur;
+    }
+
+    public static string Emit(List<Tok> toks)
+    {
+        var sb = new StringBuilder();
+        foreach (var t in toks)
+        {
+            if (t.Kind == K.Group) sb.Append('(').Append(Emit(t.Kids)).Append(')');
+            else if (t.Kind == K.Raw) sb.Append(' ').Append(t.Text).Append(' ');
+            else sb.Append(t.Text);
+        }
+        return sb.ToString();
+    }
+
+    static int Next(List<Tok> l, int i) { for (i++; i < l.Count; i++) if (l[i].Sig) return i; return -1; }
+    static Tok Raw(string s) => new(K.Raw, s);
+
+    static List<List<Tok>> Args(List<Tok> kids)
+    {
+        var r = new List<List<Tok>> { new() };
+        foreach (var t in kids) if (t.Kind == K.Comma) r.Add(new List<Tok>()); else r[^1].Add(t);
+        return r;
+    }
+
+    // ---------- expressions ----------
+    static List<Tok> Rw(List<Tok> seq)
+    {
+        foreach (var t in seq) if (t.Kind == K.Group) t.Kids = Rw(t.Kids);
+        var o = new List<Tok>();
+        for (int i = 0; i < seq.Count; i++)
+        {
+            var t = seq[i];
+            if (t.Kind == K.Var && t.Text.Equals("@@identity", StringComparison.OrdinalIgnoreCase)) { o.Add(Raw("last_insert_rowid()")); continue; }
+            if (t.Kind != K.Word) { o.Add(t); continue; }
+            string name = t.Name;
+            if (name == "dbo" && i + 1 < seq.Count && seq[i + 1].Kind == K.Dot) { i++; continue; }
+            if (name is "clustered" or "nonclustered") continue;
+            int j = Next(seq, i);
+            var nx = j < 0 ? null : seq[j];
+            if (name == "with" && nx?.Kind == K.Group) { i = j; continue; }                       // WITH (index options / NOLOCK)
+            if (name == "on" && nx != null && nx.Is("primary") && !(Next(seq, j) is int k && k >= 0 && seq[k].Is("key"))) { i = j; continue; } // ON [PRIMARY]
+            if (name == "textimage_on" && nx != null) { i = j; continue; }
+            if (nx?.Kind == K.Group && !t.Text.StartsWith('[') && !(i > 0 && seq[i - 1].Kind == K.Dot))
+            {
+                var call = Call(name, Args(nx.Kids), nx);
+                if (call != null) { o.Add(call); i = j; continue; }
+            }
+            o.Add(t);
+        }
+        return TopToLimit(o);
+    }
+
+    static Tok Call(string name, List<List<Tok>> a, Tok group)
+    {
+        string A(int n) => Emit(a[n]).Trim();
+        switch (name)
+        {
+            case "getdate": case "sysdatetime": return Raw(Now);
+            case "getutcdate": return Raw("strftime('%Y-%m-%d %H:%M:%f','now')");
+            case "newid": return Raw("random()");
+            case "scope_identity": return Raw("last_insert_rowid()");
+            case "isnull": return Raw("ifnull(" + Emit(group.Kids) + ")");
+            case "len": return Raw("length(" + Emit(group.Kids) + ")");
+            case "substring": return Raw("substr(" + Emit(group.Kids) + ")");
+            case "left" when a.Count == 2: return Raw($"substr({A(0)}, 1, {A(1)})");
+            case "right" when a.Count == 2: return Raw($"substr({A(0)}, -({A(1)}))");
+            case "charindex" when a.Count >= 2: return Raw($"instr({A(1)}, {A(0)})");
+            case "year": return Raw($"CAST(strftime('%Y', {A(0)}) AS INTEGER)");
+            case "month": return Raw($"CAST(strftime('%m', {A(0)}) AS INTEGER)");
+            case "day": return Raw($"CAST(strftime('%d', {A(0)}) AS INTEGER)");
+            case "datediff" when a.Count == 3: return Raw(DateDiff(A(0).ToLowerInvariant(), A(1), A(2)));
+            case "dateadd" when a.Count == 3: return Raw(DateAdd(A(0).ToLowerInvariant(), A(1), A(2)));
+            case "convert" when a.Count >= 2: return Raw(Convert(A(0).ToLowerInvariant(), A(1)));
+            case "cast":
+                {
+                    var kids = group.Kids;
+                    int asIx = kids.FindLastIndex(t => t.Is("as"));
+                    if (asIx < 0) return null;
+                    return Raw(Convert(Emit(kids.Skip(asIx + 1).ToList()).Trim().ToLowerInvariant(), Emit(kids.Take(asIx).ToList())));
+                }
+        }
+        return null;
+    }
+
+    static string Convert(string type, string x)
+    {
+        var m = Regex.Match(type, @"^(n?(?:var)?char|sysname)\s*(?:\(\s*(\d+|max)\s*\))?$");
+        if (m.Success)
+            return m.Groups[2].Success && m.Groups[2].Value != "max" ? $"substr(CAST({x} AS TEXT),1,{m.Groups[2].Value})" : $"CAST({x} AS TEXT)";
+        if (Regex.IsMatch(type, @"^(tiny|small|big)?int$|^bit$")) return $"CAST({x} AS INTEGER)";
+        if (Regex.IsMatch(type, @"^(float|real|decimal|numeric|money|smallmoney)\b")) return $"CAST({x} AS REAL)";
+        if (type is "datetime" or "smalldatetime" or "datetime2") return $"({x})";
+        if (type == "date") return $"date({x})";
+        return $"CAST({x} AS {type})";
+    }
+
+    static string DateDiff(string part, string a, string b)
+    {
+        string Diff(string fmt, int mul) => $"CAST(round((julianday(strftime('{fmt}',{b})) - julianday(strftime('{fmt}',{a})))*{mul}) AS INTEGER)";
+        string YM(string x) => $"(CAST(strftime('%Y',{x}) AS INTEGER)*12+CAST(strftime('%m',{x}) AS INTEGER))";
+        return part switch
+        {
+            "d" or "dd" or "day" or "dy" or "y" or "dayofyear" => $"CAST(julianday(date({b})) - julianday(date({a})) AS INTEGER)",
+            "hh" or "hour" => Diff("%Y-%m-%d %H:00:00", 24),
+            "mi" or "n" or "minute" => Diff("%Y-%m-%d %H:%M:00", 1440),
+            "ss" or "s" or "second" => Diff("%Y-%m-%d %H:%M:%S", 86400),
+            "wk" or "ww" or "week" => $"(CAST(julianday(date({b})) - julianday(date({a})) AS INTEGER)/7)",
+            "m" or "mm" or "month" => $"({YM(b)}-{YM(a)})",
+            "yy" or "yyyy" or "year" => $"(CAST(strftime('%Y',{b}) AS INTEGER)-CAST(strftime('%Y',{a}) AS INTEGER))",
+            _ => throw new NotSupportedException("datediff part " + part),
+        };
+    }
+
+    static string DateAdd(string part, string n, string x)
+    {
+        string unit = part switch
+        {
+            "d" or "dd" or "day" => "days", "hh" or "hour" => "hours", "mi" or "n" or "minute" => "minutes",
+            "ss" or "s" or "second" => "seconds", "m" or "mm" or "month" => "months", "yy" or "yyyy" or "year" => "years",
+            _ => throw new NotSupportedException("dateadd part " + part),
+        };
+        return $"strftime('%Y-%m-%d %H:%M:%f', {x}, ({n}) || ' {unit}')";
+    }
+
+    // SELECT TOP n ... → SELECT ... LIMIT n, per SELECT at this nesting level.
+    static List<Tok> TopToLimit(List<Tok> o)
+    {
+        int segStart = 0;
+        for (int i = 0; i <= o.Count; i++)
+        {
+            if (i < o.Count && !(o[i].Kind == K.Semi || o[i].Is("union") || o[i].Is("except") || o[i].Is("intersect"))) continue;
+            int sel = o.FindIndex(segStart, i - segStart, t => t.Is("select"));
+            if (sel >= 0)
+            {
+                int k = Next(o, sel);
+                if (k >= 0 && (o[k].Is("distinct") || o[k].Is("all"))) k = Next(o, k);
+                if (k >= 0 && k < i && o[k].Is("top"))
+                {
+                    int n = Next(o, k);
+                    string count = o[n].Kind == K.Group ? Emit(o[n].Kids).Trim() : o[n].Text;
+                    int end = n;
+                    int p = Next(o, n);
+                    bool percent = p >= 0 && o[p].Is("percent");
+                    if (percent) end = p;
+                    int w = Next(o, end); if (w >= 0 && w < i && o[w].Is("with") && Next(o, w) is int ties && ties >= 0 && o[ties].Is("ties")) end = ties;
+                    o.RemoveRange(k, end - k + 1);
+                    i -= end - k + 1;
+                    if (!percent) { o.Insert(i, Raw("LIMIT " + count)); i++; }
+                }
+            }
+            segStart = i + 1;
+        }
+        return o;
+    }
+
+    // ---------- DDL ----------
+    static readonly Regex TextType = new(@"^(n?(var)?char|n?text|sysname|xml|uniqueidentifier)$");
+
+    static List<Tok> CreateTable(List<Tok> st)
+    {
+        int g = st.FindIndex(t => t.Kind == K.Group);
+        if (g < 0) return st;
+        var items = Args(st[g].Kids);
+        bool hasIdentity = items.Any(it => it.Any(t => t.Is("identity")));
+        var outItems = new List<List<Tok>>();
+        foreach (var it in items)
+        {
+            var sig = it.Where(t => t.Sig).ToList();
+            if (sig.Count == 0) continue;
+            if (sig[0].Is("constraint") || sig[0].Is("primary") || sig[0].Is("unique") || sig[0].Is("foreign") || sig[0].Is("check"))
+            {
+                if (hasIdentity && sig.Any(t => t.Is("primary"))) continue;
+                outItems.Add(it);
+                continue;
+            }
+            // column: name type[(args)] constraints...
+            var col = new List<Tok> { new(K.Ws, "\n  "), sig[0], new(K.Ws, " ") };
+            string type = sig.Count > 1 ? sig[1].Name ?? "" : "";
+            int rest = 2;
+            string targs = "";
+            if (sig.Count > 2 && sig[2].Kind == K.Group) { targs = Emit(sig[2].Kids).Trim().ToLowerInvariant(); rest = 3; }
+            bool identity = sig.Any(t => t.Is("identity"));
+            bool isText = TextType.IsMatch(type);
+            if (identity) col.Add(Raw("INTEGER"));
+            else if (targs == "max") col.Add(Raw(type == "varbinary" ? "blob" : "ntext"));
+            else col.Add(Raw(type + (targs.Length > 0 ? "(" + targs + ")" : "")));
+            for (int i = rest; i < sig.Count; i++)
+            {
+                var t = sig[i];
+                if (t.Is("identity")) { if (i + 1 < sig.Count && sig[i + 1].Kind == K.Group) i++; continue; }
+                if (identity && (t.Is("primary") || t.Is("key") || t.Is("clustered") || t.Is("nonclustered"))) continue;
+                if (t.Is("collate")) { i++; continue; }
+                if (t.Is("rowguidcol") || t.Is("sparse")) continue;
+                if (t.Is("not") && i + 2 < sig.Count && sig[i + 1].Is("for") && sig[i + 2].Is("replication")) { i += 2; continue; }
+                col.Add(new Tok(K.Ws, " ")); col.Add(t);
+            }
+            if (identity) col.Add(Raw("PRIMARY KEY AUTOINCREMENT"));
+            if (isText) col.Add(Raw("COLLATE NOCASE"));
+            outItems.Add(col);
+        }
+        var kids = new List<Tok>();
+        for (int i = 0; i < outItems.Count; i++) { if (i > 0) kids.Add(new Tok(K.Comma, ",")); kids.AddRange(outItems[i]); }
+        kids.Add(new Tok(K.Ws, "\n"));
+        // keep "CREATE TABLE name (...)", drop what follows (ON [PRIMARY] TEXTIMAGE_ON ...)
+        var r = st.Take(g).ToList();
+        r.Add(new Tok(K.Group, null, kids));
+        return r;
+    }
+}

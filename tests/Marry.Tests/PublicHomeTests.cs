@@ -1,0 +1,140 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Marry.Tests
+{
+    // Issue 9: the home page /Default.aspx, the password reminder /RemPassword.aspx and the thumbnail page /CssTest.aspx.
+    public class PublicHomeTests
+    {
+        static int Insert(string sql) { return Convert.ToInt32(Site.Scalar(sql + "; SELECT @@IDENTITY")); }
+
+        static int News(string title, string postdate = null)
+        {
+            return postdate == null
+                ? Insert("insert into mry_news (parentcid, cid, title, descr) values (1, 101, '" + title + "', 'd')")
+                : Insert("insert into mry_news (parentcid, cid, title, descr, postdate) values (1, 101, '" + title + "', 'd', '" + postdate + "')");
+        }
+
+        /// <summary>The home page's slots HOME-B-1..6 name these articles (the code reads the first ad of each slot).</summary>
+        static void Slots(params int[] newsids)
+        {
+            Site.Execute("delete from mry_ads where keywords like 'HOME-B-%'");
+            for (int i = 0; i < newsids.Length; i++)
+                Site.Execute("insert into mry_ads (keywords, newsid, isnews) values ('HOME-B-" + (i + 1) + "', " + newsids[i] + ", 1)");
+        }
+
+        /// <summary>A VIP level above every earlier run's, so the shop is first of its category and of the scrolling strip.</summary>
+        static string TopVip() { return (1000000 + (int)(DateTime.UtcNow - new DateTime(2026, 1, 1)).TotalSeconds).ToString(); }
+
+        static string Block(string html, string id)
+        {
+            return Regex.Match(html, "<div class=\"topic\" id=\"" + id + "\">(.*?)</div>", RegexOptions.Singleline).Groups[1].Value;
+        }
+
+        static int Count(string html, string span)
+        {
+            return Convert.ToInt32(Regex.Match(html, "<span id=\"" + span + "\">(\\d+)</span>").Groups[1].Value);
+        }
+
+        [Fact]
+        public void Home_ShowsBannerSlotsAskCountsAndTopShops()
+        {
+            string tag = Site.Unique("home");
+            var ids = new int[6];
+            for (int i = 0; i < 6; i++) ids[i] = News(tag + "-n" + i);
+            Slots(ids);
+            Site.Execute("insert into mry_ads (keywords, picurl, url) values ('HOME-A-" + tag + "', '/upload/" + tag + ".jpg', 'http://" + tag + "/')");
+            Site.Execute("insert into mry_businessuser (parentcid, cid, companyname, viplevel, city) values (2, 203, '" + tag + "-shop', " + TopVip() + ", '福州')");
+            Site.Execute("insert into mry_asktopics (subject, isdone) values ('" + tag + "', 1)");
+            int asksBefore = Convert.ToInt32(Site.Scalar("select count(*) from mry_asktopics where ishide = 0"));
+
+            var b = new Browser();
+            b.Get("/Default.aspx");
+
+            Assert.Equal(200, b.Status);
+            Assert.Contains("/upload/" + tag + ".jpg", b.Html);
+            Assert.Contains("http://" + tag + "/", b.Html);
+            for (int i = 0; i < 5; i++)
+                Assert.Contains("NewsDetail.aspx?id=" + ids[i] + "\">" + tag + "-n" + i + "<", Block(b.Html, "topic" + (i + 1)));
+            Assert.Contains(tag + "-n5", Block(b.Html, "topic6"));
+            Assert.True(Count(b.Html, "askcount") >= asksBefore);
+            Assert.True(Count(b.Html, "resolvecount") >= 1 && Count(b.Html, "resolvecount") <= Count(b.Html, "askcount"));
+            Assert.Contains("extinfoshops", b.Html);
+            Assert.Equal(2, Regex.Matches(b.Html, Regex.Escape(tag + "-shop")).Count); // top shops of its category and the scrolling strip
+        }
+
+        [Fact]
+        public void Home_ASlotNamingAnArticleOlderThanADayShowsARecentOneInstead()
+        {
+            string tag = Site.Unique("stale");
+            int old = News(tag + "-old", "2020-01-01 10:00:00");
+            var ids = new int[] { old, News(tag + "-b"), News(tag + "-c"), News(tag + "-d"), News(tag + "-e"), News(tag + "-f") };
+            Slots(ids);
+
+            var b = new Browser();
+            b.Get("/Default.aspx");
+
+            string block = Block(b.Html, "topic1");
+            Assert.DoesNotContain(tag + "-old", b.Html);
+            int shown = Convert.ToInt32(Regex.Match(block, "NewsDetail\\.aspx\\?id=(\\d+)").Groups[1].Value);
+            Assert.True(Convert.ToInt32(Site.Scalar("select datediff(d, postdate, getdate()) from mry_news where newsid = " + shown)) <= 1);
+            Assert.Contains(tag + "-b", Block(b.Html, "topic2"));
+        }
+
+        [Fact]
+        public void Home_SearchBoxSendsTheVisitorToTheShopList()
+        {
+            Slots(News(Site.Unique("s")), News(Site.Unique("s")), News(Site.Unique("s")), News(Site.Unique("s")), News(Site.Unique("s")), News(Site.Unique("s")));
+            var b = new Browser();
+            b.Get("/Default.aspx");
+            b.PostBack("btnSearch", "txtKeywords", "婚庆");
+            Assert.Contains("/Company/ShopList.aspx?keywords=", b.Location);
+            Assert.Equal(200, b.Status);
+        }
+
+        [Fact]
+        public void RemPassword_KnownForumUserGoesOnToTheSecondStep()
+        {
+            string name = Site.Unique("u");
+            Site.Execute("insert into dnt_users (username, nickname, password, email) values ('" + name + "', '" + name + "', 'x', '" + name + "@example.com')");
+            var b = new Browser();
+            b.Get("/RemPassword.aspx");
+            b.PostBack("btnOK", "txtUname", name);
+            Assert.EndsWith("/RemPassword.aspx?act=" + name, b.Location);
+            Assert.Contains("value=\"完成\"", b.Html);
+            Assert.Contains(name, b.Html);
+            b.PostBack("btnOK");
+            Assert.EndsWith("/Login.aspx", b.Location);
+        }
+
+        [Fact]
+        public void RemPassword_UnknownNameIsToldSo()
+        {
+            var b = new Browser();
+            b.Get("/RemPassword.aspx");
+            b.PostBack("btnOK", "txtUname", Site.Unique("nosuch"));
+            Assert.Equal(200, b.Status);
+            Assert.EndsWith("/RemPassword.aspx", b.Location);
+            Assert.Contains("您输入的用户名不存在", b.Html);
+        }
+
+        [Fact]
+        public void CssTest_WritesA100x150ThumbnailUnderTheSite()
+        {
+            string thumb = Path.Combine(Site.WebDir, "upload", "test.jpg");
+            if (File.Exists(thumb)) File.Delete(thumb);
+            var b = new Browser();
+            b.Get("/CssTest.aspx");
+            Assert.Equal(200, b.Status);
+            Assert.Contains("/upload/test.jpg", b.Html);
+            using (var img = new Bitmap(new MemoryStream(File.ReadAllBytes(thumb))))
+            {
+                Assert.Equal(100, img.Width);
+                Assert.Equal(150, img.Height);
+            }
+        }
+    }
+}

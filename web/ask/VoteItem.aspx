@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="ask_VoteItem" %>
+ok
