@@ -50,8 +50,11 @@ runtests() {
     start
     set +e
     mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
-        tests/Marry.Tests/bin/Marry.Tests.dll -noshadow "$@"
-    rc=$?
+        tests/Marry.Tests/bin/Marry.Tests.dll -noshadow -parallel none "$@" | tee "$RUN/tests.log"
+    rc=${PIPESTATUS[0]}
+    # the closing line: N passed, N failed
+    sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$RUN/tests.log" |
+        awk '{ print $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }' 
     stop
     return $rc
 }

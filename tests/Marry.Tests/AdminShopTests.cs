@@ -150,6 +150,7 @@ namespace Marry.Tests
             Assert.Contains(n2, l.Html);
             // the keyword search looks in buid and descrfile (the file path holds the activity's name here)
             l.Get("/admini/Mry_businessactivitylist.aspx?keywords=" + n2);
+            Assert.Equal(200, l.Status);
             Assert.Contains(n2, l.Html);
             Assert.DoesNotContain(n1, l.Html);
             l.Get("/admini/Mry_businessactivitylist.aspx?keywords=" + buid);

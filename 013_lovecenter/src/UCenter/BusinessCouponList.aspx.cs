@@ -58,7 +58,7 @@ public partial class lovecenter_BusinessCouponList : System.Web.UI.Page
         switch (e.CommandName)
         {
             case "update":
-                Response.Redirect("businesscouponManage.aspx?id=" + e.CommandArgument.ToString());
+                Response.Redirect("BusinessCouponManage.aspx?id=" + e.CommandArgument.ToString());
                 break;
             case "delete":
                 using (Mry_businesscoupon mry_businesscoupon = new Mry_businesscoupon())
@@ -76,9 +76,10 @@ public partial class lovecenter_BusinessCouponList : System.Web.UI.Page
                     }
 
                     Mry_businesscouponDetails mry_businesscouponDetails = mry_businesscoupon.GetDetails(couponid);
-                    if (System.IO.File.Exists(Server.MapPath("~/uploadfiles") + mry_businesscouponDetails.picurl))
+                    if (System.IO.File.Exists(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl))
                     {
-                        System.IO.File.Delete(Server.MapPath("~/uploadfiles") + mry_businesscouponDetails.picurl);
+                        System.IO.File.Delete(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl);
+                        System.IO.File.Delete(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl + "_small.jpg");
                     }
                     mry_businesscoupon.Delete(couponid);
 

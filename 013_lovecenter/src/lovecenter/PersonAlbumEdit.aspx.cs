@@ -40,12 +40,14 @@ public partial class lovecenter_PersonAlbumEdit : System.Web.UI.Page
               txtphotographcom.Text = Convert.ToString(_Mry_personalbumDetails.photographcom);            
               txtcameraman.Text = Convert.ToString(_Mry_personalbumDetails.cameraman);            
               txtdescr.Text = Convert.ToString(_Mry_personalbumDetails.descr);
+              ddlDisp.SelectedValue = _Mry_personalbumDetails.isopen.ToString();
       
             }
         }
     }
     protected void btnOK_Click(object sender, EventArgs e)
     {
+        if (txtalbumname.Text.Trim() == "") Utils.ShowUCenterMessage("请填写相册名称");
         using (Mry_personalbum bll = new Mry_personalbum())
         {
             if (Request.QueryString["id"] != null)

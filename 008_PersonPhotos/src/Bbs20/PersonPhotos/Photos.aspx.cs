@@ -55,7 +55,7 @@ public partial class PersonPhotos_Photos : System.Web.UI.Page
                 param.Add("photocount", 0, QueryMethodOperator.GreaterThen);
                 param.Add("picurl", "", QueryMethodOperator.NotEqual);
 
-                rptMain.DataSource = bll.Page("v_AlbumUnames", "albumid", "albumid,puid,albumname,picurl,photocount,clicks,isopen,createdate,username,nickname", "createdate desc", param.ToString(), ParamPageNavigator1.CurrentPageIndex, 12, out RecordCount, out PageCount);
+                rptMain.DataSource = bll.Page("v_AlbumUnames", "albumid", "albumid,puid,albumname,picurl,photocount,clicks,isopen,createdate,username,nickname", "createdate desc", param.ToString(), ParamPageNavigator1.CurrentPageIndex, 12, ref RecordCount, ref PageCount);
                 rptMain.DataBind();
                 ParamPageNavigator1.Bind(PageCount);
 

@@ -35,7 +35,7 @@ public partial class lovecenter_Asks : System.Web.UI.Page
                     qparams.Add("topcid", "(SELECT topcid FROM mry_askposts where uid = " + Utils.GetLoginedUserDescr().bbsUid.ToString() + ")", QueryMethodOperator.In, QueryDataType.Int);
                 }
                 qparams.Add("ishide", 0, QueryMethodOperator.Equals, QueryDataType.Int);
-                this.rptMain.DataSource = mry_asktopics.Page("Mry_asktopics", "topcid", "topcid,subcateid,subject,isbest,asks,hots,isdone,lastaskdate", "topcid desc", qparams.ToString(), this.ParamPageNavigator1.CurrentPageIndex, 10, out recordCount, out pageCount);
+                this.rptMain.DataSource = mry_asktopics.Page("Mry_asktopics", "topcid", "topcid,subcateid,subject,isbest,asks,hots,isdone,lastaskdate", "topcid desc", qparams.ToString(), this.ParamPageNavigator1.CurrentPageIndex, 10, ref recordCount, ref pageCount);
                 this.rptMain.DataBind();
             }
             this.ParamPageNavigator1.Bind(pageCount);

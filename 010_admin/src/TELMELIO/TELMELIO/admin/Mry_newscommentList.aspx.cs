@@ -77,7 +77,7 @@ public partial class Mry_newscommentList : Page
                 {
                     logic.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect((Request.UrlReferrer ?? Request.Url).ToString());
+                Response.Redirect(Request.UrlReferrer.ToString());
                 break;
             default:
                 return;

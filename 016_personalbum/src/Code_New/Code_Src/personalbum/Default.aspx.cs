@@ -52,7 +52,7 @@ public partial class personalbum_Default : System.Web.UI.Page
                 {
                     PageIndex = Convert.ToInt32(Request.QueryString["page"]);
                 }
-                rptMain.DataSource = myPersonalbum.GetDataSource(PageIndex, PAGESIZE, "albumid,albumname,picurl,photocount,clicks,isopen", out RecordCount, out PageCount, queryCollection);
+                rptMain.DataSource = myPersonalbum.GetDataSource(PageIndex, PAGESIZE, "albumid,albumname,picurl,photocount,clicks,isopen", ref RecordCount, ref PageCount, queryCollection);
                 rptMain.DataBind();
                 ParamPageNavigator1.Bind(PageCount); //参数页导航控件
              }

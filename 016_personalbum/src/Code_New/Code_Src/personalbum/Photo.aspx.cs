@@ -50,7 +50,7 @@ public partial class personalbum_Photo : System.Web.UI.Page
                 queryCollection.Add("picurl", "", QueryMethodOperator.NotEqual, QueryDataType.String);
 
                 //传引用型参数的查询数据源方法
-                rptMain.DataSource = albummanage.GetDataSource(PageIndex, PAGESIZE, "albumid,albumname,picurl,photocount", out RecordCount, out PageCount, queryCollection);
+                rptMain.DataSource = albummanage.GetDataSource(PageIndex, PAGESIZE, "albumid,albumname,picurl,photocount", ref RecordCount, ref PageCount, queryCollection);
                 rptMain.DataBind();
 
                 System.Data.DataTable dt = myMry_personphoto.SelectTable("select top 1 * from Mry_personphoto where photoid > " + _Mry_personphotoDetails.photoid + " and puid = " + _Mry_personphotoDetails.puid);

@@ -45,7 +45,7 @@ public partial class personalbum_PhotoList : System.Web.UI.Page
                 {
                     PageIndex = Convert.ToInt32(Request.QueryString["page"]);
                 }
-                rptMain.DataSource = myMry_personphoto.Page("Mry_personphoto", "photoid", "clicks,photoid,photourl,browsecount,descr,grade", "", queryCollection.ToString(), PageIndex, PAGESIZE, out RecordCount, out PageCount);
+                rptMain.DataSource = myMry_personphoto.Page("Mry_personphoto", "photoid", "clicks,photoid,photourl,browsecount,descr,grade", "", queryCollection.ToString(), PageIndex, PAGESIZE, ref RecordCount, ref PageCount);
                 rptMain.DataBind();
 
                 ParamPageNavigator1.PageCount = PageCount; //总页数与参数页导航控件关联

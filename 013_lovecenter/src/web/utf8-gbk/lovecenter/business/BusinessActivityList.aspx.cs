@@ -42,7 +42,7 @@ public partial class lovecenter_BusinessActivityList : System.Web.UI.Page
                 if (Request.QueryString["page"] != null)
                     PageIndex = Convert.ToInt32(Request.QueryString["page"]);
 
-                rptMain.DataSource = DAL.GetDataSource(PageIndex, PAGESIZE, "activityid,activityname,startdate,enddate", out RecordCount, out PageCount, Qparams);
+                rptMain.DataSource = DAL.GetDataSource(PageIndex, PAGESIZE, "activityid,activityname,startdate,enddate", ref RecordCount, ref PageCount, Qparams);
                 rptMain.DataBind();
 
                 ParamPageNavigator1.PageCount = PageCount;
@@ -59,7 +59,9 @@ public partial class lovecenter_BusinessActivityList : System.Web.UI.Page
             case "delete":
                 using (Marry.DAL.Mry_businessactivity DAL = new Marry.DAL.Mry_businessactivity())
                 {
-                    Utils.DeleteDataFile(DAL.GetDetails(Convert.ToInt32(e.CommandArgument)).descrfile);
+                    Marry.DAL.Details.Mry_businessactivityDetails det = DAL.GetDetails(Convert.ToInt32(e.CommandArgument));
+                    if (det == null || det.buid != Utils.GetLoginedUserDescr().uid) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                    Utils.DeleteDataFile(det.descrfile);
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
                 Utils.ShowUCenterMessage("删除活动成功");

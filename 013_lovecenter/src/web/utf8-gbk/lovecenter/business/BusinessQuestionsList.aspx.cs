@@ -49,7 +49,7 @@ public partial class lovecenter_BusinessQuestionsList : System.Web.UI.Page
                 if (Request.QueryString["page"] != null)
                     PageIndex = Convert.ToInt32(Request.QueryString["page"]);
 
-                rptMain.DataSource = DAL.Page("v_Questions", "questionid", "questionid,postuname,buid,content,tel,postdate,readed,companyname", "questionid desc", Qparams.ToString(), PageIndex, PAGESIZE, out RecordCount, out PageCount);
+                rptMain.DataSource = DAL.Page("v_Questions", "questionid", "questionid,postuname,buid,content,tel,postdate,readed,companyname", "questionid desc", Qparams.ToString(), PageIndex, PAGESIZE, ref RecordCount, ref PageCount);
                 rptMain.DataBind();
 
                 ParamPageNavigator1.PageCount = PageCount;
@@ -68,6 +68,8 @@ public partial class lovecenter_BusinessQuestionsList : System.Web.UI.Page
             case "delete":
                 using (Marry.DAL.Mry_businessquestions DAL = new Marry.DAL.Mry_businessquestions())
                 {
+                    Mry_businessquestionsDetails q = DAL.GetDetails(Convert.ToInt32(e.CommandArgument));
+                    if (q == null || (Utils.GetLoginedUserDescr().UserType == LoginedUserDescription.EnumUserType.Person ? q.bbsuid != Utils.GetLoginedUserDescr().bbsUid : q.buid != Utils.GetLoginedUserDescr().uid)) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
                 Utils.ShowUCenterMessage("删除咨询信息成功");

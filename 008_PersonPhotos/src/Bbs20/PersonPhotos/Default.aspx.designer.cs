@@ -1,0 +1,4 @@
+public partial class PhotoList
+{
+    protected global::System.Web.UI.WebControls.Repeater rptUsers;
+}

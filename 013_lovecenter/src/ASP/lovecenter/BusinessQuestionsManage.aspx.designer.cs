@@ -1,0 +1,4 @@
+public partial class lovecenter_BusinessQuestionsManage
+{
+    protected global::System.Web.UI.WebControls.TextBox txtask;
+}

@@ -1,0 +1,6 @@
+public partial class lovecenter_Asks
+{
+    protected global::System.Web.UI.WebControls.TextBox txtKeywords;
+    protected global::System.Web.UI.WebControls.Repeater rptMain;
+    protected global::ParamPageNavigator ParamPageNavigator1;
+}

@@ -1,0 +1,4 @@
+public partial class lovecenter_Album
+{
+    protected global::System.Web.UI.WebControls.Repeater rptMain;
+}

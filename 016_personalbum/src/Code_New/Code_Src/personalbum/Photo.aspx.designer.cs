@@ -1,0 +1,4 @@
+public partial class personalbum_Photo
+{
+    protected global::System.Web.UI.WebControls.Repeater rptMain;
+}
