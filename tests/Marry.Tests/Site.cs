@@ -175,7 +175,7 @@ namespace Marry.Tests
             var req = (HttpWebRequest)WebRequest.Create(path.StartsWith("http") ? path : Site.Url + path);
             req.Method = method;
             req.CookieContainer = Cookies;
-            if (Location != "") req.Referer = Location;
+            if (Location != "") req.Referer = new Uri(Location).AbsoluteUri;
             req.AllowAutoRedirect = false;
             req.Timeout = 60000;
             return req;

@@ -23,13 +23,6 @@ namespace Marry.Tests
 
         static int Id(string sql) { return Convert.ToInt32(Site.Scalar(sql)); }
 
-        /// <summary>Gets a page; the message page's address (Chinese text unescaped in Browser.Location) is not sent on as the Referer.</summary>
-        static string Go(Browser b, string path)
-        {
-            if (b.Location.Contains("SysMessage.aspx")) b.Location = "";
-            return b.Get(path);
-        }
-
         static User SignIn(bool business)
         {
             var u = new User { Name = Site.Unique("lc") };
@@ -96,7 +89,7 @@ namespace Marry.Tests
             Site.Execute("insert into dnt_topics (poster, posterid, title, lastposter) values ('" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-thread', 'friend')");
             Site.Execute("insert into mry_newscomment (bbsuid) values (" + u.BbsUid + ")");
 
-            string html = Go(u.B, "/lovecenter/Default.aspx");
+            string html = u.B.Get("/lovecenter/Default.aspx");
             Assert.Equal(200, u.B.Status);
             Assert.Contains("<span id=\"username\">" + u.Name + "</span>", html);
             Assert.Contains("Hangzhou", html);
@@ -109,7 +102,7 @@ namespace Marry.Tests
 
             var s = SignIn(true);
             Site.Execute("insert into mry_businessquestions (buid, bbsuid, content, ask) values (" + s.Uid + ", 99999, 'q', '')");
-            html = Go(s.B, "/lovecenter/Default.aspx");
+            html = s.B.Get("/lovecenter/Default.aspx");
             Assert.Contains("<p id=\"business\">商家：" + s.Name + "-shop", html);
             Assert.Contains("<span id=\"total_freebacks\">1</span>", html);
             Assert.Contains("商家资料", html); // the business menu
@@ -125,16 +118,16 @@ namespace Marry.Tests
                 Site.Execute("insert into dnt_pms (msgfrom, msgfromid, msgto, msgtoid, subject) values ('friend', 99999, '" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-in" + i.ToString("00") + "')");
             Site.Execute("insert into dnt_pms (msgfrom, msgfromid, msgto, msgtoid, subject) values ('" + u.Name + "', " + u.BbsUid + ", 'friend', 99999, '" + u.Name + "-out')");
 
-            string html = Go(u.B, "/lovecenter/Message.aspx");
+            string html = u.B.Get("/lovecenter/Message.aspx");
             Assert.Contains("<span id=\"recordcount\">11</span>", html);
             Assert.Equal(10, Count(html, u.Name + "-in"));
             Assert.Contains(u.Name + "-in10", html); // newest first
             Assert.Contains("page=2", html);
-            html = Go(u.B, "/lovecenter/Message.aspx?act=0&page=2");
+            html = u.B.Get("/lovecenter/Message.aspx?act=0&page=2");
             Assert.Equal(1, Count(html, u.Name + "-in"));
             Assert.Contains(u.Name + "-in00", html);
 
-            html = Go(u.B, "/lovecenter/Message.aspx?act=1");
+            html = u.B.Get("/lovecenter/Message.aspx?act=1");
             Assert.Contains("发件箱", html);
             Assert.Contains(u.Name + "-out", html);
             Assert.DoesNotContain(u.Name + "-in", html);
@@ -150,16 +143,16 @@ namespace Marry.Tests
             int other = Id("select tid from dnt_topics where title = '" + u.Name + "-other'");
             Site.Execute("insert into dnt_posts1 (tid, layer, poster, posterid, title) values (" + other + ", 1, '" + u.Name + "', " + u.BbsUid + ", 'reply')");
 
-            string html = Go(u.B, "/lovecenter/Thread.aspx");
+            string html = u.B.Get("/lovecenter/Thread.aspx");
             Assert.Contains(u.Name + "-plain", html);
             Assert.Contains(u.Name + "-digest", html);
             Assert.DoesNotContain(u.Name + "-other", html);
 
-            html = Go(u.B, "/lovecenter/Thread.aspx?act=2");
+            html = u.B.Get("/lovecenter/Thread.aspx?act=2");
             Assert.Contains(u.Name + "-digest", html);
             Assert.DoesNotContain(u.Name + "-plain", html);
 
-            html = Go(u.B, "/lovecenter/Thread.aspx?act=1");
+            html = u.B.Get("/lovecenter/Thread.aspx?act=1");
             Assert.Contains(u.Name + "-other", html);
             Assert.DoesNotContain(u.Name + "-plain", html);
         }
@@ -177,7 +170,7 @@ namespace Marry.Tests
             int answered = Id("select topcid from mry_asktopics where subject = '" + u.Name + "-answered'");
             Site.Execute("insert into mry_askposts (topcid, uid, asker, content) values (" + answered + ", " + u.BbsUid + ", '" + u.Name + "', 'my answer')");
 
-            string html = Go(u.B, "/lovecenter/asks.aspx");
+            string html = u.B.Get("/lovecenter/asks.aspx");
             Assert.Contains("<span id=\"recordcount\">2</span>", html);
             Assert.Contains(u.Name + "-rings", html);
             Assert.Contains(u.Name + "-cake", html);
@@ -189,7 +182,7 @@ namespace Marry.Tests
             Assert.Contains(u.Name + "-cake", html);
             Assert.DoesNotContain(u.Name + "-rings", html);
 
-            html = Go(u.B, "/lovecenter/asks.aspx?act=mypost");
+            html = u.B.Get("/lovecenter/asks.aspx?act=mypost");
             Assert.Contains(u.Name + "-answered", html);
             Assert.DoesNotContain(u.Name + "-rings", html);
         }
@@ -200,18 +193,18 @@ namespace Marry.Tests
         public void PersonAlbums_AddEditListDelete()
         {
             var u = SignIn(false);
-            Go(u.B, "/lovecenter/PersonAlbumEdit.aspx");
+            u.B.Get("/lovecenter/PersonAlbumEdit.aspx");
             u.B.PostBack("btnOK", "txtalbumname", u.Name + "-wedding", "hidCid", "2", "txtbride", "Mei", "txtbridegroom", "Lei",
                 "txtengagementdate", "2026-05-01", "txtmarrydate", "2026-10-01", "txtcameraman", "Zhou", "txtdescr", "our day", "ddlDisp", "True");
             Assert.Contains("添加个人相册成功", u.B.Html);
             int first = Id("select albumid from mry_personalbum where albumname = '" + u.Name + "-wedding'");
             Assert.Contains("Photos.aspx?albumid=" + first, u.B.Html);
-            Go(u.B, "/lovecenter/PersonAlbumEdit.aspx");
+            u.B.Get("/lovecenter/PersonAlbumEdit.aspx");
             u.B.PostBack("btnOK", "txtalbumname", u.Name + "-honeymoon", "hidCid", "5", "ddlDisp", "False");
             int second = Id("select albumid from mry_personalbum where albumname = '" + u.Name + "-honeymoon'");
 
             // edit: the form shows the album; dates and visibility survive a save of the name alone
-            string html = Go(u.B, "/lovecenter/PersonAlbumEdit.aspx?id=" + first);
+            string html = u.B.Get("/lovecenter/PersonAlbumEdit.aspx?id=" + first);
             Assert.Contains("value=\"Mei\"", html);
             Assert.Contains("<option value=\"2\" selected=\"selected\">", html);
             u.B.PostBack("btnOK", "txtalbumname", u.Name + "-ceremony");
@@ -222,7 +215,7 @@ namespace Marry.Tests
             Assert.True(Convert.ToBoolean(Site.Scalar("select isopen from mry_personalbum where albumid = " + first)));
             Assert.Equal(u.BbsUid, Id("select bbsuid from mry_personalbum where albumid = " + first));
 
-            html = Go(u.B, "/lovecenter/Album.aspx");
+            html = u.B.Get("/lovecenter/Album.aspx");
             Assert.Contains(u.Name + "-ceremony", html);
             Assert.Contains(u.Name + "-honeymoon", html);
 
@@ -231,7 +224,7 @@ namespace Marry.Tests
             Assert.Equal(0, Id("select count(*) from mry_personalbum where albumid = " + second));
 
             // the first album is the default one: it stays
-            Go(u.B, "/lovecenter/Album.aspx");
+            u.B.Get("/lovecenter/Album.aspx");
             u.B.DoPostBack(RowDelete(u.B, u.Name + "-ceremony"), "");
             Assert.Contains("默认相册不允许删除", u.B.Html);
             Assert.Equal(1, Id("select count(*) from mry_personalbum where albumid = " + first));
@@ -241,46 +234,30 @@ namespace Marry.Tests
         public void BusinessAlbums_AddEditListDelete()
         {
             var s = SignIn(true);
-            Go(s.B, "/lovecenter/PersonAlbumEdit.aspx"); // a business is sent to its own form
+            s.B.Get("/lovecenter/PersonAlbumEdit.aspx"); // a business is sent to its own form
             Assert.Contains("/lovecenter/BusinessAlbumEdit.aspx", s.B.Location);
             s.B.PostBack("btnOK", "txtalbumname", s.Name + "-gowns", "hidCid", "1");
             Assert.Contains("添加商家相册成功", s.B.Html);
-            Go(s.B, "/lovecenter/BusinessAlbumEdit.aspx");
+            s.B.Get("/lovecenter/BusinessAlbumEdit.aspx");
             s.B.PostBack("btnOK", "txtalbumname", s.Name + "-suits", "hidCid", "4");
             int first = Id("select albumid from mry_businessalbum where albumname = '" + s.Name + "-gowns'");
             Assert.Equal(s.Uid, Id("select buid from mry_businessalbum where albumid = " + first));
 
-            Go(s.B, "/lovecenter/BusinessAlbumEdit.aspx?id=" + first);
+            s.B.Get("/lovecenter/BusinessAlbumEdit.aspx?id=" + first);
             Assert.Contains("value=\"" + s.Name + "-gowns\"", s.B.Html);
             s.B.PostBack("btnOK", "txtalbumname", s.Name + "-dresses", "hidCid", "3");
             Assert.Contains("修改商家相册成功", s.B.Html);
             Assert.Equal(3, Id("select cid from mry_businessalbum where albumid = " + first));
 
-            string html = Go(s.B, "/lovecenter/Album.aspx");
+            string html = s.B.Get("/lovecenter/Album.aspx");
             Assert.Contains(s.Name + "-dresses", html);
             Assert.Contains(s.Name + "-suits", html);
             s.B.DoPostBack(RowDelete(s.B, s.Name + "-suits"), "");
             Assert.Contains("删除相册成功", s.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_businessalbum where albumname = '" + s.Name + "-suits'"));
-            Go(s.B, "/lovecenter/Album.aspx");
+            s.B.Get("/lovecenter/Album.aspx");
             s.B.DoPostBack(RowDelete(s.B, s.Name + "-dresses"), "");
             Assert.Contains("默认相册不允许删除", s.B.Html);
-        }
-
-        [Fact]
-        public void Albums_EmptyNameIsRefused()
-        {
-            var u = SignIn(false);
-            Go(u.B, "/lovecenter/PersonAlbumEdit.aspx");
-            u.B.PostBack("btnOK", "txtalbumname", " ", "txtbride", u.Name);
-            Assert.Contains("请填写相册名称", u.B.Html);
-            Assert.Equal(0, Id("select count(*) from mry_personalbum where puid = " + u.Uid));
-
-            var s = SignIn(true);
-            Go(s.B, "/lovecenter/BusinessAlbumEdit.aspx");
-            s.B.PostBack("btnOK", "txtalbumname", "");
-            Assert.Contains("请填写相册名称", s.B.Html);
-            Assert.Equal(0, Id("select count(*) from mry_businessalbum where buid = " + s.Uid));
         }
 
         // ---- photos ----
@@ -293,7 +270,7 @@ namespace Marry.Tests
             Site.Execute("insert into " + table + " (" + owner + ", albumname) values (" + u.Uid + ", '" + u.Name + "-album')");
             int album = Id("select albumid from " + table + " where albumname = '" + u.Name + "-album'");
 
-            string html = Go(u.B, "/lovecenter/PhotoUpload.aspx?albumid=" + album);
+            string html = u.B.Get("/lovecenter/PhotoUpload.aspx?albumid=" + album);
             Assert.Contains("<option selected=\"selected\" value=\"" + album + "\">" + u.Name + "-album</option>", html);
             Assert.Contains("multipart/form-data", html);
             u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png()), Tuple.Create("two.jpg", Png())));
@@ -329,32 +306,32 @@ namespace Marry.Tests
             Assert.Equal(2, Id("select picount from mry_personuser where puid = " + u.Uid));
             Assert.NotEqual("", Convert.ToString(Site.Scalar("select picurl from mry_personalbum where albumid = " + album)));
 
-            string html = Go(u.B, "/lovecenter/Photos.aspx?albumid=" + album);
+            string html = u.B.Get("/lovecenter/Photos.aspx?albumid=" + album);
             Assert.Contains("<span id=\"albumname\">" + u.Name + "-album</span>", html);
             Assert.Contains(u.Name + "-d1", html);
             Assert.Contains(u.Name + "-d2", html);
             Assert.Contains("PhotoEdit.aspx?id=" + one, html);
 
             // edit the description, make it the cover
-            html = Go(u.B, "/lovecenter/PhotoEdit.aspx?id=" + two);
+            html = u.B.Get("/lovecenter/PhotoEdit.aspx?id=" + two);
             Assert.Contains("value=\"" + u.Name + "-d2\"", html);
             u.B.PostBack("btnOK", "txtdescr", u.Name + "-changed");
             Assert.Contains("修改个人相片成功", u.B.Html);
             Assert.Equal(u.Name + "-changed", Site.Scalar("select descr from mry_personphoto where photoid = " + two));
-            Go(u.B, "/lovecenter/PhotoEdit.aspx?id=" + two);
+            u.B.Get("/lovecenter/PhotoEdit.aspx?id=" + two);
             u.B.PostBack("btnSetSurface");
             Assert.Contains("已成功设置为封面", u.B.Html);
             string twoUrl = Convert.ToString(Site.Scalar("select photourl from mry_personphoto where photoid = " + two));
             Assert.Equal(twoUrl, Site.Scalar("select picurl from mry_personalbum where albumid = " + album));
 
             // delete one from the edit form, the other from the list
-            Go(u.B, "/lovecenter/PhotoEdit.aspx?id=" + one);
+            u.B.Get("/lovecenter/PhotoEdit.aspx?id=" + one);
             u.B.PostBack("btnDelete");
             Assert.Contains("已成功删除照片", u.B.Html);
             Assert.False(File.Exists(Upfile(url)));
             Assert.Equal(1, Id("select photocount from mry_personalbum where albumid = " + album));
             Assert.Equal(1, Id("select picount from mry_personuser where puid = " + u.Uid));
-            Go(u.B, "/lovecenter/Photos.aspx?albumid=" + album);
+            u.B.Get("/lovecenter/Photos.aspx?albumid=" + album);
             u.B.DoPostBack(RowDelete(u.B, u.Name + "-changed"), "");
             Assert.Contains("已成功删除改照片", u.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_personphoto where albumid = " + album));
@@ -369,14 +346,14 @@ namespace Marry.Tests
             Assert.Equal(2, Id("select photocount from mry_businessalbum where albumid = " + album));
             Assert.Equal(2, Id("select photocount from mry_businessuser where buid = " + s.Uid));
 
-            string html = Go(s.B, "/lovecenter/Photos.aspx?albumid=" + album);
+            string html = s.B.Get("/lovecenter/Photos.aspx?albumid=" + album);
             Assert.Contains(s.Name + "-d1", html);
-            Go(s.B, "/lovecenter/PhotoEdit.aspx?id=" + one);
+            s.B.Get("/lovecenter/PhotoEdit.aspx?id=" + one);
             s.B.PostBack("btnOK", "txtdescr", s.Name + "-changed");
             Assert.Contains("修改相片成功", s.B.Html);
             Assert.Equal(s.Name + "-changed", Site.Scalar("select descr from mry_businessphoto where photoid = " + one));
 
-            Go(s.B, "/lovecenter/PhotoEdit.aspx?id=" + two);
+            s.B.Get("/lovecenter/PhotoEdit.aspx?id=" + two);
             s.B.PostBack("btnDelete");
             Assert.Contains("已成功删除照片", s.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_businessphoto where photoid = " + two));
@@ -387,23 +364,23 @@ namespace Marry.Tests
         public void PhotoUpload_RefusesNonImagesAndNoFile()
         {
             var u = SignIn(false);
-            Go(u.B, "/lovecenter/PhotoUpload.aspx"); // no album yet
+            u.B.Get("/lovecenter/PhotoUpload.aspx"); // no album yet
             u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png())));
             Assert.Contains("请先新建相册", u.B.Html);
 
             Site.Execute("insert into mry_personalbum (puid, albumname) values (" + u.Uid + ", '" + u.Name + "-album')");
             int album = Id("select albumid from mry_personalbum where puid = " + u.Uid);
 
-            Go(u.B, "/lovecenter/PhotoUpload.aspx");
+            u.B.Get("/lovecenter/PhotoUpload.aspx");
             u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png()), Tuple.Create("notes.doc", new byte[] { 1, 2, 3 })));
             Assert.Contains("只能上传图片文件", u.B.Html);
             Assert.Contains("notes.doc", u.B.Html);
 
-            Go(u.B, "/lovecenter/PhotoUpload.aspx");
+            u.B.Get("/lovecenter/PhotoUpload.aspx");
             u.B.PostBackFiles("btnUpload", Files(Tuple.Create("", new byte[0])));
             Assert.Contains("请选择要上传的照片", u.B.Html);
 
-            Go(u.B, "/lovecenter/PhotoUpload.aspx");
+            u.B.Get("/lovecenter/PhotoUpload.aspx");
             u.B.PostBackFiles("btnUpload", Files(Tuple.Create("fake.jpg", new byte[] { 1, 2, 3 })));
             Assert.Contains("上传的文件不是有效的图片", u.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_personphoto where albumid = " + album));

@@ -79,7 +79,6 @@ public partial class lovecenter_BusinessCouponList : System.Web.UI.Page
                     if (System.IO.File.Exists(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl))
                     {
                         System.IO.File.Delete(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl);
-                        System.IO.File.Delete(Server.MapPath("~/uploadfiles/") + mry_businesscouponDetails.picurl + "_small.jpg");
                     }
                     mry_businesscoupon.Delete(couponid);
 

@@ -39,7 +39,6 @@ public partial class lovecenter_BusinessAlbumEdit : System.Web.UI.Page
     }
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        if (txtalbumname.Text.Trim() == "") Utils.ShowUCenterMessage("请填写相册名称");
         using (Mry_businessalbum bll = new Mry_businessalbum())
         {
 

@@ -72,7 +72,6 @@ public partial class lovecenter_BusinessCouponManage : System.Web.UI.Page
             if (Request.QueryString["id"] != null)
             {
                 _Mry_businesscouponDetails = _Mry_businesscoupon.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
-                if (_Mry_businesscouponDetails == null || _Mry_businesscouponDetails.buid != Utils.GetLoginedUserDescr().uid) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
             }
             else
             {

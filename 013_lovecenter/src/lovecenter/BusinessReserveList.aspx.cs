@@ -60,8 +60,6 @@ public partial class lovecenter_BusinessReserveList : System.Web.UI.Page
             case "delete":
                 using (Mry_businessreserve bll = new Mry_businessreserve())
                 {
-                    Marry.DAL.Details.Mry_businessreserveDetails det = bll.GetDetails(Convert.ToInt32(e.CommandArgument));
-                    if (det == null || det.buid != Utils.GetLoginedUserDescr().uid) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                     bll.Delete(Convert.ToInt32(e.CommandArgument));
                 }
                 Utils.ShowUCenterMessage("删除预约信息成功");

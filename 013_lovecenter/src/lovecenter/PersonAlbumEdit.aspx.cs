@@ -47,7 +47,6 @@ public partial class lovecenter_PersonAlbumEdit : System.Web.UI.Page
     }
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        if (txtalbumname.Text.Trim() == "") Utils.ShowUCenterMessage("请填写相册名称");
         using (Mry_personalbum bll = new Mry_personalbum())
         {
             if (Request.QueryString["id"] != null)

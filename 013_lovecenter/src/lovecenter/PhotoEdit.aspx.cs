@@ -32,7 +32,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
             //编辑
             if (Request.QueryString["id"] != null)
             {
-                if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
+                if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
                 {
                     using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
                     {
@@ -80,7 +80,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
     protected void btnDelete_Click(object sender, System.EventArgs e)
     {
 
-        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {
@@ -114,7 +114,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
 
     protected void btnOK_Click(object sender, System.EventArgs e)
     {
-        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {
@@ -167,7 +167,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
     protected void btnSetSurface_Click(object sender, EventArgs e)
     {
 
-        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {

@@ -55,8 +55,6 @@ public partial class lovecenter_BusinessQuestionsManage : System.Web.UI.Page
         {
             if (Request.QueryString["id"] != null)
             {
-                Mry_businessquestionsDetails q = mry_businessquestions.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
-                if (q == null || Utils.GetLoginedUserDescr().UserType != LoginedUserDescription.EnumUserType.Business || q.buid != Utils.GetLoginedUserDescr().uid) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                 mry_businessquestions.BuildCommand("UPDATE Mry_businessquestions SET readed = 1,ask = @ask,askdate = getdate() WHERE questionid = @questionid"
                     , new System.Data.SqlClient.SqlParameter("ask", this.txtask.Text)
                     , new System.Data.SqlClient.SqlParameter("questionid", Request.QueryString["id"])).ExecuteNonQuery();

@@ -12,7 +12,7 @@ public static class ObjectXMLSerializer<T>
     public static string Serialize(T obj)
     {
         StringBuilder sb = new StringBuilder();
-        using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { Indent = true }))
+        using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
             new DataContractSerializer(typeof(T)).WriteObject(writer, obj);
         return sb.ToString();
     }

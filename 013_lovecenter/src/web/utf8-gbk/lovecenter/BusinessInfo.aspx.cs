@@ -21,11 +21,10 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
     {
         Title = "修改我的资料 | " + ConfigurationManager.AppSettings["app_name"];
 
-        if (Utils.GetLoginedUserDescr().UserType == LoginedUserDescription.EnumUserType.Person)
-            Utils.ShowUCenterMessage("非法操作，您是个人用户", "");
-
         if (!IsPostBack)
         {
+            if (Utils.GetLoginedUserDescr().UserType == LoginedUserDescription.EnumUserType.Person)
+                Utils.ShowUCenterMessage("非法操作，您是个人用户", "");
 
             using (Marry.DAL.Mry_businessuser DAL = new Marry.DAL.Mry_businessuser())
             {
@@ -177,13 +176,8 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
 
             if (FileUpload2.PostedFile.ContentLength > 0)
             {
-                if (!Utils.IsImageUrl(FileUpload2.PostedFile.FileName))
-                {
-                    Utils.ShowUCenterMessage("错误的文件类型");
-                    return;
-                }
                 string imagePath = Server.MapPath("~/uploadfiles/sign/") + _Mry_businessuserDetails.buid + ".jpg";
-                string srcFile = imagePath + "_src" + System.IO.Path.GetExtension(FileUpload2.PostedFile.FileName);
+                string srcFile = imagePath + "_src" + System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
                 if (System.IO.File.Exists(srcFile))
                 {
                     System.IO.File.Delete(srcFile);

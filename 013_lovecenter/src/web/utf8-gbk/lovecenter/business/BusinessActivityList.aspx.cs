@@ -59,9 +59,7 @@ public partial class lovecenter_BusinessActivityList : System.Web.UI.Page
             case "delete":
                 using (Marry.DAL.Mry_businessactivity DAL = new Marry.DAL.Mry_businessactivity())
                 {
-                    Marry.DAL.Details.Mry_businessactivityDetails det = DAL.GetDetails(Convert.ToInt32(e.CommandArgument));
-                    if (det == null || det.buid != Utils.GetLoginedUserDescr().uid) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
-                    Utils.DeleteDataFile(det.descrfile);
+                    Utils.DeleteDataFile(DAL.GetDetails(Convert.ToInt32(e.CommandArgument)).descrfile);
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
                 Utils.ShowUCenterMessage("删除活动成功");

@@ -68,8 +68,6 @@ public partial class lovecenter_BusinessQuestionsList : System.Web.UI.Page
             case "delete":
                 using (Marry.DAL.Mry_businessquestions DAL = new Marry.DAL.Mry_businessquestions())
                 {
-                    Mry_businessquestionsDetails q = DAL.GetDetails(Convert.ToInt32(e.CommandArgument));
-                    if (q == null || (Utils.GetLoginedUserDescr().UserType == LoginedUserDescription.EnumUserType.Person ? q.bbsuid != Utils.GetLoginedUserDescr().bbsUid : q.buid != Utils.GetLoginedUserDescr().uid)) Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
                 Utils.ShowUCenterMessage("删除咨询信息成功");
