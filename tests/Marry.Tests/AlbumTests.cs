@@ -13,13 +13,13 @@ namespace Marry.Tests
         static int Member(string name, out int bbsuid)
         {
             bbsuid = Insert("insert into dnt_users (username, nickname) values ('" + name + "', '" + name + "')");
-            return Insert("insert into mry_personuser (bbsuid, albumcount, picount, visits) values (" + bbsuid + ", 2, 3, (select max(visits) + 1 from mry_personuser))");
+            return Insert("insert into mry_personuser (bbsuid, albumcount, picount, visits) values (" + bbsuid + ", 2, 3, isnull((select max(visits) from mry_personuser), 0) + 1)");
         }
 
         /// <summary>An album, the most clicked so far unless clicks says otherwise.</summary>
         static int Album(int puid, int bbsuid, int cid, string name, int photocount = 1, int isopen = 1, string descr = "")
         {
-            return Insert("insert into mry_personalbum (puid, bbsuid, cid, albumname, descr, picurl, photocount, clicks, isopen) values (" + puid + ", " + bbsuid + ", " + cid + ", '" + name + "', '" + descr + "', '" + name + ".png', " + photocount + ", (select max(clicks) + 1 from mry_personalbum), " + isopen + ")");
+            return Insert("insert into mry_personalbum (puid, bbsuid, cid, albumname, descr, picurl, photocount, clicks, isopen) values (" + puid + ", " + bbsuid + ", " + cid + ", '" + name + "', '" + descr + "', '" + name + ".png', " + photocount + ", isnull((select max(clicks) from mry_personalbum), 0) + 1, " + isopen + ")");
         }
 
         static int Photo(int albumid, int puid, string descr)
