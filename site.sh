@@ -49,7 +49,7 @@ stop() {
 runtests() {
     start
     set +e
-    mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
+    timeout 1800 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
         tests/Marry.Tests/bin/Marry.Tests.dll -noshadow -parallel none "$@" | tee "$RUN/tests.log"
     rc=${PIPESTATUS[0]}
     # the closing line: N passed, N failed

@@ -1,14 +1,13 @@
 using System;
 using System.IO;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
-    /// <summary>The admin pages of the picture library and of the merchants' accounts, albums and photos (helpers in AdminContentTests.cs).</summary>
+    /// <summary>The admin pages of the picture library and of the merchants' accounts, albums and photos (helpers in Site.cs).</summary>
     public class AdminBusinessTests
     {
-        static int Id(string sql) { return Convert.ToInt32(Site.Scalar(sql)); }
-
         // ---- picture-library albums ----
 
         [Fact]
@@ -61,16 +60,16 @@ namespace Marry.Tests
             Assert.Contains("Mry_PicturePhotoManage.aspx?albumid=" + album, b.Html);
             b.Get("/admini/Mry_PicturePhotoManage.aspx?albumid=" + album);
             Assert.Contains(tag, b.Html);
-            Admin.ClickFiles(b, "btnOK", Admin.Upload("one.png", Admin.Png(800, 600)), "txtpicname", tag + "-one");
+            Admin.ClickFiles(b, "btnOK", Upload("one.png", Png(800, 600)), "txtpicname", tag + "-one");
             Assert.Contains("添加图库照片成功", b.Html);
             b.Get("/admini/Mry_PicturePhotoManage.aspx?albumid=" + album);
-            Admin.ClickFiles(b, "btnOK", Admin.Upload("two.png", Admin.Png()), "txtpicname", tag + "-two");
+            Admin.ClickFiles(b, "btnOK", Upload("two.png", Png()), "txtpicname", tag + "-two");
 
             string one = (string)Site.Scalar("select picurl from mry_picturephoto where picname = '" + tag + "-one'");
             string two = (string)Site.Scalar("select picurl from mry_picturephoto where picname = '" + tag + "-two'");
             foreach (var f in new[] { "", "_100x100.jpg", "_200x200.jpg", "_surface.jpg" })
-                Assert.True(File.Exists(Admin.Upfile(one + f)), one + f);
-            using (var img = System.Drawing.Image.FromFile(Admin.Upfile(one)))
+                Assert.True(File.Exists(Upfile(one + f)), one + f);
+            using (var img = System.Drawing.Image.FromFile(Upfile(one)))
                 Assert.True(img.Width <= 640 && img.Height <= 640);
             Assert.Equal(one, Site.Scalar("select picurl from mry_picturealbum where albumid = " + album));   // the first photo is the cover
             Assert.Equal(2, Id("select piccount from mry_picturealbum where albumid = " + album));
@@ -81,12 +80,12 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-two", "lnkSurface"), "");
             Assert.Contains("设置成功", b.Html);
             Assert.Equal(two, Site.Scalar("select picurl from mry_picturealbum where albumid = " + album));
-            Assert.True(File.Exists(Admin.Upfile(two + "_surface.jpg")));
+            Assert.True(File.Exists(Upfile(two + "_surface.jpg")));
 
             b.Get("/admini/Mry_PicturePhotolist.aspx?keywords=" + tag);
             Assert.Contains(tag + "-one", b.Html);
             b.DoPostBack(Admin.RowCommand(b, tag + "-one", "lnkUpdate"), "");
-            Admin.ClickFiles(b, "btnOK", Admin.NoUpload(), "txtpicname", tag + "-first");
+            Admin.ClickFiles(b, "btnOK", NoUpload(), "txtpicname", tag + "-first");
             Assert.Contains("修改图库照片成功", b.Html);
             Assert.Contains("Mry_PicturePhotolist.aspx?albumid=" + album + "\"", b.Html);
             Assert.Equal(one, Site.Scalar("select picurl from mry_picturephoto where picname = '" + tag + "-first'"));
@@ -114,7 +113,7 @@ namespace Marry.Tests
             int album = Id("select albumid from mry_picturealbum where albumname = '" + tag + "'");
             var b = Admin.Sign();
             b.Get("/admini/Mry_PicturePhotoManage.aspx?albumid=" + album);
-            Admin.ClickFiles(b, "btnOK", Admin.Upload("photo.doc", new byte[] { 1, 2, 3 }), "txtpicname", tag);
+            Admin.ClickFiles(b, "btnOK", Upload("photo.doc", new byte[] { 1, 2, 3 }), "txtpicname", tag);
             Assert.DoesNotContain("成功", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_picturephoto where picname = '" + tag + "'"));
         }
@@ -243,9 +242,9 @@ namespace Marry.Tests
             var b = Admin.Sign();
             b.Get("/admini/Mry_businessphotolist.aspx?keywords=" + tag);
             Assert.Contains("page=2", b.Html);
-            Assert.Equal(30, Admin.Count(b.Html, "$lnkDelete"));
+            Assert.Equal(30, Count(b.Html, "$lnkDelete"));
             b.Get("/admini/Mry_businessphotolist.aspx?keywords=" + tag + "&page=2");
-            Assert.Equal(1, Admin.Count(b.Html, "$lnkDelete"));
+            Assert.Equal(1, Count(b.Html, "$lnkDelete"));
         }
     }
 }

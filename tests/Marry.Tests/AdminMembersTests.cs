@@ -1,30 +1,29 @@
 using System;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
     // Admin: members' accounts, albums and photos; Q&A questions and answers (/admini/, issue 8).
     public class AdminMembersTests
     {
-        static Browser Admin() { return new Browser().AsAdmin(); }
-
         /// <summary>A forum user; review 4 is what the member list's join asks for.</summary>
         static int ForumUser(string name, int review = 4)
         {
             Site.Execute("INSERT INTO dnt_users (username, password, review) VALUES ('" + name + "', '', " + review + ")");
-            return AdminPages.Id("SELECT uid FROM dnt_users WHERE username = '" + name + "'");
+            return Id("SELECT uid FROM dnt_users WHERE username = '" + name + "'");
         }
 
         static int Member(int bbsuid)
         {
             Site.Execute("INSERT INTO mry_personuser (bbsuid) VALUES (" + bbsuid + ")");
-            return AdminPages.Id("SELECT MAX(puid) FROM mry_personuser WHERE bbsuid = " + bbsuid);
+            return Id("SELECT MAX(puid) FROM mry_personuser WHERE bbsuid = " + bbsuid);
         }
 
         static int Album(int puid, string name, string picurl = "")
         {
             Site.Execute("INSERT INTO mry_personalbum (puid, albumname, picurl) VALUES (" + puid + ", '" + name + "', '" + picurl + "')");
-            return AdminPages.Id("SELECT albumid FROM mry_personalbum WHERE albumname = '" + name + "'");
+            return Id("SELECT albumid FROM mry_personalbum WHERE albumname = '" + name + "'");
         }
 
         // ---- member accounts ----
@@ -36,12 +35,12 @@ namespace Marry.Tests
             int b1 = ForumUser(u1), b2 = ForumUser(u2);
             foreach (var bbsuid in new[] { b1, b2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_personuserManage.aspx");
-                AdminPages.Save(b, "txtbbsuid", bbsuid.ToString(), "txtengagementdate", "2026-02-14", "txtmarrydate", "2026-10-01");
+                Admin.Click(b, "btnOK", "txtbbsuid", bbsuid.ToString(), "txtengagementdate", "2026-02-14", "txtmarrydate", "2026-10-01");
             }
-            Assert.Equal(2, AdminPages.Id("SELECT COUNT(*) FROM mry_personuser WHERE bbsuid IN (" + b1 + "," + b2 + ")"));
-            var l = Admin();
+            Assert.Equal(2, Id("SELECT COUNT(*) FROM mry_personuser WHERE bbsuid IN (" + b1 + "," + b2 + ")"));
+            var l = Admin.Sign();
             l.Get("/admini/Mry_personuserlist.aspx?keywords=" + b2);
             Assert.Contains(u2, l.Html);
             l.Get("/admini/Mry_personuserlist.aspx?keywords=" + b1);
@@ -54,7 +53,7 @@ namespace Marry.Tests
             string name = Site.Unique("u");
             int bbsuid = ForumUser(name, 0);
             int puid = Member(bbsuid);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid);
             Assert.Contains("<td>" + puid + "</td>", b.Html);
             Assert.DoesNotContain(name, b.Html);
@@ -66,7 +65,7 @@ namespace Marry.Tests
             int bbsuid = ForumUser(Site.Unique("u")), last = 0;
             for (int i = 0; i < 31; i++)
                 last = Member(bbsuid);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid);
             Assert.Contains("?keywords=" + bbsuid + "&amp;page=2", b.Html);
             Assert.DoesNotContain("<td>" + last + "</td>", b.Html);
@@ -80,11 +79,11 @@ namespace Marry.Tests
         {
             int bbsuid = ForumUser(Site.Unique("u"));
             int puid = Member(bbsuid);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid);
-            AdminPages.Row(b, "<td>" + puid + "</td>", "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, "<td>" + puid + "</td>", "btnUpdate"), "");
             Assert.Contains("Mry_personuserManage.aspx?id=" + puid, b.Location);
-            AdminPages.Save(b, "txtmarrydate", "2027-05-20");
+            Admin.Click(b, "btnOK", "txtmarrydate", "2027-05-20");
             Assert.Equal(new DateTime(2027, 5, 20), Convert.ToDateTime(Site.Scalar("SELECT marrydate FROM mry_personuser WHERE puid = " + puid)));
         }
 
@@ -93,11 +92,11 @@ namespace Marry.Tests
         {
             int bbsuid = ForumUser(Site.Unique("u"));
             int puid = Member(bbsuid);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid);
-            AdminPages.Row(b, "<td>" + puid + "</td>", "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, "<td>" + puid + "</td>", "btnDelete"), "");
             Assert.Contains("Mry_personuserlist.aspx", b.Location);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_personuser WHERE puid = " + puid));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_personuser WHERE puid = " + puid));
         }
 
         // ---- member albums ----
@@ -109,12 +108,12 @@ namespace Marry.Tests
             string a1 = Site.Unique("alb"), a2 = Site.Unique("alb");
             foreach (var a in new[] { a1, a2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_personalbumManage.aspx");
-                AdminPages.Save(b, "txtpuid", puid.ToString(), "txtcid", "0", "txtalbumname", a, "txtbride", "Li", "txtbridegroom", "Wang",
+                Admin.Click(b, "btnOK", "txtpuid", puid.ToString(), "txtcid", "0", "txtalbumname", a, "txtbride", "Li", "txtbridegroom", "Wang",
                     "txtengagementdate", "2026-02-14", "txtmarrydate", "2026-10-01", "txtdescr", "our day", "txtcreatedate", "2026-10-02", "txtphotocount", "0");
             }
-            var l = Admin();
+            var l = Admin.Sign();
             l.Get("/admini/Mry_personalbumlist.aspx");
             Assert.Contains(a1, l.Html);
             Assert.Contains(a2, l.Html);
@@ -129,7 +128,7 @@ namespace Marry.Tests
             string k = Site.Unique("apg");
             for (int i = 0; i < 31; i++)
                 Album(1, k + "-" + i.ToString("00"));
-            AdminPages.PagesThrough("Mry_personalbumlist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_personalbumlist.aspx", k);
         }
 
         [Fact]
@@ -138,12 +137,12 @@ namespace Marry.Tests
             string a = Site.Unique("ale");
             int id = Album(1, a);
             Site.Execute("UPDATE mry_personalbum SET clicks = 7, isopen = 1 WHERE albumid = " + id);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personalbumlist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnUpdate"), "");
             Assert.Contains("value=\"" + a + "\"", b.Html);
-            AdminPages.Save(b, "txtalbumname", a + "x", "txtcameraman", "Zhao");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + id + " AND albumname = '" + a + "x' AND cameraman = 'Zhao' AND clicks = 7 AND isopen = 1"));
+            Admin.Click(b, "btnOK", "txtalbumname", a + "x", "txtcameraman", "Zhao");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + id + " AND albumname = '" + a + "x' AND cameraman = 'Zhao' AND clicks = 7 AND isopen = 1"));
         }
 
         [Fact]
@@ -151,11 +150,11 @@ namespace Marry.Tests
         {
             string a = Site.Unique("ald");
             int id = Album(1, a);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personalbumlist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnDelete"), "");
             Assert.Contains("Mry_personalbumlist.aspx", b.Location);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + id));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + id));
         }
 
         // ---- member photos ----
@@ -168,11 +167,11 @@ namespace Marry.Tests
             string d1 = Site.Unique("ph"), d2 = Site.Unique("ph");
             foreach (var d in new[] { d1, d2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_personphotoManage.aspx");
-                AdminPages.Save(b, "txtalbumid", album.ToString(), "txtpuid", puid.ToString(), "txtphotourl", d + ".jpg", "txtbrowsecount", "0", "txtdescr", d, "txtgrade", "0");
+                Admin.Click(b, "btnOK", "txtalbumid", album.ToString(), "txtpuid", puid.ToString(), "txtphotourl", d + ".jpg", "txtbrowsecount", "0", "txtdescr", d, "txtgrade", "0");
             }
-            var l = Admin();
+            var l = Admin.Sign();
             l.Get("/admini/Mry_personphotolist.aspx");
             Assert.Contains(d1 + ".jpg", l.Html);
             Assert.Contains(d2 + ".jpg", l.Html);
@@ -187,7 +186,7 @@ namespace Marry.Tests
             string k = Site.Unique("ppg");
             for (int i = 0; i < 31; i++)
                 Site.Execute("INSERT INTO mry_personphoto (albumid, puid, photourl, descr) VALUES (0, 1, '" + k + "-" + i.ToString("00") + ".jpg', '" + k + "')");
-            AdminPages.PagesThrough("Mry_personphotolist.aspx", k, k + "-01.jpg", k + "-00.jpg");
+            Admin.AssertPaging("/admini/Mry_personphotolist.aspx", k);
         }
 
         [Fact]
@@ -195,11 +194,11 @@ namespace Marry.Tests
         {
             string d = Site.Unique("phe");
             Site.Execute("INSERT INTO mry_personphoto (albumid, puid, photourl, descr, clicks) VALUES (0, 1, '" + d + ".jpg', '" + d + "', 5)");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personphotolist.aspx?keywords=" + d);
-            AdminPages.Row(b, d + ".jpg", "btnUpdate");
-            AdminPages.Save(b, "txtgrade", "4", "txtbrowsecount", "12");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_personphoto WHERE descr = '" + d + "' AND grade = 4 AND browsecount = 12 AND clicks = 5"));
+            b.DoPostBack(Admin.RowCommand(b, d + ".jpg", "btnUpdate"), "");
+            Admin.Click(b, "btnOK", "txtgrade", "4", "txtbrowsecount", "12");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_personphoto WHERE descr = '" + d + "' AND grade = 4 AND browsecount = 12 AND clicks = 5"));
         }
 
         [Fact]
@@ -210,12 +209,12 @@ namespace Marry.Tests
             Site.Execute("UPDATE mry_personalbum SET photocount = 2 WHERE albumid = " + album);
             foreach (var n in new[] { "-1", "-2" })
                 Site.Execute("INSERT INTO mry_personphoto (albumid, puid, photourl, descr) VALUES (" + album + ", 1, '" + d + n + ".jpg', '" + d + "')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_personphotolist.aspx?keywords=" + d);
-            AdminPages.Row(b, d + "-1.jpg", "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, d + "-1.jpg", "btnDelete"), "");
             Assert.Contains("Mry_personphotolist.aspx", b.Location);
             Assert.DoesNotContain(d + "-1.jpg", b.Html);
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + album + " AND picurl = '" + d + "-2.jpg' AND photocount = 1"));
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + album + " AND picurl = '" + d + "-2.jpg' AND photocount = 1"));
         }
 
         // ---- Q&A questions ----
@@ -223,7 +222,7 @@ namespace Marry.Tests
         static int Topic(string subject)
         {
             Site.Execute("INSERT INTO mry_asktopics (uid, poster, subject, topicdescr, keywords) VALUES (1, 'tester', '" + subject + "', '" + subject + "', 'wedding')");
-            return AdminPages.Id("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "'");
+            return Id("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "'");
         }
 
         [Fact]
@@ -232,16 +231,16 @@ namespace Marry.Tests
             string s1 = Site.Unique("tq"), s2 = Site.Unique("tq");
             foreach (var s in new[] { s1, s2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_asktopicsManage.aspx");
-                AdminPages.Save(b, "txtuid", "1", "txtposter", "tester", "txtcateid", "1", "txtsubcateid", "0", "txtsubject", s, "txttopicdescr", s,
+                Admin.Click(b, "btnOK", "txtuid", "1", "txtposter", "tester", "txtcateid", "1", "txtsubcateid", "0", "txtsubject", s, "txttopicdescr", s,
                     "txtaskdescr", "which hotel?", "txtkeywords", "hotel", "txtstore", "5", "txtasks", "0", "txthots", "0",
                     "txtquestiondate", "2026-04-01", "txtdonedate", "2026-04-01", "txtlastaskdate", "2026-04-01", "chkisquick", "on");
                 Assert.Contains("添加问答主题成功", b.Html);
                 Assert.Contains("Mry_asktopicslist.aspx", b.Html);
             }
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_asktopics WHERE subject = '" + s1 + "' AND isquick = 1 AND isbest = 0 AND store = 5"));
-            var l = Admin();
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_asktopics WHERE subject = '" + s1 + "' AND isquick = 1 AND isbest = 0 AND store = 5"));
+            var l = Admin.Sign();
             l.Get("/admini/Mry_asktopicslist.aspx");
             Assert.Contains(s1, l.Html);
             Assert.Contains(s2, l.Html);
@@ -256,7 +255,7 @@ namespace Marry.Tests
             string k = Site.Unique("tpg");
             for (int i = 0; i < 31; i++)
                 Topic(k + "-" + i.ToString("00"));
-            AdminPages.PagesThrough("Mry_asktopicslist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_asktopicslist.aspx", k);
         }
 
         [Fact]
@@ -264,12 +263,12 @@ namespace Marry.Tests
         {
             string s = Site.Unique("te");
             int id = Topic(s);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_asktopicslist.aspx?keywords=" + s);
-            AdminPages.Row(b, s, "btnUpdate");
-            AdminPages.Save(b, "txtsubject", s + "x", "chkisbest", "on", "chkisdone", "on");
+            b.DoPostBack(Admin.RowCommand(b, s, "btnUpdate"), "");
+            Admin.Click(b, "btnOK", "txtsubject", s + "x", "chkisbest", "on", "chkisdone", "on");
             Assert.Contains("修改问答主题成功", b.Html);
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_asktopics WHERE topcid = " + id + " AND subject = '" + s + "x' AND isbest = 1 AND isdone = 1"));
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_asktopics WHERE topcid = " + id + " AND subject = '" + s + "x' AND isbest = 1 AND isdone = 1"));
         }
 
         [Fact]
@@ -277,12 +276,12 @@ namespace Marry.Tests
         {
             string s = Site.Unique("td");
             int id = Topic(s);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_asktopicslist.aspx?keywords=" + s);
-            AdminPages.Row(b, s, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, s, "btnDelete"), "");
             Assert.Contains("删除问答主题成功", b.Html);
             Assert.Contains("Mry_asktopicslist.aspx?keywords=" + s, b.Html);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_asktopics WHERE topcid = " + id));
         }
 
         // ---- Q&A answers ----
@@ -290,7 +289,7 @@ namespace Marry.Tests
         static int Answer(int topcid, string asker)
         {
             Site.Execute("INSERT INTO mry_askposts (topcid, uid, asker, content) VALUES (" + topcid + ", 1, '" + asker + "', 'the park')");
-            return AdminPages.Id("SELECT postid FROM mry_askposts WHERE asker = '" + asker + "'");
+            return Id("SELECT postid FROM mry_askposts WHERE asker = '" + asker + "'");
         }
 
         [Fact]
@@ -300,14 +299,14 @@ namespace Marry.Tests
             string a1 = Site.Unique("pa"), a2 = Site.Unique("pa");
             foreach (var a in new[] { a1, a2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_askpostsManage.aspx");
-                AdminPages.Save(b, "txttopcid", topic.ToString(), "txtuid", "1", "txtasker", a, "txtcontent", "try the lake", "txtappendcontent", "",
+                Admin.Click(b, "btnOK", "txttopcid", topic.ToString(), "txtuid", "1", "txtasker", a, "txtcontent", "try the lake", "txtappendcontent", "",
                     "txtaskdate", "2026-04-02", "txtrecommands", "0", "chkisaccept", "on");
                 Assert.Contains("添加问答回复成功", b.Html);
             }
-            Assert.Equal(2, AdminPages.Id("SELECT COUNT(*) FROM mry_askposts WHERE topcid = " + topic + " AND isaccept = 1"));
-            var l = Admin();
+            Assert.Equal(2, Id("SELECT COUNT(*) FROM mry_askposts WHERE topcid = " + topic + " AND isaccept = 1"));
+            var l = Admin.Sign();
             l.Get("/admini/Mry_askpostslist.aspx?keywords=" + a1);
             Assert.Contains(a1, l.Html);
             Assert.DoesNotContain(a2, l.Html);
@@ -319,7 +318,7 @@ namespace Marry.Tests
             string k = Site.Unique("ppa");
             for (int i = 0; i < 31; i++)
                 Answer(0, k + "-" + i.ToString("00"));
-            AdminPages.PagesThrough("Mry_askpostslist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_askpostslist.aspx", k);
         }
 
         [Fact]
@@ -327,13 +326,13 @@ namespace Marry.Tests
         {
             string a = Site.Unique("pe");
             int id = Answer(0, a);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_askpostslist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnUpdate"), "");
             Assert.Contains("the park", b.Html);
-            AdminPages.Save(b, "txtrecommands", "3", "txtcontent", "the old park");
+            Admin.Click(b, "btnOK", "txtrecommands", "3", "txtcontent", "the old park");
             Assert.Contains("修改问答回复成功", b.Html);
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_askposts WHERE postid = " + id + " AND recommands = 3 AND content = 'the old park'"));
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_askposts WHERE postid = " + id + " AND recommands = 3 AND content = 'the old park'"));
         }
 
         [Fact]
@@ -341,11 +340,11 @@ namespace Marry.Tests
         {
             string a = Site.Unique("pd");
             int id = Answer(0, a);
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_askpostslist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnDelete"), "");
             Assert.Contains("删除问答回复成功", b.Html);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_askposts WHERE postid = " + id));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_askposts WHERE postid = " + id));
         }
 
         // ---- what the lists rest on ----
@@ -356,7 +355,7 @@ namespace Marry.Tests
         [InlineData("Mry_personphotolist.aspx")]
         public void AKeywordNothingMatchesShowsNoData(string list)
         {
-            AdminPages.FindsNothing(list);
+            Admin.FindsNothing(list);
         }
 
         [Theory]
@@ -364,7 +363,7 @@ namespace Marry.Tests
         [InlineData("Mry_askpostslist.aspx")]
         public void AKeywordNothingMatchesListsNoRows(string list)
         {
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/" + list + "?keywords=" + Site.Unique("none"));
             Assert.Equal(200, b.Status);
             Assert.DoesNotContain("btnDelete", b.Html);

@@ -1,93 +1,40 @@
 using System;
-using System.Text.RegularExpressions;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
-    /// <summary>What the admin list/manage pages of 010 have in common: save with the LinkButton, a row's edit/delete, ids by SQL.</summary>
-    static class AdminPages
+    // Admin: merchants' e-coupons, activities, consultation board and reservations (/admini/, issue 7).
+    public class AdminShopTests
     {
-        /// <summary>Fills the manage page's fields (ID, value, …) and clicks its btnOK LinkButton.</summary>
-        public static string Save(Browser b, params string[] fields)
-        {
-            var all = new string[fields.Length + 2];
-            all[0] = "__EVENTTARGET";
-            all[1] = "ctl00$ContentPlaceHolder1$btnOK";
-            fields.CopyTo(all, 2);
-            return b.PostBack(null, all);
-        }
-
-        /// <summary>Clicks the row's btnUpdate or btnDelete LinkButton; the row is the list's table row holding the text.</summary>
-        public static string Row(Browser b, string text, string button)
-        {
-            var row = Regex.Match(b.Html, "<tr>(?:(?!</tr>).)*" + Regex.Escape(text) + "(?:(?!</tr>).)*</tr>", RegexOptions.Singleline);
-            Assert.True(row.Success, "no row with " + text);
-            var target = Regex.Match(row.Value, @"__doPostBack\((?:&#39;|')([^'&]*\$" + button + ")");
-            return b.DoPostBack(target.Groups[1].Value, "");
-        }
-
-        public static int Id(string sql)
-        {
-            return Convert.ToInt32(Site.Scalar(sql));
-        }
-
         /// <summary>A merchant (mry_businessuser) named by a unique company name.</summary>
-        public static int Merchant()
+        static int Merchant()
         {
             string name = Site.Unique("shop");
             Site.Execute("INSERT INTO mry_businessuser (companyname) VALUES ('" + name + "')");
             return Id("SELECT buid FROM mry_businessuser WHERE companyname = '" + name + "'");
         }
 
-        /// <summary>The list page searched for the keyword, then its page 2: the rows of the second page only.</summary>
-        public static void PagesThrough(string list, string keyword, string lastOnFirstPage, string onSecondPage)
-        {
-            var b = new Browser().AsAdmin();
-            b.Get("/admini/" + list + "?keywords=" + keyword);
-            Assert.Contains("?keywords=" + keyword + "&amp;page=2", b.Html);
-            Assert.Contains(lastOnFirstPage, b.Html);
-            Assert.DoesNotContain(onSecondPage, b.Html);
-            b.Get("/admini/" + list + "?keywords=" + keyword + "&page=2");
-            Assert.Contains(onSecondPage, b.Html);
-            Assert.DoesNotContain(lastOnFirstPage, b.Html);
-        }
-
-        /// <summary>A keyword nothing matches: the page says so (noData) instead of failing.</summary>
-        public static void FindsNothing(string list)
-        {
-            var b = new Browser().AsAdmin();
-            b.Get("/admini/" + list + "?keywords=" + Site.Unique("none"));
-            Assert.Equal(200, b.Status);
-            Assert.Matches("<div id=\"[^\"]*noData\">", b.Html);
-            Assert.DoesNotContain("btnDelete", b.Html);
-        }
-    }
-
-    // Admin: merchants' e-coupons, activities, consultation board and reservations (/admini/, issue 7).
-    public class AdminShopTests
-    {
-        static Browser Admin() { return new Browser().AsAdmin(); }
-
         // ---- e-coupons ----
 
         [Fact]
         public void CouponsAddedThroughTheManagePageAreListedAndFound()
         {
-            int buid = AdminPages.Merchant();
+            int buid = Merchant();
             string t1 = Site.Unique("cpn"), t2 = Site.Unique("cpn");
             foreach (var t in new[] { t1, t2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_businesscouponManage.aspx");
-                AdminPages.Save(b, "txtbuid", buid.ToString(), "txtstartdate", "2026-01-01", "txtenddate", "2026-12-31", "txttitle", t, "txtpicurl", "/upload/c.jpg");
+                Admin.Click(b, "btnOK", "txtbuid", buid.ToString(), "txtstartdate", "2026-01-01", "txtenddate", "2026-12-31", "txttitle", t, "txtpicurl", "/upload/c.jpg");
                 Assert.Equal(200, b.Status);
             }
-            Assert.Equal(2, AdminPages.Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE buid = " + buid + " AND enabled = 0"));
-            var l = Admin();
+            Assert.Equal(2, Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE buid = " + buid + " AND enabled = 0"));
+            var l = Admin.Sign();
             l.Get("/admini/Mry_businesscouponlist.aspx");
             Assert.Contains(t1, l.Html);
             Assert.Contains(t2, l.Html);
-            l.PostBack(null, "txtKeywords", t1, "__EVENTTARGET", "ctl00$ContentPlaceHolder1$btnSearch");
+            Admin.Click(l, "btnSearch", "txtKeywords", t1);
             Assert.Contains("keywords=" + t1, l.Location);
             Assert.Contains(t1, l.Html);
             Assert.DoesNotContain(t2, l.Html);
@@ -99,7 +46,7 @@ namespace Marry.Tests
             string k = Site.Unique("cpg");
             for (int i = 0; i < 31; i++)
                 Site.Execute("INSERT INTO mry_businesscoupon (buid, title) VALUES (1, '" + k + "-" + i.ToString("00") + "')");
-            AdminPages.PagesThrough("Mry_businesscouponlist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_businesscouponlist.aspx", k);
         }
 
         [Fact]
@@ -107,13 +54,13 @@ namespace Marry.Tests
         {
             string t = Site.Unique("cpe");
             Site.Execute("INSERT INTO mry_businesscoupon (buid, title, enabled) VALUES (1, '" + t + "', 1)");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businesscouponlist.aspx?keywords=" + t);
-            AdminPages.Row(b, t, "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, t, "btnUpdate"), "");
             Assert.Contains("Mry_businesscouponManage.aspx?id=", b.Location);
             Assert.Contains("value=\"" + t + "\"", b.Html);
-            AdminPages.Save(b, "txttitle", t + "x", "txtenddate", "2027-02-03");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE title = '" + t + "x' AND enabled = 1"));
+            Admin.Click(b, "btnOK", "txttitle", t + "x", "txtenddate", "2027-02-03");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE title = '" + t + "x' AND enabled = 1"));
             Assert.Equal(new DateTime(2027, 2, 3), Convert.ToDateTime(Site.Scalar("SELECT enddate FROM mry_businesscoupon WHERE title = '" + t + "x'")));
         }
 
@@ -122,12 +69,12 @@ namespace Marry.Tests
         {
             string t = Site.Unique("cpd");
             Site.Execute("INSERT INTO mry_businesscoupon (buid, title) VALUES (1, '" + t + "')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businesscouponlist.aspx?keywords=" + t);
-            AdminPages.Row(b, t, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, t, "btnDelete"), "");
             Assert.Contains("Mry_businesscouponlist.aspx?keywords=" + t, b.Location);
             Assert.DoesNotContain(t + "<", b.Html);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE title = '" + t + "'"));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businesscoupon WHERE title = '" + t + "'"));
         }
 
         // ---- activities ----
@@ -135,16 +82,16 @@ namespace Marry.Tests
         [Fact]
         public void ActivitiesAddedThroughTheManagePageAreListedAndFoundByTheirDataFile()
         {
-            int buid = AdminPages.Merchant();
+            int buid = Merchant();
             string n1 = Site.Unique("act"), n2 = Site.Unique("act");
             foreach (var n in new[] { n1, n2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_businessactivityManage.aspx");
-                AdminPages.Save(b, "txtbuid", buid.ToString(), "txtactivityname", n, "txtstartdate", "2026-05-01", "txtenddate", "2026-05-03",
+                Admin.Click(b, "btnOK", "txtbuid", buid.ToString(), "txtactivityname", n, "txtstartdate", "2026-05-01", "txtenddate", "2026-05-03",
                     "txtdescr", "data/activity/" + n + ".txt", "txtpicurl", "/upload/a.jpg");
             }
-            var l = Admin();
+            var l = Admin.Sign();
             l.Get("/admini/Mry_businessactivitylist.aspx");
             Assert.Contains(n1, l.Html);
             Assert.Contains(n2, l.Html);
@@ -163,7 +110,7 @@ namespace Marry.Tests
             string k = Site.Unique("apg");
             for (int i = 0; i < 31; i++)
                 Site.Execute("INSERT INTO mry_businessactivity (buid, activityname, descrfile) VALUES (1, '" + k + "-" + i.ToString("00") + "', '" + k + ".txt')");
-            AdminPages.PagesThrough("Mry_businessactivitylist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_businessactivitylist.aspx", k);
         }
 
         [Fact]
@@ -171,12 +118,12 @@ namespace Marry.Tests
         {
             string n = Site.Unique("ace");
             Site.Execute("INSERT INTO mry_businessactivity (buid, activityname, descrfile) VALUES (1, '" + n + "', 'data/" + n + ".txt')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessactivitylist.aspx?keywords=" + n);
-            AdminPages.Row(b, n, "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, n, "btnUpdate"), "");
             Assert.Contains("value=\"data/" + n + ".txt\"", b.Html);
-            AdminPages.Save(b, "txtactivityname", n + "x", "txtdescr", "data/" + n + "-2.txt");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_businessactivity WHERE activityname = '" + n + "x' AND descrfile = 'data/" + n + "-2.txt'"));
+            Admin.Click(b, "btnOK", "txtactivityname", n + "x", "txtdescr", "data/" + n + "-2.txt");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_businessactivity WHERE activityname = '" + n + "x' AND descrfile = 'data/" + n + "-2.txt'"));
         }
 
         [Fact]
@@ -184,11 +131,11 @@ namespace Marry.Tests
         {
             string n = Site.Unique("acd");
             Site.Execute("INSERT INTO mry_businessactivity (buid, activityname, descrfile) VALUES (1, '" + n + "', '" + n + "')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessactivitylist.aspx?keywords=" + n);
-            AdminPages.Row(b, n, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, n, "btnDelete"), "");
             Assert.Contains("Mry_businessactivitylist.aspx", b.Location);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_businessactivity WHERE activityname = '" + n + "'"));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessactivity WHERE activityname = '" + n + "'"));
         }
 
         // ---- consultation board ----
@@ -196,11 +143,11 @@ namespace Marry.Tests
         [Fact]
         public void QuestionsAreListedAndFoundByAskerOrMerchant()
         {
-            int buid = AdminPages.Merchant();
+            int buid = Merchant();
             string a1 = Site.Unique("qa"), a2 = Site.Unique("qa");
             foreach (var a in new[] { a1, a2 })
                 Site.Execute("INSERT INTO mry_businessquestions (buid, bbsuid, postuname, content, ip) VALUES (" + buid + ", 1, '" + a + "', 'how much?', '10.0.0.1')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessquestionslist.aspx?keywords=" + a1);
             Assert.Contains(a1, b.Html);
             Assert.DoesNotContain(a2, b.Html);
@@ -213,10 +160,10 @@ namespace Marry.Tests
         public void QuestionAddedThroughTheManagePageIsSaved()
         {
             string a = Site.Unique("qm");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessquestionsManage.aspx");
-            AdminPages.Save(b, "txtbuid", "1", "txtbbsuid", "1", "txtpostuname", a, "txtEmail", "a@example.com", "txtcontent", "price?", "txtpostdate", "2026-03-04", "txtask", "");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "' AND email = 'a@example.com'"));
+            Admin.Click(b, "btnOK", "txtbuid", "1", "txtbbsuid", "1", "txtpostuname", a, "txtEmail", "a@example.com", "txtcontent", "price?", "txtpostdate", "2026-03-04", "txtask", "");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "' AND email = 'a@example.com'"));
         }
 
         [Fact]
@@ -225,7 +172,7 @@ namespace Marry.Tests
             string k = Site.Unique("qpg");
             for (int i = 0; i < 31; i++)
                 Site.Execute("INSERT INTO mry_businessquestions (buid, postuname) VALUES (1, '" + k + "-" + i.ToString("00") + "')");
-            AdminPages.PagesThrough("Mry_businessquestionslist.aspx", k, k + "-01", k + "-00");
+            Admin.AssertPaging("/admini/Mry_businessquestionslist.aspx", k);
         }
 
         [Fact]
@@ -233,12 +180,12 @@ namespace Marry.Tests
         {
             string a = Site.Unique("qe");
             Site.Execute("INSERT INTO mry_businessquestions (buid, bbsuid, postuname, content, readed, askdate) VALUES (1, 1, '" + a + "', 'open on sunday?', 1, '2000-01-01')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessquestionslist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnUpdate");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnUpdate"), "");
             Assert.Contains("open on sunday?", b.Html);
-            AdminPages.Save(b, "txtask", "yes, 9-17");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "' AND ask = 'yes, 9-17' AND readed = 1"));
+            Admin.Click(b, "btnOK", "txtask", "yes, 9-17");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "' AND ask = 'yes, 9-17' AND readed = 1"));
             Assert.True(Convert.ToDateTime(Site.Scalar("SELECT askdate FROM mry_businessquestions WHERE postuname = '" + a + "'")) > new DateTime(2020, 1, 1));
             b.Get("/admini/Mry_businessquestionslist.aspx?keywords=" + a);
             Assert.Contains("yes, 9-17", b.Html);
@@ -249,11 +196,11 @@ namespace Marry.Tests
         {
             string a = Site.Unique("qd");
             Site.Execute("INSERT INTO mry_businessquestions (buid, postuname) VALUES (1, '" + a + "')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessquestionslist.aspx?keywords=" + a);
-            AdminPages.Row(b, a, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, a, "btnDelete"), "");
             Assert.Contains("Mry_businessquestionslist.aspx", b.Location);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "'"));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessquestions WHERE postuname = '" + a + "'"));
         }
 
         // ---- reservations ----
@@ -261,17 +208,17 @@ namespace Marry.Tests
         [Fact]
         public void ReservationsAddedThroughTheManagePageAreListedAndFoundByIp()
         {
-            int buid = AdminPages.Merchant();
+            int buid = Merchant();
             string n1 = Site.Unique("r"), n2 = Site.Unique("r");
             string ip = "10." + (buid % 250) + ".7.9";
             foreach (var n in new[] { n1, n2 })
             {
-                var b = Admin();
+                var b = Admin.Sign();
                 b.Get("/admini/Mry_businessreserveManage.aspx");
-                AdminPages.Save(b, "txtbuid", buid.ToString(), "txtbbsuid", "1", "txtpostname", n, "txtreservedate", "2026-06-06",
+                Admin.Click(b, "btnOK", "txtbuid", buid.ToString(), "txtbbsuid", "1", "txtpostname", n, "txtreservedate", "2026-06-06",
                     "txttel", "123", "txtmemo", "two people", "txtpostdate", "2026-06-01", "txtip", n == n1 ? ip : "127.0.0.1");
             }
-            var l = Admin();
+            var l = Admin.Sign();
             l.Get("/admini/Mry_businessreservelist.aspx");
             Assert.Contains(n1, l.Html);
             Assert.Contains(n2, l.Html);
@@ -285,8 +232,8 @@ namespace Marry.Tests
         {
             string k = Site.Unique("rp");
             for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_businessreserve (buid, postname, ip) VALUES (1, '" + k + i.ToString("00") + "', '" + k + "')");
-            AdminPages.PagesThrough("Mry_businessreservelist.aspx", k, k + "01", k + "00");
+                Site.Execute("INSERT INTO mry_businessreserve (buid, postname, ip) VALUES (1, '" + k + "-" + i.ToString("00") + "', '" + k + "')");
+            Admin.AssertPaging("/admini/Mry_businessreservelist.aspx", k);
         }
 
         [Fact]
@@ -294,11 +241,11 @@ namespace Marry.Tests
         {
             string n = Site.Unique("re");
             Site.Execute("INSERT INTO mry_businessreserve (buid, postname, ip, readed) VALUES (1, '" + n + "', '" + n + "', 1)");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessreservelist.aspx?keywords=" + n);
-            AdminPages.Row(b, n, "btnUpdate");
-            AdminPages.Save(b, "txtmemo", "moved", "txtreservedate", "2026-07-08");
-            Assert.Equal(1, AdminPages.Id("SELECT COUNT(*) FROM mry_businessreserve WHERE postname = '" + n + "' AND memo = 'moved' AND readed = 1"));
+            b.DoPostBack(Admin.RowCommand(b, n, "btnUpdate"), "");
+            Admin.Click(b, "btnOK", "txtmemo", "moved", "txtreservedate", "2026-07-08");
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_businessreserve WHERE postname = '" + n + "' AND memo = 'moved' AND readed = 1"));
             Assert.Equal(new DateTime(2026, 7, 8), Convert.ToDateTime(Site.Scalar("SELECT reservedate FROM mry_businessreserve WHERE postname = '" + n + "'")));
         }
 
@@ -307,11 +254,11 @@ namespace Marry.Tests
         {
             string n = Site.Unique("rd");
             Site.Execute("INSERT INTO mry_businessreserve (buid, postname, ip) VALUES (1, '" + n + "', '" + n + "')");
-            var b = Admin();
+            var b = Admin.Sign();
             b.Get("/admini/Mry_businessreservelist.aspx?keywords=" + n);
-            AdminPages.Row(b, n, "btnDelete");
+            b.DoPostBack(Admin.RowCommand(b, n, "btnDelete"), "");
             Assert.Contains("Mry_businessreservelist.aspx", b.Location);
-            Assert.Equal(0, AdminPages.Id("SELECT COUNT(*) FROM mry_businessreserve WHERE postname = '" + n + "'"));
+            Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessreserve WHERE postname = '" + n + "'"));
         }
 
         // ---- what the four lists rest on ----
@@ -323,7 +270,7 @@ namespace Marry.Tests
         [InlineData("Mry_businessreservelist.aspx")]
         public void AKeywordNothingMatchesShowsNoData(string list)
         {
-            AdminPages.FindsNothing(list);
+            Admin.FindsNothing(list);
         }
     }
 }

@@ -1,14 +1,13 @@
 using System;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
     // Issue 13: members' photo hub /PersonPhotos/, the picture library /picturelibs/ and a member's album space /personalbum/.
     public class AlbumTests
     {
-        static int Insert(string sql) { return Convert.ToInt32(Site.Scalar(sql + "; SELECT @@IDENTITY")); }
-
         /// <summary>A member: forum user + mry_personuser, the most visited so far. Returns puid; bbsuid comes back too.</summary>
         static int Member(string name, out int bbsuid)
         {
@@ -56,8 +55,7 @@ namespace Marry.Tests
             Assert.Contains("PhotoList.aspx?id=" + a + "&amp;uid=" + puid, Div(b.Html, "cate1"));
             Assert.DoesNotContain(tag + "-art", b.Html);
 
-            b.Html = b.Html.Replace("name=\"Top1$txtSearchTextbox\"", "name=\"Top1$txtSearchTextbox\" value=\"" + tag + "\"");
-            b.DoPostBack("btnSearch", "");
+            b.DoPostBack("btnSearch", "", "txtSearchTextbox", tag);
             Assert.EndsWith("/PersonPhotos/Photos.aspx?keywords=" + tag, b.Location);
             Assert.Contains("共 2 个相册", b.Html);
         }
@@ -83,10 +81,10 @@ namespace Marry.Tests
 
             b.Get("/PersonPhotos/Photos.aspx?keywords=" + tag);
             Assert.Contains("共 14 个相册", b.Html);
-            Assert.Equal(12, Regex.Matches(b.Html, "<li class=\"album\">").Count);
+            Assert.Equal(12, Count(b.Html, "<li class=\"album\">"));
             Assert.Contains("keywords=" + tag + "&amp;page=2", b.Html);
             b.Get("/PersonPhotos/Photos.aspx?keywords=" + tag + "&page=2");
-            Assert.Equal(2, Regex.Matches(b.Html, "<li class=\"album\">").Count);
+            Assert.Equal(2, Count(b.Html, "<li class=\"album\">"));
         }
 
         [Fact]
@@ -182,7 +180,7 @@ namespace Marry.Tests
             Assert.Contains("PhotoList.aspx?id=" + wed + "&amp;uid=" + puid + "\"", b.Html);
             Assert.DoesNotContain(tag + "-secret", b.Html);
             Assert.Contains("<li>访客 ", Div(b.Html, "leftinfos"));
-            Assert.Equal(1, Convert.ToInt32(Site.Scalar("select visits from mry_personuser where puid = " + puid)));
+            Assert.Equal(1, Id("select visits from mry_personuser where puid = " + puid));
 
             b.Get("/personalbum/PhotoList.aspx?id=" + wed + "&uid=" + puid);
             Assert.Contains("<h1>" + tag + "u的相册空间</h1>", b.Html);
@@ -194,7 +192,7 @@ namespace Marry.Tests
             Assert.Contains("/uploadfiles/" + tag + "-second.png_640x480.jpg", b.Html);
             Assert.Contains("Photo.aspx?id=" + p1 + "&amp;", Div(b.Html, "prev"));
             Assert.Contains("Photo.aspx?id=" + p3 + "&amp;", Div(b.Html, "next"));
-            int clicks = Convert.ToInt32(Site.Scalar("select clicks from mry_personphoto where photoid = " + p2));
+            int clicks = Id("select clicks from mry_personphoto where photoid = " + p2);
             Assert.InRange(clicks, 1, 2);
 
             b.Get("/personalbum/Photo.aspx?id=" + p1 + "&uid=" + puid);
@@ -211,7 +209,7 @@ namespace Marry.Tests
             var b = new Browser();
             b.Get("/personalbum/Default.aspx?uid=" + puid);
             b.Get("/personalbum/Default.aspx?uid=" + puid);
-            Assert.Equal(6, Convert.ToInt32(Site.Scalar("select visits from mry_personuser where puid = " + puid)));
+            Assert.Equal(6, Id("select visits from mry_personuser where puid = " + puid));
             Assert.Contains("<span id=\"visits\">6</span>", b.Html);
 
             b.Get("/personalbum/Default.aspx?uid=987654321");

@@ -1,13 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
-using System.Net;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
@@ -23,50 +19,6 @@ namespace Marry.Tests
             b.Get("/lovecenter/SysMessage.aspx");
             Assert.NotNull(b.Cookies.GetCookies(new Uri(Site.Url))["islogined"]);
             return b;
-        }
-
-        /// <summary>Fetches the captcha image in the browser's session and reads it, as a person would:
-        /// the digits are drawn as /ValidateCode.aspx draws them until one picture matches the one served.</summary>
-        static string Captcha(Browser b)
-        {
-            var req = (HttpWebRequest)WebRequest.Create(Site.Url + "/ValidateCode.aspx");
-            req.CookieContainer = b.Cookies;
-            byte[] served;
-            using (var resp = req.GetResponse())
-            using (var ms = new MemoryStream())
-            {
-                resp.GetResponseStream().CopyTo(ms);
-                using (var img = new Bitmap(new MemoryStream(ms.ToArray())))
-                    served = Pixels(img);
-            }
-            using (var font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold))
-                for (int i = 0; i < 10000; i++)
-                {
-                    string code = i.ToString("0000");
-                    using (var img = new Bitmap(60, 22))
-                    {
-                        using (var g = Graphics.FromImage(img))
-                        {
-                            g.Clear(Color.White);
-                            g.DrawRectangle(Pens.Gray, 0, 0, img.Width - 1, img.Height - 1);
-                            g.DrawString(code, font, Brushes.DarkBlue, 6, 2);
-                        }
-                        byte[] p = Pixels(img);
-                        int j = 0;
-                        while (j < p.Length && p[j] == served[j]) j++;
-                        if (j == p.Length) return code;
-                    }
-                }
-            throw new Exception("captcha not read");
-        }
-
-        static byte[] Pixels(Bitmap img)
-        {
-            var d = img.LockBits(new Rectangle(0, 0, img.Width, img.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            var a = new byte[d.Stride * d.Height];
-            Marshal.Copy(d.Scan0, a, 0, a.Length);
-            img.UnlockBits(d);
-            return a;
         }
 
         /// <summary>Posts a question through /ask/PostQuestion.aspx; returns the browser, landed on the message page.</summary>
@@ -90,14 +42,9 @@ namespace Marry.Tests
             return HttpUtility.UrlDecode(b.Location);
         }
 
-        static int Int(string sql)
-        {
-            return Convert.ToInt32(Site.Scalar(sql));
-        }
-
         static int Points(string col)
         {
-            return Int("SELECT " + col + " FROM mry_userinfoext WHERE uid = 1");
+            return Id("SELECT " + col + " FROM mry_userinfoext WHERE uid = 1");
         }
 
         /// <summary>Inserts visible questions straight into the table (for counts and paging).</summary>
@@ -119,11 +66,6 @@ namespace Marry.Tests
             }
         }
 
-        static int Count(string html, string s)
-        {
-            return Regex.Matches(html, Regex.Escape(s)).Count;
-        }
-
         // ---- one test a job ----
 
         [Fact]
@@ -136,7 +78,7 @@ namespace Marry.Tests
             b.Get("/ask/");
             Assert.Contains(prefix + "40", b.Html);                       // newest four of each sub-category
             Assert.Contains("href=\"/ask/genpai/\"", b.Html);             // LeftCategorys
-            int inSub = Int("SELECT count(topcid) FROM mry_asktopics WHERE ishide = 0 AND subcateid = 202");
+            int inSub = Id("SELECT count(topcid) FROM mry_asktopics WHERE ishide = 0 AND subcateid = 202");
             Assert.Contains(">婚礼跟拍</a> (" + inSub + ")", b.Html);
 
             b.Get("/ask/genpai/");
@@ -190,11 +132,11 @@ namespace Marry.Tests
             Ask(b, subject, "2,201", "5", "<p>拍婚纱照要准备什么？</p>");
 
             Assert.Contains("问题提交成功", Message(b));
-            int id = Int("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "'");
+            int id = Id("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "'");
             Assert.Contains("/ask/Detail.aspx?id=" + id, Message(b));
-            Assert.Equal(2, Int("SELECT cateid FROM mry_asktopics WHERE topcid = " + id));
-            Assert.Equal(201, Int("SELECT subcateid FROM mry_asktopics WHERE topcid = " + id));
-            Assert.Equal(5, Int("SELECT store FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(2, Id("SELECT cateid FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(201, Id("SELECT subcateid FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(5, Id("SELECT store FROM mry_asktopics WHERE topcid = " + id));
             Assert.Equal(stores + 10 - 5, Points("askstores"));
             Assert.Equal(topics + 1, Points("asktopics"));
         }
@@ -209,14 +151,14 @@ namespace Marry.Tests
             b.Get("/ask/Detail.aspx?id=" + id);
             Assert.Contains("<h1>" + subject + "</h1>", b.Html);
             Assert.Contains("<p>" + subject + " 的内容</p>", b.Html);      // the content file
-            Assert.Equal(1, Int("SELECT hots FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(1, Id("SELECT hots FROM mry_asktopics WHERE topcid = " + id));
 
             int stores = Points("askstores"), posts = Points("askposts");
             string answer = Site.Unique("answer");
             b.Get("/ask/AskPostItemPage.aspx?code=" + Captcha(b) + "&topcid=" + id + "&uid=1&asker=testuser&content=" + answer + "&isnick=false");
             Assert.Contains(answer, b.Html);
             Assert.Contains("/ask/VoteItem.aspx?postid=", b.Html);
-            Assert.Equal(1, Int("SELECT asks FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(1, Id("SELECT asks FROM mry_asktopics WHERE topcid = " + id));
             Assert.Equal(stores + 10, Points("askstores"));
             Assert.Equal(posts + 1, Points("askposts"));
 
@@ -232,11 +174,11 @@ namespace Marry.Tests
             int id = NewQuestion(b, Site.Unique("vote"));
             string answer = Site.Unique("good");
             b.Get("/ask/AskPostItemPage.aspx?code=" + Captcha(b) + "&topcid=" + id + "&uid=1&asker=a&content=" + answer);
-            int postid = Int("SELECT postid FROM mry_askposts WHERE topcid = " + id);
+            int postid = Id("SELECT postid FROM mry_askposts WHERE topcid = " + id);
 
             b.Get("/ask/VoteItem.aspx?postid=" + postid);
             b.Get("/ask/VoteItem.aspx?postid=" + postid);
-            Assert.Equal(2, Int("SELECT recommands FROM mry_askposts WHERE postid = " + postid));
+            Assert.Equal(2, Id("SELECT recommands FROM mry_askposts WHERE postid = " + postid));
             b.Get("/ask/Detail.aspx?id=" + id);
             Assert.Contains("<span class=\"recommands\">2</span>", b.Html);
         }
@@ -268,14 +210,14 @@ namespace Marry.Tests
 
             Ask(b, subject, "1,101", "0", "");
             Assert.Contains("内容不允许为空", Message(b));
-            Assert.Equal(0, Int("SELECT count(topcid) FROM mry_asktopics WHERE subject = '" + subject + "'"));
+            Assert.Equal(0, Id("SELECT count(topcid) FROM mry_asktopics WHERE subject = '" + subject + "'"));
         }
 
         [Fact]
         public void PostQuestion_RewardAboveThePoints_IsRefused()
         {
             var b = User();
-            if (Int("SELECT count(uid) FROM mry_userinfoext WHERE uid = 1") == 0)
+            if (Id("SELECT count(uid) FROM mry_userinfoext WHERE uid = 1") == 0)
                 Site.Execute("INSERT INTO mry_userinfoext (uid) VALUES (1)");
             Site.Execute("UPDATE mry_userinfoext SET askstores = 0 WHERE uid = 1");
             int topics = Points("asktopics");
@@ -296,11 +238,11 @@ namespace Marry.Tests
             string code = ((int.Parse(Captcha(visitor)) + 1) % 10000).ToString("0000");
             visitor.Get("/ask/AskPostItemPage.aspx?code=" + code + "&topcid=" + id + "&uid=0&asker=v&content=x");
             Assert.Equal("0", visitor.Html.Trim());
-            Assert.Equal(0, Int("SELECT count(postid) FROM mry_askposts WHERE topcid = " + id));
+            Assert.Equal(0, Id("SELECT count(postid) FROM mry_askposts WHERE topcid = " + id));
 
             visitor.Get("/ask/AskPostItemPage.aspx?code=" + Captcha(visitor) + "&topcid=" + id + "&uid=0&asker=v&content=x&isnick=true");
-            Assert.Equal(1, Int("SELECT count(postid) FROM mry_askposts WHERE topcid = " + id + " AND isanonymity = 1"));
-            Assert.Equal(0, Int("SELECT asks FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(1, Id("SELECT count(postid) FROM mry_askposts WHERE topcid = " + id + " AND isanonymity = 1"));
+            Assert.Equal(0, Id("SELECT asks FROM mry_asktopics WHERE topcid = " + id));
         }
 
         [Fact]
@@ -313,10 +255,10 @@ namespace Marry.Tests
 
             string subject = Site.Unique("old");
             InsertQuestions(subject, 1, 3, 302, DateTime.Now.AddDays(-15));
-            int id = Int("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "00'");
+            int id = Id("SELECT topcid FROM mry_asktopics WHERE subject = '" + subject + "00'");
             b.Get("/ask/Detail.aspx?id=" + id);
             Assert.Contains("已解决", b.Html);
-            Assert.Equal(1, Int("SELECT isdone FROM mry_asktopics WHERE topcid = " + id));
+            Assert.Equal(1, Id("SELECT isdone FROM mry_asktopics WHERE topcid = " + id));
         }
     }
 }

@@ -3,14 +3,13 @@ using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
     // Issue 9: the home page /Default.aspx, the password reminder /RemPassword.aspx and the thumbnail page /CssTest.aspx.
     public class PublicHomeTests
     {
-        static int Insert(string sql) { return Convert.ToInt32(Site.Scalar(sql + "; SELECT @@IDENTITY")); }
-
         static int News(string title, string postdate = null)
         {
             return postdate == null
@@ -49,7 +48,7 @@ namespace Marry.Tests
             Site.Execute("insert into mry_ads (keywords, picurl, url) values ('HOME-A-" + tag + "', '/upload/" + tag + ".jpg', 'http://" + tag + "/')");
             Site.Execute("insert into mry_businessuser (parentcid, cid, companyname, viplevel, city) values (2, 203, '" + tag + "-shop', " + TopVip() + ", '福州')");
             Site.Execute("insert into mry_asktopics (subject, isdone) values ('" + tag + "', 1)");
-            int asksBefore = Convert.ToInt32(Site.Scalar("select count(*) from mry_asktopics where ishide = 0"));
+            int asksBefore = Id("select count(*) from mry_asktopics where ishide = 0");
 
             var b = new Browser();
             b.Get("/Default.aspx");
@@ -63,7 +62,7 @@ namespace Marry.Tests
             Assert.True(Count(b.Html, "askcount") >= asksBefore);
             Assert.True(Count(b.Html, "resolvecount") >= 1 && Count(b.Html, "resolvecount") <= Count(b.Html, "askcount"));
             Assert.Contains("extinfoshops", b.Html);
-            Assert.Equal(2, Regex.Matches(b.Html, Regex.Escape(tag + "-shop")).Count); // top shops of its category and the scrolling strip
+            Assert.Equal(2, Site.Count(b.Html, tag + "-shop")); // top shops of its category and the scrolling strip
         }
 
         [Fact]
@@ -80,7 +79,7 @@ namespace Marry.Tests
             string block = Block(b.Html, "topic1");
             Assert.DoesNotContain(tag + "-old", b.Html);
             int shown = Convert.ToInt32(Regex.Match(block, "NewsDetail\\.aspx\\?id=(\\d+)").Groups[1].Value);
-            Assert.True(Convert.ToInt32(Site.Scalar("select datediff(d, postdate, getdate()) from mry_news where newsid = " + shown)) <= 1);
+            Assert.True(Id("select datediff(d, postdate, getdate()) from mry_news where newsid = " + shown) <= 1);
             Assert.Contains(tag + "-b", Block(b.Html, "topic2"));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
@@ -9,8 +10,6 @@ namespace Marry.Tests
     // /Company/ShopList.aspx and the coupon centre /Coupon/Home.aspx.
     public class PublicNewsShopTests
     {
-        static int Insert(string sql) { return Convert.ToInt32(Site.Scalar(sql + "; SELECT @@IDENTITY")); }
-
         static int News(int parentcid, int cid, string title, string contentfile = "", string picurl = "")
         {
             return Insert("insert into mry_news (parentcid, cid, title, descr, contentfile, picurl) values (" + parentcid + ", " + cid + ", '" + title + "', 'd', '" + contentfile + "', '" + picurl + "')");
@@ -28,8 +27,6 @@ namespace Marry.Tests
 
         /// <summary>The list itself (the search box above it names shops of two categories too).</summary>
         static string Shops(Browser b) { return Regex.Match(b.Html, "<div id=\"shoplist\">.*", RegexOptions.Singleline).Value; }
-
-        static int Count(string html, string text) { return Regex.Matches(html, Regex.Escape(text)).Count; }
 
         [Fact]
         public void NewsHome_ShowsEachCategorysNewsAndTheBanner()

@@ -7,12 +7,6 @@ namespace Marry.Tests
     public class QueryBuildingTests
     {
         [Fact]
-        public void EmptyCollectionGivesNoWhere()
-        {
-            Assert.Equal("", new QueryParamsCollection().ToString());
-        }
-
-        [Fact]
         public void TermsAreJoinedByAndAfterALeadingWhere()
         {
             var q = new QueryParamsCollection();

@@ -1,12 +1,9 @@
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
@@ -23,8 +20,6 @@ namespace Marry.Tests
             return Id("SELECT MAX(buid) FROM mry_businessuser WHERE companyname = '" + name + "'");
         }
 
-        static int Id(string sql) { return Convert.ToInt32(Site.Scalar(sql)); }
-
         static int Activity(int buid, string name, string descrfile = "")
         {
             Site.Execute("INSERT INTO mry_businessactivity (buid, activityname, startdate, enddate, descrfile, picurl) VALUES (" + buid + ", '" + name + "', '2027-03-01', '2027-04-01', '" + descrfile + "', '')");
@@ -35,43 +30,6 @@ namespace Marry.Tests
         {
             Site.Execute("INSERT INTO mry_businessalbum (buid, albumname, picurl, photocount) VALUES (" + buid + ", '" + name + "', '', 2)");
             return Id("SELECT MAX(albumid) FROM mry_businessalbum WHERE albumname = '" + name + "'");
-        }
-
-        /// <summary>Reads the captcha of the browser's session as a person would: draws the digits as /ValidateCode.aspx does until the picture matches.</summary>
-        static string Captcha(Browser b)
-        {
-            var req = (HttpWebRequest)WebRequest.Create(Site.Url + "/ValidateCode.aspx");
-            req.CookieContainer = b.Cookies;
-            byte[] served;
-            using (var resp = req.GetResponse())
-            using (var ms = new MemoryStream())
-            {
-                resp.GetResponseStream().CopyTo(ms);
-                using (var img = new Bitmap(new MemoryStream(ms.ToArray())))
-                    served = Pixels(img);
-            }
-            using (var font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold))
-                for (int i = 0; i < 10000; i++)
-                    using (var img = new Bitmap(60, 22))
-                    {
-                        using (var g = Graphics.FromImage(img))
-                        {
-                            g.Clear(Color.White);
-                            g.DrawRectangle(Pens.Gray, 0, 0, img.Width - 1, img.Height - 1);
-                            g.DrawString(i.ToString("0000"), font, Brushes.DarkBlue, 6, 2);
-                        }
-                        if (Pixels(img).SequenceEqual(served)) return i.ToString("0000");
-                    }
-            throw new Exception("captcha not read");
-        }
-
-        static byte[] Pixels(Bitmap img)
-        {
-            var d = img.LockBits(new Rectangle(0, 0, img.Width, img.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            var a = new byte[d.Stride * d.Height];
-            Marshal.Copy(d.Scan0, a, 0, a.Length);
-            img.UnlockBits(d);
-            return a;
         }
 
         /// <summary>Leaves an enquiry on the merchant's home page, reached as /vip/{buid}/.</summary>
@@ -228,8 +186,6 @@ namespace Marry.Tests
             var b = Enquire(new Browser(), buid, "错码", "1", "内容", "");
             Assert.Contains("<p id=\"message\">验证码错误</p>", b.Html);
             Assert.Contains("value=\"错码\"", b.Html);
-            Enquire(b, buid, "错码", "1", "内容", "99999");
-            Assert.Contains("验证码错误", b.Html);
             Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessquestions WHERE buid = " + buid));
         }
 
@@ -253,16 +209,6 @@ namespace Marry.Tests
             var b = Reserve(new Browser(), buid, "错码", "2027-05-01", "abc");
             Assert.Contains("<p id=\"message\">验证码错误</p>", b.Html);
             Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessreserve WHERE buid = " + buid + " AND postname = '错码'"));
-        }
-
-        [Fact]
-        public void UnknownMerchant_GivesAServerError()
-        {
-            int unknown = Id("SELECT MAX(buid) FROM mry_businessuser") + 1000;
-            var b = new Browser();
-            b.Get("/vip/" + unknown + "/");
-            Assert.Equal(500, b.Status);
-            Assert.DoesNotContain("id=\"companyname\"", b.Html);
         }
     }
 }

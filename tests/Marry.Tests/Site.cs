@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
+using Xunit;
 
 namespace Marry.Tests
 {
@@ -39,6 +44,132 @@ namespace Marry.Tests
                 return new SqlCommand(sql, conn).ExecuteNonQuery();
             }
         }
+
+        public static int Id(string sql) { return Convert.ToInt32(Scalar(sql)); }
+
+        /// <summary>Runs an INSERT; returns the new row's identity.</summary>
+        public static int Insert(string sql) { return Id(sql + "; SELECT @@IDENTITY"); }
+
+        public static int Count(string html, string text) { return Regex.Matches(html, Regex.Escape(text)).Count; }
+
+        /// <summary>A file the site saved under /uploadfiles/.</summary>
+        public static string Upfile(string name) { return Path.Combine(WebDir, "uploadfiles", name); }
+
+        /// <summary>A small PNG, made here.</summary>
+        public static byte[] Png(int w = 40, int h = 30)
+        {
+            using (var bmp = new Bitmap(w, h))
+            using (var g = Graphics.FromImage(bmp))
+            using (var ms = new MemoryStream())
+            {
+                g.Clear(Color.CornflowerBlue);
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>The FileUpload1, FileUpload2, … fields: (file name, bytes) each; name "" is none chosen, as a browser sends it.</summary>
+        public static Dictionary<string, Tuple<string, byte[]>> Files(params Tuple<string, byte[]>[] files)
+        {
+            var d = new Dictionary<string, Tuple<string, byte[]>>();
+            for (int i = 0; i < files.Length; i++)
+                d["FileUpload" + (i + 1)] = files[i];
+            return d;
+        }
+
+        public static Dictionary<string, Tuple<string, byte[]>> Upload(string name, byte[] bytes) { return Files(Tuple.Create(name, bytes)); }
+
+        public static Dictionary<string, Tuple<string, byte[]>> NoUpload() { return Upload("", new byte[0]); }
+
+        /// <summary>Reads the captcha of the browser's session as a person would: draws the digits as /ValidateCode.aspx does until the picture matches.</summary>
+        public static string Captcha(Browser b)
+        {
+            var req = (HttpWebRequest)WebRequest.Create(Url + "/ValidateCode.aspx");
+            req.CookieContainer = b.Cookies;
+            byte[] served;
+            using (var resp = req.GetResponse())
+            using (var ms = new MemoryStream())
+            {
+                resp.GetResponseStream().CopyTo(ms);
+                using (var img = new Bitmap(new MemoryStream(ms.ToArray())))
+                    served = Pixels(img);
+            }
+            using (var font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold))
+                for (int i = 0; i < 10000; i++)
+                    using (var img = new Bitmap(60, 22))
+                    {
+                        using (var g = Graphics.FromImage(img))
+                        {
+                            g.Clear(Color.White);
+                            g.DrawRectangle(Pens.Gray, 0, 0, img.Width - 1, img.Height - 1);
+                            g.DrawString(i.ToString("0000"), font, Brushes.DarkBlue, 6, 2);
+                        }
+                        if (Pixels(img).SequenceEqual(served)) return i.ToString("0000");
+                    }
+            throw new Exception("captcha not read");
+        }
+
+        static byte[] Pixels(Bitmap img)
+        {
+            var d = img.LockBits(new Rectangle(0, 0, img.Width, img.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            var a = new byte[d.Stride * d.Height];
+            Marshal.Copy(d.Scan0, a, 0, a.Length);
+            img.UnlockBits(d);
+            return a;
+        }
+    }
+
+    /// <summary>What the admin pages share: a signed-in admin, LinkButton clicks, the row links of a list, paging.</summary>
+    public static class Admin
+    {
+        public static Browser Sign() { return new Browser().AsAdmin(); }
+
+        /// <summary>Clicks a LinkButton (btnOK, btnSearch) with the form's fields changed as given.</summary>
+        public static string Click(Browser b, string linkId, params string[] nameValues)
+        {
+            return b.DoPostBack(linkId, "", nameValues);
+        }
+
+        public static string ClickFiles(Browser b, string linkId, Dictionary<string, Tuple<string, byte[]>> files, params string[] nameValues)
+        {
+            var all = new List<string> { "__EVENTTARGET", b.Field(linkId), "__EVENTARGUMENT", "" };
+            all.AddRange(nameValues);
+            return b.PostBackFiles(null, files, all.ToArray());
+        }
+
+        /// <summary>The __doPostBack target of the row command (e.g. "lnkDelete") in the table row that shows text.</summary>
+        public static string RowCommand(Browser b, string text, string command)
+        {
+            foreach (Match row in Regex.Matches(b.Html, "<tr>.*?</tr>", RegexOptions.Singleline))
+                if (row.Value.Contains(text))
+                {
+                    var m = Regex.Match(row.Value, "__doPostBack\\((?:'|&#39;)([^'&]*\\$" + command + ")");
+                    if (m.Success) return m.Groups[1].Value;
+                }
+            throw new Exception("no " + command + " in a row with " + text + ":\n" + b.Html);
+        }
+
+        /// <summary>A list of 31 rows tagged "tag-…", searched for keywords (the tag unless given): page 1 shows 30 and links page 2 with the query kept, which shows the last one.</summary>
+        public static void AssertPaging(string listUrl, string tag, string keywords = null)
+        {
+            var b = Sign();
+            string url = listUrl + "?keywords=" + Uri.EscapeDataString(keywords ?? tag);
+            b.Get(url);
+            Assert.Equal(30, Site.Count(b.Html, tag + "-"));
+            Assert.Contains(url + "&amp;page=2", b.Html);
+            b.Get(url + "&page=2");
+            Assert.Equal(1, Site.Count(b.Html, tag + "-"));
+        }
+
+        /// <summary>A keyword nothing matches: the page says so (noData) instead of failing.</summary>
+        public static void FindsNothing(string list)
+        {
+            var b = Sign();
+            b.Get("/admini/" + list + "?keywords=" + Site.Unique("none"));
+            Assert.Equal(200, b.Status);
+            Assert.Matches("<div id=\"[^\"]*noData\">", b.Html);
+            Assert.DoesNotContain("btnDelete", b.Html);
+        }
     }
 
     /// <summary>A browser: keeps cookies, gets pages and posts their forms back.</summary>
@@ -53,6 +184,13 @@ namespace Marry.Tests
         public Browser AsAdmin()
         {
             Cookies.Add(new Cookie("islogined", "admin", "/", "127.0.0.1"));
+            return this;
+        }
+
+        /// <summary>Signs in as Utils.Login writes the cookie (utype 0 person, 1 business; uid = puid or buid).</summary>
+        public Browser AsUser(int bbsuid, int utype, int uid, string uname)
+        {
+            Cookies.Add(new Cookie("islogined", "userid=" + bbsuid + "&utype=" + utype + "&uid=" + uid + "&uname=" + uname + "&expires=1000", "/", "127.0.0.1"));
             return this;
         }
 
@@ -86,13 +224,12 @@ namespace Marry.Tests
             return Post(FormAction(), fields, named);
         }
 
-        /// <summary>Follows a __doPostBack link (LinkButton, paging) of the page.</summary>
-        public string DoPostBack(string target, string argument)
+        /// <summary>Follows a __doPostBack link (LinkButton, paging) of the page, with the form's fields changed as given.</summary>
+        public string DoPostBack(string target, string argument, params string[] nameValues)
         {
-            var fields = FormFields();
-            fields["__EVENTTARGET"] = Field(target);
-            fields["__EVENTARGUMENT"] = argument;
-            return Post(FormAction(), fields, null);
+            var all = new List<string> { "__EVENTTARGET", Field(target), "__EVENTARGUMENT", argument };
+            all.AddRange(nameValues);
+            return PostBack(null, all.ToArray());
         }
 
         /// <summary>The full name of a control whose ID ends as given (e.g. "txtTitle" → "ctl00$ContentPlaceHolder1$txtTitle").</summary>

@@ -1,29 +1,18 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
     /// <summary>The user centre's profiles, wedding planner and the merchant's tools (/lovecenter/, issue 15).</summary>
     public class UserCentreBusinessTests
     {
-        static int Id(string sql) { return Convert.ToInt32(Site.Scalar(sql)); }
-
         /// <summary>Browser.Get, with the page shown before (the Referer) in its escaped form: a message page's address holds Chinese text.</summary>
         static string Open(Browser b, string path)
         {
             if (b.Location != "") b.Location = new Uri(b.Location).AbsoluteUri;
             return b.Get(path);
-        }
-
-        /// <summary>A browser signed in as Utils.Login writes the cookie (utype 0 person, 1 business; uid = puid or buid).</summary>
-        static Browser SignIn(int bbsuid, int utype, int uid)
-        {
-            var b = new Browser();
-            b.Cookies.Add(new Cookie("islogined", "userid=" + bbsuid + "&utype=" + utype + "&uid=" + uid + "&uname=tester&expires=1000", "/", "127.0.0.1"));
-            return b;
         }
 
         /// <summary>A new person (no dates yet, as the forum sign-up leaves them) with a bbsuid of its own.</summary>
@@ -32,7 +21,7 @@ namespace Marry.Tests
             bbsuid = 100000 + new Random().Next(800000000);
             Site.Execute("insert into mry_personuser (bbsuid, face, engagementdate, marrydate) values (" + bbsuid + ", '', '1900-01-01', '1900-01-01')");
             puid = Id("select max(puid) from mry_personuser where bbsuid = " + bbsuid);
-            return SignIn(bbsuid, 0, puid);
+            return new Browser().AsUser(bbsuid, 0, puid, "tester");
         }
 
         /// <summary>A new merchant (mry_businessuser row, found by buid = the cookie's uid) of the seeded forum user 1.</summary>
@@ -40,22 +29,12 @@ namespace Marry.Tests
         {
             Site.Execute("insert into mry_businessuser (bbsuid, companyname, email, logo, descrfile, pricesfile, solutionsfile) values (1, '" + company + "', '', '', '', '', '')");
             buid = Id("select max(buid) from mry_businessuser where companyname = '" + company + "'");
-            return SignIn(1, 1, buid);
-        }
-
-        static Dictionary<string, Tuple<string, byte[]>> Files(params object[] idNameBytes)
-        {
-            var d = new Dictionary<string, Tuple<string, byte[]>>();
-            for (int i = 0; i < idNameBytes.Length; i += 3)
-                d[(string)idNameBytes[i]] = Tuple.Create((string)idNameBytes[i + 1], (byte[])idNameBytes[i + 2]);
-            return d;
+            return new Browser().AsUser(1, 1, buid, "tester");
         }
 
         static string DataFile(string path) { return File.ReadAllText(Path.Combine(Site.WebDir, "App_Data", "DataFiles", path)); }
 
         static string PlanFile(int puid, int type) { return Path.Combine(Site.WebDir, "UploadFiles", "personplans", puid + "_" + type + ".xml"); }
-
-        /// <summary>Points the form of the page shown at another URL (a postback to a page the user may not open).</summary>
 
         // ---- person profile ----
 
@@ -65,12 +44,12 @@ namespace Marry.Tests
             int puid, bbsuid;
             var b = Person(out puid, out bbsuid);
             Open(b, "/lovecenter/PersonInfo.aspx");
-            b.PostBackFiles("btnOK", Admin.Upload("me.png", Admin.Png(300, 200)), "txtengagementdate", "2027-03-01", "txtmarrydate", "2027-10-01");
+            b.PostBackFiles("btnOK", Upload("me.png", Png(300, 200)), "txtengagementdate", "2027-03-01", "txtmarrydate", "2027-10-01");
             Assert.Contains("修改个人用户成功", b.Html);
             Assert.Equal(new DateTime(2027, 3, 1), Convert.ToDateTime(Site.Scalar("select engagementdate from mry_personuser where puid = " + puid)));
             Assert.Equal(new DateTime(2027, 10, 1), Convert.ToDateTime(Site.Scalar("select marrydate from mry_personuser where puid = " + puid)));
             string face = (string)Site.Scalar("select face from mry_personuser where puid = " + puid);
-            using (var img = System.Drawing.Image.FromFile(Admin.Upfile(face)))
+            using (var img = System.Drawing.Image.FromFile(Upfile(face)))
                 Assert.True(img.Width <= 150 && img.Height <= 150);
 
             Open(b, "/lovecenter/PersonInfo.aspx");
@@ -85,7 +64,7 @@ namespace Marry.Tests
             int puid, bbsuid;
             var b = Person(out puid, out bbsuid);
             Open(b, "/lovecenter/PersonInfo.aspx");
-            b.PostBackFiles("btnOK", Admin.Upload("me.txt", new byte[] { 1, 2, 3 }), "txtengagementdate", "2027-03-01");
+            b.PostBackFiles("btnOK", Upload("me.txt", new byte[] { 1, 2, 3 }), "txtengagementdate", "2027-03-01");
             Assert.Contains("错误的文件类型", b.Html);
             Assert.Equal(1900, Convert.ToDateTime(Site.Scalar("select engagementdate from mry_personuser where puid = " + puid)).Year);
 
@@ -108,14 +87,14 @@ namespace Marry.Tests
             Assert.False(File.Exists(PlanFile(puid, 1)));
 
             Open(b, "/lovecenter/PersonInfo.aspx");
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txtengagementdate", "2027-03-01");
+            b.PostBackFiles("btnOK", NoUpload(), "txtengagementdate", "2027-03-01");
             Open(b, "/lovecenter/PersonPlans.aspx?type=1");
             Assert.Contains("2027-03-01", b.Html);
             Assert.Contains("2027-02-28 提领明天要用的红包和压桌钱", b.Html);
             Assert.Contains("购买订婚所需六大礼", b.Html);
             string xml = File.ReadAllText(PlanFile(puid, 1));
             Assert.Contains("购买订婚所需六大礼", xml);
-            Assert.Equal(16, Admin.Count(xml, "<Key>descr</Key>"));
+            Assert.Equal(16, Count(xml, "<Key>descr</Key>"));
 
             File.WriteAllText(PlanFile(puid, 1), "kept");         // the saved plan stays on a later visit
             Open(b, "/lovecenter/PersonPlans.aspx?type=1");
@@ -157,7 +136,7 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessInfo.aspx");
             Assert.Contains("value=\"" + tag + "\"", b.Html);
             Assert.Contains("value=\"tester@example.com\"", b.Html);      // the forum account's e-mail until one is saved
-            b.PostBackFiles("btnOK", Files("FileUpload1", "logo.png", Admin.Png(400, 300), "FileUpload2", "banner.png", Admin.Png(1000, 200), "FileUpload3", "", new byte[0]),
+            b.PostBackFiles("btnOK", Files(Tuple.Create("logo.png", Png(400, 300)), Tuple.Create("banner.png", Png(1000, 200)), Tuple.Create("", new byte[0])),
                 "hidCid", "3,301", "hidArea", "广东,深圳", "txtcompanyname", tag + "-co", "txttel", "0755-1234", "txtEmail", "shop@example.com",
                 "txtdescrfile", "介绍" + tag, "txtpricesfile", "价格" + tag, "txtsolutionsfile", "方案" + tag);
             Assert.Contains("修改我的资料成功", b.Html);
@@ -171,16 +150,16 @@ namespace Marry.Tests
             Assert.Equal("介绍" + tag, DataFile(descr));
             Assert.Equal("价格" + tag, DataFile(prices));
             string logo = (string)Site.Scalar("select logo from mry_businessuser where buid = " + buid);
-            Assert.True(File.Exists(Admin.Upfile(logo)));
-            using (var img = System.Drawing.Image.FromFile(Admin.Upfile(logo + "_small.jpg")))
+            Assert.True(File.Exists(Upfile(logo)));
+            using (var img = System.Drawing.Image.FromFile(Upfile(logo + "_small.jpg")))
                 Assert.Equal(120, img.Width);
-            using (var img = System.Drawing.Image.FromFile(Admin.Upfile("sign/" + buid + ".jpg")))
+            using (var img = System.Drawing.Image.FromFile(Upfile("sign/" + buid + ".jpg")))
                 Assert.Equal(950, img.Width);
 
             Open(b, "/lovecenter/BusinessInfo.aspx");                    // edit: the texts come back and are rewritten in place
             Assert.Contains("价格" + tag, b.Html);
             Assert.Contains("value=\"shop@example.com\"", b.Html);
-            b.PostBackFiles("btnOK", Files("FileUpload1", "", new byte[0], "FileUpload2", "", new byte[0], "FileUpload3", "", new byte[0]), "txtdescrfile", "新介绍");
+            b.PostBackFiles("btnOK", Files(Tuple.Create("", new byte[0]), Tuple.Create("", new byte[0]), Tuple.Create("", new byte[0])), "txtdescrfile", "新介绍");
             Assert.Contains("修改我的资料成功", b.Html);
             Assert.Equal(descr, Site.Scalar("select descrfile from mry_businessuser where buid = " + buid));
             Assert.Equal("新介绍", DataFile(descr));
@@ -194,13 +173,14 @@ namespace Marry.Tests
             int buid;
             var b = Business(tag, out buid);
             Open(b, "/lovecenter/BusinessInfo.aspx");
-            b.PostBackFiles("btnOK", Files("FileUpload1", "logo.txt", new byte[] { 1, 2 }, "FileUpload2", "", new byte[0], "FileUpload3", "", new byte[0]), "txtcompanyname", tag + "-x");
+            b.PostBackFiles("btnOK", Files(Tuple.Create("logo.txt", new byte[] { 1, 2 }), Tuple.Create("", new byte[0]), Tuple.Create("", new byte[0])), "txtcompanyname", tag + "-x");
             Assert.Contains("错误的文件类型", b.Html);
             Assert.Equal(tag, Site.Scalar("select companyname from mry_businessuser where buid = " + buid));
 
             int puid, bbsuid;
             var p = Person(out puid, out bbsuid);
             Open(p, "/lovecenter/BusinessInfo.aspx");
+            Assert.Contains("/lovecenter/SysMessage.aspx", p.Location);
             Assert.Contains("您是个人用户", p.Html);
         }
 
@@ -215,16 +195,16 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessActivityList.aspx");
             Assert.Contains("href=\"BusinessActivityManage.aspx\"", b.Html);
             Open(b, "/lovecenter/BusinessActivityManage.aspx");
-            b.PostBackFiles("btnOK", Admin.Upload("act.png", Admin.Png(600, 300)), "txtactivityname", tag + "-one", "txtstartdate", "2027-01-01", "txtenddate", "2027-01-20", "txtdescrfile", "<p>活动一</p>");
+            b.PostBackFiles("btnOK", Upload("act.png", Png(600, 300)), "txtactivityname", tag + "-one", "txtstartdate", "2027-01-01", "txtenddate", "2027-01-20", "txtdescrfile", "<p>活动一</p>");
             Assert.Contains("添加商家活动成功", b.Html);
             Assert.Contains("BusinessActivityList.aspx", b.Html);
             Open(b, "/lovecenter/BusinessActivityManage.aspx");
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txtactivityname", tag + "-two", "txtdescrfile", "活动二");
+            b.PostBackFiles("btnOK", NoUpload(), "txtactivityname", tag + "-two", "txtdescrfile", "活动二");
             Assert.Contains("添加商家活动成功", b.Html);
 
             string pic = (string)Site.Scalar("select picurl from mry_businessactivity where activityname = '" + tag + "-one'");
-            Assert.True(File.Exists(Admin.Upfile(pic)));
-            Assert.True(File.Exists(Admin.Upfile(pic + "_small.jpg")));
+            Assert.True(File.Exists(Upfile(pic)));
+            Assert.True(File.Exists(Upfile(pic + "_small.jpg")));
             string descr = (string)Site.Scalar("select descrfile from mry_businessactivity where activityname = '" + tag + "-one'");
             Assert.Equal("<p>活动一</p>", DataFile(descr));
 
@@ -239,7 +219,7 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessActivityManage.aspx?id=" + one);
             Assert.Contains("value=\"2027-01-20\"", b.Html);
             Assert.Contains("&lt;p>活动一&lt;/p>", b.Html.Replace("&gt;", ">"));
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txtactivityname", tag + "-first", "txtdescrfile", "改过");
+            b.PostBackFiles("btnOK", NoUpload(), "txtactivityname", tag + "-first", "txtdescrfile", "改过");
             Assert.Contains("修改商家活动成功", b.Html);
             Assert.Equal(tag + "-first", Site.Scalar("select activityname from mry_businessactivity where activityid = " + one));
             Assert.Equal("改过", DataFile(descr));
@@ -259,7 +239,7 @@ namespace Marry.Tests
             int buid, other;
             var b = Business(tag, out buid);
             Open(b, "/lovecenter/BusinessActivityManage.aspx");
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txtactivityname", tag + "-long", "txtstartdate", "2027-01-01", "txtenddate", "2027-03-01");
+            b.PostBackFiles("btnOK", NoUpload(), "txtactivityname", tag + "-long", "txtstartdate", "2027-01-01", "txtenddate", "2027-03-01");
             Assert.Contains("活动前后间隔时间不得超过1个月", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_businessactivity where activityname = '" + tag + "-long'"));
 
@@ -272,11 +252,11 @@ namespace Marry.Tests
             for (int i = 0; i < 11; i++)
                 Site.Execute("insert into mry_businessactivity (buid, activityname, descrfile, picurl) values (" + buid + ", '" + tag + "-" + i + "', '', '')");
             Open(b, "/lovecenter/BusinessActivityList.aspx");
-            Assert.Equal(10, Admin.Count(b.Html, tag + "-"));
+            Assert.Equal(10, Count(b.Html, tag + "-"));
             Assert.DoesNotContain(tag + "-theirs", b.Html);
             Assert.Contains("page=2", b.Html);
             Open(b, "/lovecenter/BusinessActivityList.aspx?page=2");
-            Assert.Equal(1, Admin.Count(b.Html, tag + "-"));
+            Assert.Equal(1, Count(b.Html, tag + "-"));
         }
 
         // ---- coupons ----
@@ -290,15 +270,15 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessCouponList.aspx");
             Assert.Contains("href=\"BusinessCouponManage.aspx\"", b.Html);
             Open(b, "/lovecenter/BusinessCouponManage.aspx");
-            b.PostBackFiles("btnOK", Admin.Upload("c.png", Admin.Png(700, 300)), "txttitle", tag + "-one", "txtstartdate", "2027-01-01", "txtenddate", "2027-02-01", "chkenabled", "on");
+            b.PostBackFiles("btnOK", Upload("c.png", Png(700, 300)), "txttitle", tag + "-one", "txtstartdate", "2027-01-01", "txtenddate", "2027-02-01", "chkenabled", "on");
             Assert.Contains("添加商家电子优惠券成功", b.Html);
             Open(b, "/lovecenter/BusinessCouponManage.aspx");
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txttitle", tag + "-two");
+            b.PostBackFiles("btnOK", NoUpload(), "txttitle", tag + "-two");
             Assert.Contains("添加商家电子优惠券成功", b.Html);
             Assert.Equal(2, Id("select couponcount from mry_businessuser where buid = " + buid));
             string pic = (string)Site.Scalar("select picurl from mry_businesscoupon where title = '" + tag + "-one'");
-            Assert.True(File.Exists(Admin.Upfile(pic)));
-            Assert.True(File.Exists(Admin.Upfile(pic + "_small.jpg")));
+            Assert.True(File.Exists(Upfile(pic)));
+            Assert.True(File.Exists(Upfile(pic + "_small.jpg")));
 
             Open(b, "/lovecenter/BusinessCouponList.aspx");
             b.PostBack("btnSearch", "txtKeywords", tag + "-o");
@@ -309,7 +289,7 @@ namespace Marry.Tests
             Assert.Contains("/lovecenter/BusinessCouponManage.aspx?id=", b.Location);
             Assert.Contains("value=\"2027-02-01\"", b.Html);
             Assert.Contains("checked", b.Html);
-            b.PostBackFiles("btnOK", Admin.NoUpload(), "txttitle", tag + "-first");
+            b.PostBackFiles("btnOK", NoUpload(), "txttitle", tag + "-first");
             Assert.Contains("修改商家电子优惠券成功", b.Html);
             Assert.Equal(tag + "-first", Site.Scalar("select title from mry_businesscoupon where picurl = '" + pic + "'"));
 
@@ -317,7 +297,7 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-first", "btnDelete"), "");
             Assert.Contains("删除电子优惠券成功", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_businesscoupon where picurl = '" + pic + "'"));
-            Assert.False(File.Exists(Admin.Upfile(pic)));
+            Assert.False(File.Exists(Upfile(pic)));
             Assert.Equal(1, Id("select couponcount from mry_businessuser where buid = " + buid));
         }
 
@@ -334,7 +314,7 @@ namespace Marry.Tests
             Assert.Contains("非法操作", b.Html);
 
             Open(b, "/lovecenter/BusinessCouponManage.aspx");
-            b.PostBackFiles("btnOK", Admin.Upload("c.txt", new byte[] { 1 }), "txttitle", tag + "-txt");
+            b.PostBackFiles("btnOK", Upload("c.txt", new byte[] { 1 }), "txttitle", tag + "-txt");
             Assert.Contains("错误的文件类型", b.Html);
         }
 
@@ -360,7 +340,7 @@ namespace Marry.Tests
             Assert.Contains(tag + "-one", b.Html);
             Assert.Contains(tag + "-two", b.Html);
             Assert.DoesNotContain(tag + "-theirs", b.Html);
-            Assert.Equal(2, Admin.Count(b.Html, "未读"));
+            Assert.Equal(2, Count(b.Html, "未读"));
 
             b.PostBack("btnSearch", "txtKeywords", "13900000002");          // by name or by phone
             Assert.Contains(tag + "-two", b.Html);
@@ -377,7 +357,7 @@ namespace Marry.Tests
             Assert.Contains("2027-05-01", b.Html);
             Assert.Equal(1, Id("select readed from mry_businessreserve where reserveid = " + one));
             Open(b, "/lovecenter/BusinessReserveList.aspx");
-            Assert.Equal(1, Admin.Count(b.Html, "未读"));
+            Assert.Equal(1, Count(b.Html, "未读"));
 
             b.DoPostBack(Admin.RowCommand(b, tag + "-two", "btnDelete"), "");
             Assert.Contains("删除预约信息成功", b.Html);
@@ -402,9 +382,9 @@ namespace Marry.Tests
             for (int i = 0; i < 11; i++)
                 Reserve(buid, tag + "-" + i, "2");
             Open(b, "/lovecenter/BusinessReserveList.aspx");
-            Assert.Equal(10, Admin.Count(b.Html, tag + "-"));
+            Assert.Equal(10, Count(b.Html, tag + "-"));
             Open(b, "/lovecenter/BusinessReserveList.aspx?page=2");
-            Assert.Equal(1, Admin.Count(b.Html, tag + "-"));
+            Assert.Equal(1, Count(b.Html, tag + "-"));
         }
 
         // ---- enquiries ----

@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
-using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
@@ -20,8 +17,6 @@ namespace Marry.Tests
             public int BbsUid, Uid;
             public string Name;
         }
-
-        static int Id(string sql) { return Convert.ToInt32(Site.Scalar(sql)); }
 
         static User SignIn(bool business)
         {
@@ -39,45 +34,9 @@ namespace Marry.Tests
                 Site.Execute("insert into mry_personuser (bbsuid, engagementdate, marrydate) values (" + u.BbsUid + ", '1900-01-01', '1900-01-01')");
                 u.Uid = Id("select puid from mry_personuser where bbsuid = " + u.BbsUid);
             }
-            u.B.Cookies.Add(new Cookie("islogined", "userid=" + u.BbsUid + "&utype=" + (business ? 1 : 0) + "&uid=" + u.Uid + "&uname=" + u.Name + "&expires=1000", "/", "127.0.0.1"));
+            u.B.AsUser(u.BbsUid, business ? 1 : 0, u.Uid, u.Name);
             return u;
         }
-
-        static byte[] Png()
-        {
-            using (var bmp = new Bitmap(300, 200))
-            using (var g = Graphics.FromImage(bmp))
-            using (var ms = new MemoryStream())
-            {
-                g.Clear(Color.Pink);
-                bmp.Save(ms, ImageFormat.Png);
-                return ms.ToArray();
-            }
-        }
-
-        static Dictionary<string, Tuple<string, byte[]>> Files(params Tuple<string, byte[]>[] files)
-        {
-            var d = new Dictionary<string, Tuple<string, byte[]>>();
-            for (int i = 0; i < files.Length; i++)
-                d["FileUpload" + (i + 1)] = files[i];
-            return d;
-        }
-
-        /// <summary>The __doPostBack target of the LinkButton in the table row that shows text.</summary>
-        static string RowDelete(Browser b, string text)
-        {
-            foreach (Match row in Regex.Matches(b.Html, "<tr>.*?</tr>", RegexOptions.Singleline))
-                if (row.Value.Contains(text))
-                {
-                    var m = Regex.Match(row.Value, "__doPostBack\\((?:'|&#39;)([^'&]*\\$lnkDelete)");
-                    if (m.Success) return m.Groups[1].Value;
-                }
-            throw new Exception("no delete link in a row with " + text + ":\n" + b.Html);
-        }
-
-        static int Count(string html, string text) { return Regex.Matches(html, Regex.Escape(text)).Count; }
-
-        static string Upfile(string name) { return Path.Combine(Site.WebDir, "uploadfiles", name); }
 
         // ---- dashboard ----
 
@@ -219,13 +178,13 @@ namespace Marry.Tests
             Assert.Contains(u.Name + "-ceremony", html);
             Assert.Contains(u.Name + "-honeymoon", html);
 
-            u.B.DoPostBack(RowDelete(u.B, u.Name + "-honeymoon"), "");
+            u.B.DoPostBack(Admin.RowCommand(u.B, u.Name + "-honeymoon", "lnkDelete"), "");
             Assert.Contains("删除相册成功", u.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_personalbum where albumid = " + second));
 
             // the first album is the default one: it stays
             u.B.Get("/lovecenter/Album.aspx");
-            u.B.DoPostBack(RowDelete(u.B, u.Name + "-ceremony"), "");
+            u.B.DoPostBack(Admin.RowCommand(u.B, u.Name + "-ceremony", "lnkDelete"), "");
             Assert.Contains("默认相册不允许删除", u.B.Html);
             Assert.Equal(1, Id("select count(*) from mry_personalbum where albumid = " + first));
         }
@@ -252,11 +211,11 @@ namespace Marry.Tests
             string html = s.B.Get("/lovecenter/Album.aspx");
             Assert.Contains(s.Name + "-dresses", html);
             Assert.Contains(s.Name + "-suits", html);
-            s.B.DoPostBack(RowDelete(s.B, s.Name + "-suits"), "");
+            s.B.DoPostBack(Admin.RowCommand(s.B, s.Name + "-suits", "lnkDelete"), "");
             Assert.Contains("删除相册成功", s.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_businessalbum where albumname = '" + s.Name + "-suits'"));
             s.B.Get("/lovecenter/Album.aspx");
-            s.B.DoPostBack(RowDelete(s.B, s.Name + "-dresses"), "");
+            s.B.DoPostBack(Admin.RowCommand(s.B, s.Name + "-dresses", "lnkDelete"), "");
             Assert.Contains("默认相册不允许删除", s.B.Html);
         }
 
@@ -273,7 +232,7 @@ namespace Marry.Tests
             string html = u.B.Get("/lovecenter/PhotoUpload.aspx?albumid=" + album);
             Assert.Contains("<option selected=\"selected\" value=\"" + album + "\">" + u.Name + "-album</option>", html);
             Assert.Contains("multipart/form-data", html);
-            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png()), Tuple.Create("two.jpg", Png())));
+            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png(300, 200)), Tuple.Create("two.jpg", Png(300, 200))));
             Assert.Contains("/lovecenter/PhotoUploaded.aspx?ids=", u.B.Location);
             Assert.Contains("albumid=" + album, u.B.Location);
             string photo = business ? "mry_businessphoto" : "mry_personphoto";
@@ -332,7 +291,7 @@ namespace Marry.Tests
             Assert.Equal(1, Id("select photocount from mry_personalbum where albumid = " + album));
             Assert.Equal(1, Id("select picount from mry_personuser where puid = " + u.Uid));
             u.B.Get("/lovecenter/Photos.aspx?albumid=" + album);
-            u.B.DoPostBack(RowDelete(u.B, u.Name + "-changed"), "");
+            u.B.DoPostBack(Admin.RowCommand(u.B, u.Name + "-changed", "lnkDelete"), "");
             Assert.Contains("已成功删除改照片", u.B.Html);
             Assert.Equal(0, Id("select count(*) from mry_personphoto where albumid = " + album));
         }
@@ -365,14 +324,14 @@ namespace Marry.Tests
         {
             var u = SignIn(false);
             u.B.Get("/lovecenter/PhotoUpload.aspx"); // no album yet
-            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png())));
+            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png(300, 200))));
             Assert.Contains("请先新建相册", u.B.Html);
 
             Site.Execute("insert into mry_personalbum (puid, albumname) values (" + u.Uid + ", '" + u.Name + "-album')");
             int album = Id("select albumid from mry_personalbum where puid = " + u.Uid);
 
             u.B.Get("/lovecenter/PhotoUpload.aspx");
-            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png()), Tuple.Create("notes.doc", new byte[] { 1, 2, 3 })));
+            u.B.PostBackFiles("btnUpload", Files(Tuple.Create("one.png", Png(300, 200)), Tuple.Create("notes.doc", new byte[] { 1, 2, 3 })));
             Assert.Contains("只能上传图片文件", u.B.Html);
             Assert.Contains("notes.doc", u.B.Html);
 
