@@ -13,7 +13,8 @@ namespace Marry.DAL
 
 		public void Add(QueryParameter param)
 		{
-			if (param.ToString() != "") (_bracket ?? _terms).Add(param.ToString());
+			string term = param.ToString();
+			if (term != "") (_bracket ?? _terms).Add(term);
 		}
 
 		public void Add(string ColumnName, object ColumnValue)

@@ -178,10 +178,8 @@ public static class Utils
 	public static string WriteDataFile(string filename, string folder, string content, bool overwrite)
 	{
 		string path = folder + "/" + filename;
-		string file = MapDataFile(path);
-		Directory.CreateDirectory(Path.GetDirectoryName(file));
-		if (overwrite || !File.Exists(file))
-			File.WriteAllText(file, content ?? "", Encoding.UTF8);
+		if (overwrite || !File.Exists(MapDataFile(path)))
+			WriteDataFile(path, content);
 		return path;
 	}
 
