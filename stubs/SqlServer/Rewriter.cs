@@ -204,71 +204,24 @@ static class Rewriter
         string A(int n) => Emit(a[n]).Trim();
         switch (name)
         {
-            case "getdate": case "sysdatetime": return Raw(Now);
-            case "getutcdate": return Raw("strftime('%Y-%m-%d %H:%M:%f','now')");
+            case "getdate": return Raw(Now);
             case "newid": return Raw("random()");
-            case "scope_identity": return Raw("last_insert_rowid()");
             case "isnull": return Raw("ifnull(" + Emit(group.Kids) + ")");
             case "len": return Raw("length(" + Emit(group.Kids) + ")");
-            case "substring": return Raw("substr(" + Emit(group.Kids) + ")");
-            case "left" when a.Count == 2: return Raw($"substr({A(0)}, 1, {A(1)})");
-            case "right" when a.Count == 2: return Raw($"substr({A(0)}, -({A(1)}))");
-            case "charindex" when a.Count >= 2: return Raw($"instr({A(1)}, {A(0)})");
-            case "year": return Raw($"CAST(strftime('%Y', {A(0)}) AS INTEGER)");
-            case "month": return Raw($"CAST(strftime('%m', {A(0)}) AS INTEGER)");
-            case "day": return Raw($"CAST(strftime('%d', {A(0)}) AS INTEGER)");
-            case "datediff" when a.Count == 3: return Raw(DateDiff(A(0).ToLowerInvariant(), A(1), A(2)));
-            case "dateadd" when a.Count == 3: return Raw(DateAdd(A(0).ToLowerInvariant(), A(1), A(2)));
-            case "convert" when a.Count >= 2: return Raw(Convert(A(0).ToLowerInvariant(), A(1)));
-            case "cast":
-                {
-                    var kids = group.Kids;
-                    int asIx = kids.FindLastIndex(t => t.Is("as"));
-                    if (asIx < 0) return null;
-                    return Raw(Convert(Emit(kids.Skip(asIx + 1).ToList()).Trim().ToLowerInvariant(), Emit(kids.Take(asIx).ToList())));
-                }
+            // datediff(d, a, b): whole days between the two dates
+            case "datediff" when a.Count == 3 && A(0).ToLowerInvariant() is "d" or "dd" or "day":
+                return Raw($"CAST(julianday(date({A(2)})) - julianday(date({A(1)})) AS INTEGER)");
+            case "convert" when a.Count >= 2: return Convert(A(0).ToLowerInvariant(), A(1));
         }
         return null;
     }
 
-    static string Convert(string type, string x)
+    // convert(nvarchar(n), x): the text of x, cut to n characters (dates are stored as 'yyyy-MM-dd HH:mm:ss.fff')
+    static Tok Convert(string type, string x)
     {
-        var m = Regex.Match(type, @"^(n?(?:var)?char|sysname)\s*(?:\(\s*(\d+|max)\s*\))?$");
-        if (m.Success)
-            return m.Groups[2].Success && m.Groups[2].Value != "max" ? $"substr(CAST({x} AS TEXT),1,{m.Groups[2].Value})" : $"CAST({x} AS TEXT)";
-        if (Regex.IsMatch(type, @"^(tiny|small|big)?int$|^bit$")) return $"CAST({x} AS INTEGER)";
-        if (Regex.IsMatch(type, @"^(float|real|decimal|numeric|money|smallmoney)\b")) return $"CAST({x} AS REAL)";
-        if (type is "datetime" or "smalldatetime" or "datetime2") return $"({x})";
-        if (type == "date") return $"date({x})";
-        return $"CAST({x} AS {type})";
-    }
-
-    static string DateDiff(string part, string a, string b)
-    {
-        string Diff(string fmt, int mul) => $"CAST(round((julianday(strftime('{fmt}',{b})) - julianday(strftime('{fmt}',{a})))*{mul}) AS INTEGER)";
-        string YM(string x) => $"(CAST(strftime('%Y',{x}) AS INTEGER)*12+CAST(strftime('%m',{x}) AS INTEGER))";
-        return part switch
-        {
-            "d" or "dd" or "day" or "dy" or "y" or "dayofyear" => $"CAST(julianday(date({b})) - julianday(date({a})) AS INTEGER)",
-            "hh" or "hour" => Diff("%Y-%m-%d %H:00:00", 24),
-            "mi" or "n" or "minute" => Diff("%Y-%m-%d %H:%M:00", 1440),
-            "ss" or "s" or "second" => Diff("%Y-%m-%d %H:%M:%S", 86400),
-            "wk" or "ww" or "week" => $"(CAST(julianday(date({b})) - julianday(date({a})) AS INTEGER)/7)",
-            "m" or "mm" or "month" => $"({YM(b)}-{YM(a)})",
-            "yy" or "yyyy" or "year" => $"(CAST(strftime('%Y',{b}) AS INTEGER)-CAST(strftime('%Y',{a}) AS INTEGER))",
-            _ => throw new NotSupportedException("datediff part " + part),
-        };
-    }
-
-    static string DateAdd(string part, string n, string x)
-    {
-        string unit = part switch
-        {
-            "d" or "dd" or "day" => "days", "hh" or "hour" => "hours", "mi" or "n" or "minute" => "minutes",
-            "ss" or "s" or "second" => "seconds", "m" or "mm" or "month" => "months", "yy" or "yyyy" or "year" => "years",
-            _ => throw new NotSupportedException("dateadd part " + part),
-        };
-        return $"strftime('%Y-%m-%d %H:%M:%f', {x}, ({n}) || ' {unit}')";
+        var m = Regex.Match(type, @"^n?(?:var)?char\s*(?:\(\s*(\d+|max)\s*\))?$");
+        if (!m.Success) return null;
+        return Raw(m.Groups[1].Success && m.Groups[1].Value != "max" ? $"substr(CAST({x} AS TEXT),1,{m.Groups[1].Value})" : $"CAST({x} AS TEXT)");
     }
 
     // SELECT TOP n ... → SELECT ... LIMIT n, per SELECT at this nesting level.
