@@ -20,7 +20,7 @@
 <asp:Repeater ID="rptList1_tit" runat="server"><ItemTemplate><h3><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a></h3><p><%# Eval("descr") %></p>
 </ItemTemplate></asp:Repeater>
 <ul>
-<asp:Repeater ID="rptList1_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="<%# Eval("picurl") %>" alt="" /></li>
+<asp:Repeater ID="rptList1_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="/uploadfiles/<%# Eval("picurl") %>" alt="" /></li>
 </ItemTemplate></asp:Repeater>
 </ul>
 </div>
@@ -42,7 +42,7 @@
 <asp:Repeater ID="rptList2_tit" runat="server"><ItemTemplate><h3><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a></h3><p><%# Eval("descr") %></p>
 </ItemTemplate></asp:Repeater>
 <ul>
-<asp:Repeater ID="rptList2_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="<%# Eval("picurl") %>" alt="" /></li>
+<asp:Repeater ID="rptList2_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="/uploadfiles/<%# Eval("picurl") %>" alt="" /></li>
 </ItemTemplate></asp:Repeater>
 </ul>
 </div>
@@ -64,7 +64,7 @@
 <asp:Repeater ID="rptList3_tit" runat="server"><ItemTemplate><h3><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a></h3><p><%# Eval("descr") %></p>
 </ItemTemplate></asp:Repeater>
 <ul>
-<asp:Repeater ID="rptList3_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="<%# Eval("picurl") %>" alt="" /></li>
+<asp:Repeater ID="rptList3_tit_c" runat="server"><ItemTemplate><li><a href="/News/NewsDetail.aspx?id=<%# Eval("newsid") %>"><%# Eval("title") %></a> <img src="/uploadfiles/<%# Eval("picurl") %>" alt="" /></li>
 </ItemTemplate></asp:Repeater>
 </ul>
 </div>

@@ -155,7 +155,7 @@ public partial class admin_NewsManage : System.Web.UI.Page
                 if (url.IndexOf(":") != -1 && url.ToLower().IndexOf("peldano.com") <= -1)
                 {
                     string NewFileEx = "/uploadfiles/" + Utils.GetTempFilename() + ".jpg";
-                    string realpath = Server.MapPath("~/") + NewFileEx.Replace("/", "\\");
+                    string realpath = Server.MapPath("~" + NewFileEx);
                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(realpath)))
                     {
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(realpath));

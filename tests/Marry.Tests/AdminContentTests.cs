@@ -150,7 +150,11 @@ namespace Marry.Tests
             Admin.ClickFiles(b, "btnOK", Upload("thumb.png", Png(300, 200)), "cIds", "1,101", "txtTitle", tag + "-one", "txtdescr", "摘要", "editContent", "<p>正文一</p>", "chkrecommand", "on");
             Assert.Contains("添加新闻资料成功", b.Html);
             b.Get("/admini/mry_newsmanage.aspx");
-            Admin.ClickFiles(b, "btnOK", NoUpload(), "cIds", "1,104", "txtTitle", tag + "-two", "editContent", "<p>正文二</p>");
+            File.WriteAllBytes(Upfile(tag + "-remote.png"), Png(800, 600));   // 复制远程图片: the text's picture is fetched and kept under /uploadfiles/
+            Admin.ClickFiles(b, "btnOK", NoUpload(), "cIds", "1,104", "txtTitle", tag + "-two", "editContent", "<p>正文二<img src=\"" + Site.Url + "/uploadfiles/" + tag + "-remote.png\"></p>", "chkAutoCopy", "on");
+            string copied = Regex.Match(File.ReadAllText(Path.Combine(Site.WebDir, DataDir(), (string)Site.Scalar("select contentfile from mry_news where title = '" + tag + "-two'"))), "<img src=\"/uploadfiles/([^\"]+)\"").Groups[1].Value;
+            using (var img = System.Drawing.Image.FromFile(Upfile(copied)))
+                Assert.Equal(560, img.Width);
 
             string file = (string)Site.Scalar("select contentfile from mry_news where title = '" + tag + "-one'");
             string picurl = (string)Site.Scalar("select picurl from mry_news where title = '" + tag + "-one'");

@@ -77,6 +77,7 @@ namespace Marry.Tests
 
             b.Get("/ask/");
             Assert.Contains(prefix + "40", b.Html);                       // newest four of each sub-category
+            Assert.Contains("charset=utf-8", b.ContentType);                // the host names the charset
             Assert.Contains("href=\"/ask/genpai/\"", b.Html);             // LeftCategorys
             int inSub = Id("SELECT count(topcid) FROM mry_asktopics WHERE ishide = 0 AND subcateid = 202");
             Assert.Contains(">婚礼跟拍</a> (" + inSub + ")", b.Html);
@@ -90,6 +91,10 @@ namespace Marry.Tests
             b.Get("/ask/genpai/2/");
             Assert.Contains(prefix + "00", b.Html);
             Assert.DoesNotContain(prefix + "40", b.Html);
+
+            b.Get("/ask/a/");                                             // ListTopTotal counts a top-level category by cateid
+            int inTop = Id("SELECT count(topcid) FROM mry_asktopics WHERE ishide = 0 AND cateid = 2");
+            Assert.Contains(">婚纱摄影</a> (" + inTop + ")", Regex.Match(b.Html, "全部问题</a>:(.*?)</div>", RegexOptions.Singleline).Groups[1].Value);
 
             b.Get("/ask/sheying/");                                       // the parent category
             Assert.Contains(prefix + "40", b.Html);
@@ -222,8 +227,10 @@ namespace Marry.Tests
             Site.Execute("UPDATE mry_userinfoext SET askstores = 0 WHERE uid = 1");
             int topics = Points("asktopics");
 
-            Ask(b, Site.Unique("poor"), "1,101", "100", "内容");
+            string subject = Site.Unique("poor");
+            Ask(b, subject, "1,101", "100", "内容");
             Assert.Contains("不足以支付", Message(b));
+            Assert.Equal(0, Id("SELECT count(topcid) FROM mry_asktopics WHERE subject = '" + subject + "'"));
             Assert.Equal(0, Points("askstores"));
             Assert.Equal(topics, Points("asktopics"));
         }

@@ -34,6 +34,8 @@ namespace Marry.Tests
             string tag = Site.Unique("nh");
             News(1, 112, tag + "-love");
             News(1, 109, tag + "-hotel");
+            News(1, 101, tag + "-pic", "", "news/" + tag + ".jpg");
+            News(1, 101, tag + "-head");                                  // the newest is the headline; the pictures list the others
             Site.Execute("insert into mry_ads (keywords, picurl, url) values ('newshome-scroll-" + tag + "', '/upload/" + tag + ".jpg', 'http://" + tag + "/')");
 
             var b = new Browser();
@@ -45,6 +47,7 @@ namespace Marry.Tests
             Assert.Contains(tag + "-love", Div(b.Html, "cate112"));
             Assert.Contains(tag + "-hotel", Div(b.Html, "cate109"));
             Assert.DoesNotContain(tag + "-hotel", Div(b.Html, "cate112"));
+            Assert.Contains("<img src=\"/uploadfiles/news/" + tag + ".jpg\"", b.Html); // pictures load from /uploadfiles/
         }
 
         [Fact]
@@ -92,12 +95,14 @@ namespace Marry.Tests
             int a = Shop(tag + "-studio1", 1, 101, "福州");
             int c = Shop(tag + "-studio2", 1, 101, "厦门");
             int w = Shop(tag + "-wedding", 2, 201, "厦门");
+            Site.Execute("update mry_businessuser set logo = 'logo/" + tag + ".jpg' where buid = " + a);
 
             var b = new Browser();
             b.Get("/Company/ShopList.aspx?keywords=" + tag);
             Assert.Equal(200, b.Status);
             Assert.Contains("<span id=\"recordcount\">3</span>", b.Html);
             Assert.Contains("/vip/" + a + "/", Shops(b));
+            Assert.Contains("<img src=\"/uploadfiles/logo/" + tag + ".jpg\"", Shops(b));
             Assert.Contains(">厦门</a>(2)", b.Html);
             Assert.Contains(">福州</a>(1)", b.Html);
 
@@ -154,8 +159,9 @@ namespace Marry.Tests
             int s1 = Shop(tag + "-shopA", 1, 101, "福州");
             int s2 = Shop(tag + "-shopB", 2, 201, "厦门");
             Site.Execute("insert into mry_businesscoupon (buid, title, enddate, enabled) values (" + s1 + ", '" + tag + "-off', '2199-12-31', 0)");
+            Site.Execute("update mry_businessuser set logo = 'logo/" + tag + ".jpg' where buid = " + s2);
             for (int i = 0; i < 17; i++)
-                Site.Execute("insert into mry_businesscoupon (buid, title, enddate, enabled) values (" + (i % 2 == 0 ? s1 : s2) + ", '[" + tag + "]-" + i.ToString("00") + "', '2199-12-31', 1)");
+                Site.Execute("insert into mry_businesscoupon (buid, title, picurl, enddate, enabled) values (" + (i % 2 == 0 ? s1 : s2) + ", '[" + tag + "]-" + i.ToString("00") + "', 'coupon/" + tag + i + ".jpg', '2199-12-31', 1)");
 
             var b = new Browser();
             b.Get("/Coupon/Home.aspx");
@@ -165,6 +171,8 @@ namespace Marry.Tests
             Assert.DoesNotContain("<span>" + tag + "</span>-00", b.Html);
             Assert.Contains(tag + "-shopA", b.Html);
             Assert.Contains(tag + "-shopB", b.Html);
+            Assert.Contains("<img src=\"/uploadfiles/coupon/" + tag + "16.jpg\"", b.Html);
+            Assert.Contains("<img src=\"/uploadfiles/logo/" + tag + ".jpg\"", b.Html);
             Assert.DoesNotContain(tag + "-off", b.Html);
             Assert.Contains("page=2", b.Html);
 

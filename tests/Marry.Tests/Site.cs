@@ -179,6 +179,7 @@ namespace Marry.Tests
         public string Html = "";
         public string Location = "";
         public int Status;
+        public string ContentType = "";
 
         /// <summary>Signs in as the admin: the master page of /admini/ only asks for the login cookie.</summary>
         public Browser AsAdmin()
@@ -330,6 +331,7 @@ namespace Marry.Tests
                 {
                     Status = (int)resp.StatusCode;
                     Location = resp.ResponseUri.ToString();
+                    ContentType = resp.ContentType;
                     using (var r = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
                         Html = r.ReadToEnd();
                     string next = resp.Headers["Location"];

@@ -96,9 +96,11 @@ namespace Marry.Tests
             Assert.Contains("购买订婚所需六大礼", xml);
             Assert.Equal(16, Count(xml, "<Key>descr</Key>"));
 
-            File.WriteAllText(PlanFile(puid, 1), "kept");         // the saved plan stays on a later visit
+            File.WriteAllText(PlanFile(puid, 1), xml.Replace("购买订婚所需六大礼", "订喜饼"));   // a later visit lists the saved plan
             Open(b, "/lovecenter/PersonPlans.aspx?type=1");
-            Assert.Equal("kept", File.ReadAllText(PlanFile(puid, 1)));
+            Assert.Contains("2026-12-31 订喜饼", b.Html);
+            Assert.DoesNotContain("购买订婚所需六大礼", b.Html);
+            Assert.Contains("订喜饼", File.ReadAllText(PlanFile(puid, 1)));
             Open(b, "/lovecenter/PersonPlans.aspx?type=1&act=clear");   // ?act=clear writes the default tasks again
             Assert.Contains("购买订婚所需六大礼", File.ReadAllText(PlanFile(puid, 1)));
         }
@@ -158,6 +160,8 @@ namespace Marry.Tests
 
             Open(b, "/lovecenter/BusinessInfo.aspx");                    // edit: the texts come back and are rewritten in place
             Assert.Contains("价格" + tag, b.Html);
+            Assert.Contains("<option value=\"3,301\" selected=\"selected\">酒店</option>", b.Html);   // the pickers show the saved category and city
+            Assert.Contains("id=\"txtCity\" value=\"深圳\"", b.Html);
             Assert.Contains("value=\"shop@example.com\"", b.Html);
             b.PostBackFiles("btnOK", Files(Tuple.Create("", new byte[0]), Tuple.Create("", new byte[0]), Tuple.Create("", new byte[0])), "txtdescrfile", "新介绍");
             Assert.Contains("修改我的资料成功", b.Html);

@@ -21,7 +21,7 @@
 <p>共 <span id="recordcount"><%= RecordCount %></span> 家商家</p>
 <asp:Repeater ID="rptMain" runat="server">
 <ItemTemplate><div class="shop">
-<a href="/vip/<%# Eval("buid") %>/"><img src="<%# Eval("logo") %>" alt="" /></a>
+<a href="/vip/<%# Eval("buid") %>/"><img src="/uploadfiles/<%# Eval("logo") %>" alt="" /></a>
 <h3><a href="/vip/<%# Eval("buid") %>/"><%# Eval("companyname") %></a></h3>
 <p>城市：<%# Eval("city") %> 地址：<%# Eval("address") %></p>
 <p>VIP<%# Eval("viplevel") %> 评分：<%# Eval("totalgrade") %> 优惠券：<%# Eval("couponcount") %> 照片：<%# Eval("photocount") %> 访问：<%# Eval("visits") %></p>

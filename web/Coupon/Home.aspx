@@ -10,9 +10,9 @@
 <h2>优惠券</h2>
 <asp:Repeater ID="rptItems" runat="server">
 <ItemTemplate><div class="coupon">
-<a href="/shopdetail/Coupons.aspx?buid=<%# Eval("buid") %>"><img src="<%# Eval("picurl") %>" alt="" /></a>
+<a href="/shopdetail/Coupons.aspx?buid=<%# Eval("buid") %>"><img src="/uploadfiles/<%# Eval("picurl") %>" alt="" /></a>
 <h3><a href="/shopdetail/Coupons.aspx?buid=<%# Eval("buid") %>"><%# Filter(Eval("title")) %></a><%# Convert.ToInt32(Eval("outofdate")) == 1 ? " (已过期)" : "" %></h3>
-<p><a href="/vip/<%# Eval("buid") %>/"><img src="<%# Eval("logo") %>" alt="" /> <%# Eval("companyname") %></a></p>
+<p><a href="/vip/<%# Eval("buid") %>/"><img src="/uploadfiles/<%# Eval("logo") %>" alt="" /> <%# Eval("companyname") %></a></p>
 </div>
 </ItemTemplate>
 </asp:Repeater>

@@ -1,9 +1,11 @@
 <%@ Page Language="C#" Inherits="lovecenter_BusinessInfo" MasterPageFile="~/lovecenter/LoveCenterMaster.Master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h3><%= PageTitle %></h3>
-    <asp:HiddenField ID="hidCid" runat="server" />
-    <asp:HiddenField ID="hidArea" runat="server" />
     <table>
+        <tr><td>分类</td><td><asp:HiddenField ID="hidCid" runat="server" /><select id="selCid" onchange="document.getElementById('<%= hidCid.ClientID %>').value=this.value"><option value="0,0">请选择</option>
+<% foreach (string[] c in Utils.arrBusinessCategorys) if (c[1] != "0") { %><option value="<%= c[1] %>,<%= c[0] %>"<%= hidCid.Value == c[1] + "," + c[0] ? " selected=\"selected\"" : "" %>><%= c[2] %></option><% } %></select></td></tr>
+        <tr><td>地区</td><td><asp:HiddenField ID="hidArea" runat="server" />省 <input id="txtProvince" value="<%= HttpUtility.HtmlAttributeEncode(hidArea.Value.Split(',')[0]) %>" onchange="setArea()" /> 市 <input id="txtCity" value="<%= HttpUtility.HtmlAttributeEncode(hidArea.Value.Split(',')[1]) %>" onchange="setArea()" />
+            <script type="text/javascript">function setArea() { document.getElementById('<%= hidArea.ClientID %>').value = document.getElementById('txtProvince').value + ',' + document.getElementById('txtCity').value; }</script></td></tr>
         <tr><td>公司名称</td><td><asp:TextBox ID="txtcompanyname" runat="server" /></td></tr>
         <tr><td>营业时间</td><td><asp:TextBox ID="txtofficetimes" runat="server" /></td></tr>
         <tr><td>电话</td><td><asp:TextBox ID="txttel" runat="server" /></td></tr>

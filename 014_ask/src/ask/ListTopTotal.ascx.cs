@@ -12,6 +12,7 @@ using Marry.DAL;
 public partial class ask_ListTopTotal : System.Web.UI.UserControl
 {
     protected DataTable dtSubCateTotals = new DataTable();
+    protected DataTable dtCateTotals = new DataTable();
    public string[][] p;
     
     protected void Page_Load(object sender, EventArgs e)
@@ -25,6 +26,7 @@ public partial class ask_ListTopTotal : System.Web.UI.UserControl
 
             using (Mry_asktopics mt = new Mry_asktopics())
             {
+                dtCateTotals = mt.SelectTable("select count(topcid),cateid from mry_asktopics where ishide = 0 group by cateid");
                 dtSubCateTotals = mt.SelectTable("select count(topcid),subcateid from mry_asktopics where ishide = 0 group by subcateid");
             }
         }

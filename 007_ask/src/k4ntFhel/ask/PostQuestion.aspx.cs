@@ -50,8 +50,6 @@ public partial class ask_PostQuestion : System.Web.UI.Page
                 chkNick.Checked, false, false, false,
                 DateTime.Now
                 );
-            long topcid = a.Add(ad);
-
             if (Utils.IsLogined)
             {
                 Utils.InitUserInfoExt(a); //防止用户没有积分资料表
@@ -65,6 +63,7 @@ public partial class ask_PostQuestion : System.Web.UI.Page
                 a.BuildCommand("UPDATE mry_userinfoext SET askstores = askstores + " + storeChange + ",asktopics = asktopics + 1 WHERE uid = " + uid).ExecuteNonQuery();
 
             }
+            long topcid = a.Add(ad);
             Utils.ShowMessage("恭喜您，问题提交成功。", Utils.GetAskItemLinkUrl(ad.subcateid, topcid));
         }
     }

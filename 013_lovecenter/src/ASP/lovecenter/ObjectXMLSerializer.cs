@@ -16,4 +16,10 @@ public static class ObjectXMLSerializer<T>
             new DataContractSerializer(typeof(T)).WriteObject(writer, obj);
         return sb.ToString();
     }
+
+    public static T Deserialize(string xml)
+    {
+        using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+            return (T)new DataContractSerializer(typeof(T)).ReadObject(reader);
+    }
 }

@@ -154,6 +154,10 @@ public partial class lovecenter_PersonPlans : System.Web.UI.Page
                 SortDS();
                 Write(filename);
             }
+            else
+            {
+                ds = ObjectXMLSerializer<List<Dictionary<string, string>>>.Deserialize(System.IO.File.ReadAllText(filename));
+            }
 
         }
     }
