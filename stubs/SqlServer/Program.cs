@@ -3,7 +3,7 @@
 // (MS-TDS 7.4) that Mono's System.Data.SqlClient uses — PRELOGIN without encryption, LOGIN7 (any
 // login and database), SQL batches, RPC sp_executesql with typed parameters, attention, connection
 // reset — and runs the statements on SQLite, after rewriting the T-SQL the project sends
-// (Rewriter.cs: TOP → LIMIT, @@Identity, getdate(), datediff, newid(), convert, isnull, len, dbo.,
+// (Rewriter.cs: TOP → LIMIT, @@Identity, getdate(), datediff, newid(), convert, isnull, dbo.,
 // IDENTITY and other DDL). Results come back typed from SQLite's declared column types.
 // Each client connection has its own SQLite connection to the one shared database file.
 //
@@ -36,7 +36,6 @@ if (!File.Exists(dbPath))
         {
             foreach (var st in Rewriter.Split(File.ReadAllText(script)))
             {
-                if (st.Sql == null) continue;
                 try { using var cmd = conn.CreateCommand(); cmd.CommandText = st.Sql; cmd.ExecuteNonQuery(); }
                 catch (SqliteException e) { error = $"{script}: {e.Message}\n  in: {st.Sql}"; break; }
             }

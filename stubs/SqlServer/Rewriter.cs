@@ -1,3 +1,4 @@
+// SqlServer stand-in: part of the stand-in for Microsoft SQL Server, used to run the Marry site here.
 // T-SQL → SQLite rewriting: only the constructs the Marry project sends (see Program.cs).
 // The text is tokenized, parentheses are nested into groups, and each statement is rewritten on that tree.
 using System.Text;
@@ -16,14 +17,14 @@ sealed class Tok
     public bool Is(string word) => Kind == K.Word && Name == word;
 }
 
-/// <summary>One statement ready for SQLite, or a T-SQL SET option (Set = "fmtonly on").</summary>
-sealed class Stmt { public string Sql; public string Set; public override string ToString() => Sql ?? "SET " + Set; }
+/// <summary>One statement ready for SQLite.</summary>
+sealed class Stmt { public string Sql; }
 
 static class Rewriter
 {
     const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
     static readonly Regex GoLine = new(@"^[ \t]*GO[ \t]*(?:\r?\n|$)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-    static readonly string[] Starters = { "create", "alter", "drop", "insert", "update", "delete", "set", "use", "exec", "execute", "grant", "print", "declare" };
+    static readonly string[] Starters = { "create", "insert", "update", "delete", "use", "exec", "execute", "grant", "print", "declare" };
     static readonly string[] Skipped = { "use", "exec", "execute", "grant", "print", "declare", "if", "deny" };
 
     /// <summary>Splits a T-SQL batch (or script with GO lines) into rewritten SQLite statements.</summary>
@@ -40,8 +41,7 @@ static class Rewriter
                 if (t.Kind == K.Word && Starters.Contains(t.Name) && cur.Any(x => x.Sig))
                 {
                     var prev = cur.Last(x => x.Sig);
-                    bool alter = cur.First(x => x.Sig).Is("alter");
-                    bool inner = (t.Name is "update" or "delete" && prev.Is("on")) || (t.Name == "set" && cur.First(x => x.Sig).Is("update")) || (t.Name == "drop" && alter)
+                    bool inner = (t.Name is "update" or "delete" && prev.Is("on"))
                                  || cur.First(x => x.Sig).Is("with")
                                  || (t.Name == "insert" && prev.Is("instead"));
                     if (!inner) { Finish(cur, result); cur = new List<Tok>(); }
@@ -58,28 +58,8 @@ static class Rewriter
         var sig = st.Where(t => t.Sig).ToList();
         if (sig.Count == 0) return;
         string first = sig[0].Name;
-        if (first == "set")
-        {
-            // SET option[, option] ON|OFF, or SET option value: a session option, not run on SQLite.
-            int i = 1;
-            var names = new List<string>();
-            while (i < sig.Count && sig[i].Kind == K.Word) { names.Add(sig[i].Name); i++; if (i < sig.Count && sig[i].Kind == K.Comma) i++; else break; }
-            if (names.Count > 0 && names[0] == "identity_insert") // SET IDENTITY_INSERT table ON: SQLite takes explicit keys anyway
-                while (i < sig.Count && !sig[i].Is("on") && !sig[i].Is("off")) i++;
-            if (i < sig.Count) i++; // value
-            string val = i - 1 < sig.Count ? (sig[i - 1].Name ?? sig[i - 1].Text) : "";
-            foreach (var n in names) result.Add(new Stmt { Set = n + " " + val });
-            if (i < sig.Count) Finish(st.SkipWhile(t => t != sig[i]).ToList(), result);
-            return;
-        }
         if (Skipped.Contains(first)) { Warn("skipped", st); return; }
-        if (first == "alter" && sig.Any(t => t.Is("constraint") || t.Is("check") || t.Is("nocheck"))) { Warn("skipped (SQLite cannot add constraints)", st); return; }
-        if (first == "begin" || first == "commit" || first == "rollback") { if (sig.Count > 1 && sig[1].Is("tran")) sig[1].Text = "transaction"; }
         if (first == "create" && sig.Count > 2 && sig[1].Is("table")) st = CreateTable(st);
-        if ((first == "insert" && sig.Count > 1 && !sig[1].Is("into")) || (first == "delete" && sig.Count > 1 && !sig[1].Is("from")))
-            st.Insert(st.IndexOf(sig[0]) + 1, Raw(first == "insert" ? "INTO" : "FROM")); // T-SQL lets INTO / FROM out
-        if (first == "drop" && sig.Count > 2 && (sig[1].Is("table") || sig[1].Is("view") || sig[1].Is("index")) && !sig[2].Is("if"))
-            st.Insert(st.IndexOf(sig[1]) + 1, Raw("IF EXISTS"));
         var sql = Emit(Rw(st)).Trim();
         if (sql.Length > 0) result.Add(new Stmt { Sql = sql });
     }
@@ -183,12 +163,8 @@ static class Rewriter
             if (t.Kind != K.Word) { o.Add(t); continue; }
             string name = t.Name;
             if (name == "dbo" && i + 1 < seq.Count && seq[i + 1].Kind == K.Dot) { i++; continue; }
-            if (name is "clustered" or "nonclustered") continue;
             int j = Next(seq, i);
             var nx = j < 0 ? null : seq[j];
-            if (name == "with" && nx?.Kind == K.Group) { i = j; continue; }                       // WITH (index options / NOLOCK)
-            if (name == "on" && nx != null && nx.Is("primary") && !(Next(seq, j) is int k && k >= 0 && seq[k].Is("key"))) { i = j; continue; } // ON [PRIMARY]
-            if (name == "textimage_on" && nx != null) { i = j; continue; }
             if (nx?.Kind == K.Group && !t.Text.StartsWith('[') && !(i > 0 && seq[i - 1].Kind == K.Dot))
             {
                 var call = Call(name, Args(nx.Kids), nx);
@@ -207,7 +183,6 @@ static class Rewriter
             case "getdate": return Raw(Now);
             case "newid": return Raw("random()");
             case "isnull": return Raw("ifnull(" + Emit(group.Kids) + ")");
-            case "len": return Raw("length(" + Emit(group.Kids) + ")");
             // datediff(d, a, b): whole days between the two dates
             case "datediff" when a.Count == 3 && A(0).ToLowerInvariant() is "d" or "dd" or "day":
                 return Raw($"CAST(julianday(date({A(2)})) - julianday(date({A(1)})) AS INTEGER)");
@@ -230,7 +205,7 @@ static class Rewriter
         int segStart = 0;
         for (int i = 0; i <= o.Count; i++)
         {
-            if (i < o.Count && !(o[i].Kind == K.Semi || o[i].Is("union") || o[i].Is("except") || o[i].Is("intersect"))) continue;
+            if (i < o.Count && !(o[i].Kind == K.Semi)) continue;
             int sel = o.FindIndex(segStart, i - segStart, t => t.Is("select"));
             if (sel >= 0)
             {
@@ -241,13 +216,9 @@ static class Rewriter
                     int n = Next(o, k);
                     string count = o[n].Kind == K.Group ? Emit(o[n].Kids).Trim() : o[n].Text;
                     int end = n;
-                    int p = Next(o, n);
-                    bool percent = p >= 0 && o[p].Is("percent");
-                    if (percent) end = p;
-                    int w = Next(o, end); if (w >= 0 && w < i && o[w].Is("with") && Next(o, w) is int ties && ties >= 0 && o[ties].Is("ties")) end = ties;
                     o.RemoveRange(k, end - k + 1);
                     i -= end - k + 1;
-                    if (!percent) { o.Insert(i, Raw("LIMIT " + count)); i++; }
+                    o.Insert(i, Raw("LIMIT " + count)); i++;
                 }
             }
             segStart = i + 1;
@@ -256,7 +227,7 @@ static class Rewriter
     }
 
     // ---------- DDL ----------
-    static readonly Regex TextType = new(@"^(n?(var)?char|n?text|sysname|xml|uniqueidentifier)$");
+    static readonly Regex TextType = new(@"^(n?(var)?char|n?text|sysname|xml)$");
 
     static List<Tok> CreateTable(List<Tok> st)
     {
@@ -284,16 +255,13 @@ static class Rewriter
             bool identity = sig.Any(t => t.Is("identity"));
             bool isText = TextType.IsMatch(type);
             if (identity) col.Add(Raw("INTEGER"));
-            else if (targs == "max") col.Add(Raw(type == "varbinary" ? "blob" : "ntext"));
+            else if (targs == "max") col.Add(Raw("ntext"));
             else col.Add(Raw(type + (targs.Length > 0 ? "(" + targs + ")" : "")));
             for (int i = rest; i < sig.Count; i++)
             {
                 var t = sig[i];
                 if (t.Is("identity")) { if (i + 1 < sig.Count && sig[i + 1].Kind == K.Group) i++; continue; }
-                if (identity && (t.Is("primary") || t.Is("key") || t.Is("clustered") || t.Is("nonclustered"))) continue;
-                if (t.Is("collate")) { i++; continue; }
-                if (t.Is("rowguidcol") || t.Is("sparse")) continue;
-                if (t.Is("not") && i + 2 < sig.Count && sig[i + 1].Is("for") && sig[i + 2].Is("replication")) { i += 2; continue; }
+                if (identity && (t.Is("primary") || t.Is("key"))) continue;
                 col.Add(new Tok(K.Ws, " ")); col.Add(t);
             }
             if (identity) col.Add(Raw("PRIMARY KEY AUTOINCREMENT"));
@@ -303,7 +271,7 @@ static class Rewriter
         var kids = new List<Tok>();
         for (int i = 0; i < outItems.Count; i++) { if (i > 0) kids.Add(new Tok(K.Comma, ",")); kids.AddRange(outItems[i]); }
         kids.Add(new Tok(K.Ws, "\n"));
-        // keep "CREATE TABLE name (...)", drop what follows (ON [PRIMARY] TEXTIMAGE_ON ...)
+        // keep "CREATE TABLE name (...)"
         var r = st.Take(g).ToList();
         r.Add(new Tok(K.Group, null, kids));
         return r;

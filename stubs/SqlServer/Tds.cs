@@ -1,3 +1,4 @@
+// SqlServer stand-in: part of the stand-in for Microsoft SQL Server, used to run the Marry site here.
 // One TDS client connection: PRELOGIN, LOGIN7, SQL batches, RPC sp_executesql, attention, connection reset.
 // Each connection has its own SQLite connection to the shared database file.
 using System.Buffers.Binary;
@@ -10,7 +11,7 @@ using SQLitePCL;
 
 namespace SqlServerStandIn;
 
-enum CT { Int1, Int2, Int4, Int8, Bit, Flt4, Flt8, DateTime, Decimal, NVarChar, NVarCharMax, VarBinaryMax }
+enum CT { Int1, Int2, Int4, Int8, Bit, Flt4, Flt8, DateTime, Decimal, NVarChar, NVarCharMax }
 
 sealed class Col { public string Name; public CT Type; public byte Scale; }
 
@@ -62,7 +63,6 @@ sealed class TdsWriter
                 case CT.Decimal: U8(0x6A); U8(17); U8(38); U8(c.Scale); break;
                 case CT.NVarChar: U8(0xE7); U16(8000); Bytes(Collation); break;
                 case CT.NVarCharMax: U8(0xE7); U16(0xFFFF); Bytes(Collation); break;
-                case CT.VarBinaryMax: U8(0xA5); U16(0xFFFF); break;
             }
             BVarChar(c.Name.Length > 128 ? c.Name[..128] : c.Name);
         }
@@ -105,10 +105,10 @@ sealed class TdsWriter
             case CT.NVarChar:
                 if (v == null) U16(0xFFFF); else { var b = Encoding.Unicode.GetBytes((string)v); U16(b.Length); Bytes(b); }
                 break;
-            case CT.NVarCharMax: case CT.VarBinaryMax:
+            case CT.NVarCharMax:
                 {
                     if (v == null) { U64(ulong.MaxValue); break; }
-                    var b = v as byte[] ?? Encoding.Unicode.GetBytes((string)v);
+                    var b = Encoding.Unicode.GetBytes((string)v);
                     U64((ulong)b.Length);
                     if (b.Length > 0) { U32(b.Length); Bytes(b); }
                     U32(0);
@@ -122,7 +122,7 @@ sealed class Session
 {
     readonly NetworkStream net; readonly string dbPath; readonly int id;
     SqliteConnection conn; sqlite3 db;
-    int packetSize = 4096, nextPacketSize; byte packetId; bool fmtOnly;
+    int packetSize = 4096, nextPacketSize; byte packetId;
     static readonly bool Log = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_LOG") == "1";
 
     public Session(Socket s, string dbPath, int id) { net = new NetworkStream(s, true); this.dbPath = dbPath; this.id = id; }
@@ -136,7 +136,7 @@ sealed class Session
                 var msg = Read(out int type, out int status);
                 if (msg == null) break;
                 var w = new TdsWriter();
-                if ((status & 0x18) != 0) { fmtOnly = false; w.U8(0xE3); w.U16(3); w.U8(18); w.U8(0); w.U8(0); } // reset connection: ack
+                if ((status & 0x18) != 0) { w.U8(0xE3); w.U16(3); w.U8(18); w.U8(0); w.U8(0); } // reset connection: ack
                 try
                 {
                     switch (type)
@@ -146,7 +146,6 @@ sealed class Session
                         case 0x01: Batch(msg, w); break;
                         case 0x03: Rpc(msg, w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0, 0); break; // attention: requests run to the end before we read it
-                        case 0x0E: w.Done(0xFD, 0, 0, 0); break;    // transaction manager request: no-op (the project uses no transactions)
                         default: throw new NotSupportedException("TDS packet type " + type);
                     }
                 }
@@ -283,7 +282,6 @@ sealed class Session
             if (Log) Console.Error.WriteLine($"[{id}] {tsql}");
             foreach (var st in Rewriter.Split(tsql))
             {
-                if (st.Set != null) { if (st.Set.StartsWith("fmtonly ")) fmtOnly = st.Set.EndsWith(" on"); continue; }
                 if (Log) Console.Error.WriteLine($"[{id}]   -> {st.Sql}");
                 Flush(true);
                 pending = Run(st.Sql, pars, w);
@@ -324,13 +322,10 @@ sealed class Session
                 Bind(stmt, i, v);
             }
             int ncol = raw.sqlite3_column_count(stmt);
-            bool ro = raw.sqlite3_stmt_readonly(stmt) != 0;
-            if (fmtOnly && !ro) return (0, 0, 0);
             var rows = new List<object[]>();
             int rc;
             while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)
             {
-                if (fmtOnly) break;
                 var row = new object[ncol];
                 for (int c = 0; c < ncol; c++)
                     row[c] = raw.sqlite3_column_type(stmt, c) switch
@@ -338,7 +333,6 @@ sealed class Session
                         raw.SQLITE_INTEGER => raw.sqlite3_column_int64(stmt, c),
                         raw.SQLITE_FLOAT => raw.sqlite3_column_double(stmt, c),
                         raw.SQLITE_TEXT => raw.sqlite3_column_text(stmt, c).utf8_to_string(),
-                        raw.SQLITE_BLOB => raw.sqlite3_column_blob(stmt, c).ToArray(),
                         _ => null,
                     };
                 rows.Add(row);
@@ -373,7 +367,6 @@ sealed class Session
             case double d: raw.sqlite3_bind_double(s, i, d); break;
             case decimal m: if (m == decimal.Truncate(m) && Math.Abs(m) < long.MaxValue) raw.sqlite3_bind_int64(s, i, (long)m); else raw.sqlite3_bind_double(s, i, (double)m); break;
             case DateTime t: raw.sqlite3_bind_text(s, i, Values.FormatDate(t)); break;
-            case byte[] b: raw.sqlite3_bind_blob(s, i, b); break;
             default: raw.sqlite3_bind_text(s, i, System.Convert.ToString(v, CultureInfo.InvariantCulture)); break;
         }
     }
@@ -409,13 +402,10 @@ sealed class TdsReader
             case 0x3B: return (double)BitConverter.UInt32BitsToSingle(U32());
             case 0x3E: return BitConverter.UInt64BitsToDouble(U64());
             case 0x3D: return DateTime8();
-            case 0x3A: return DateTime4();
-            case 0x3C: return Money8();
-            case 0x7A: return (decimal)(int)U32() / 10000m;
         }
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24:
+            case 0x26: case 0x68: case 0x6D: case 0x6F:
                 {
                     U8(); int len = U8();
                     if (len == 0) return null;
@@ -424,9 +414,7 @@ sealed class TdsReader
                         0x26 => len switch { 1 => (long)U8(), 2 => (long)(short)U16(), 4 => (long)(int)U32(), _ => (long)U64() },
                         0x68 => U8() != 0,
                         0x6D => len == 4 ? (double)BitConverter.UInt32BitsToSingle(U32()) : BitConverter.UInt64BitsToDouble(U64()),
-                        0x6F => len == 4 ? DateTime4() : DateTime8(),
-                        0x6E => len == 4 ? (decimal)(int)U32() / 10000m : Money8(),
-                        _ => new Guid(Take(16)).ToString(),
+                        _ => DateTime8(),
                     };
                 }
             case 0x6A: case 0x6C:
@@ -438,33 +426,15 @@ sealed class TdsReader
                     var d = (decimal)mag / (decimal)BigInteger.Pow(10, scale);
                     return sign == 0 ? -d : d;
                 }
-            case 0x28: { int len = U8(); return len == 0 ? null : Date3(); }
-            case 0x2A:
-                {
-                    int scale = U8(); int len = U8();
-                    if (len == 0) return null;
-                    var tb = Take(len - 3); ulong t = 0; for (int i = tb.Length - 1; i >= 0; i--) t = (t << 8) | tb[i];
-                    return Date3().AddTicks((long)(t * Math.Pow(10, 7 - scale)));
-                }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF:
                 {
                     int max = U16();
-                    bool chars = type != 0xA5 && type != 0xAD;
-                    if (chars) Take(5);
+                    Take(5);
                     byte[] b;
                     if (max == 0xFFFF) b = Plp();
                     else { int len = U16(); b = len == 0xFFFF ? null : Take(len); }
                     if (b == null) return null;
-                    if (!chars) return b;
                     return type is 0xE7 or 0xEF ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
-                }
-            case 0x63: case 0x23: case 0x22:
-                {
-                    U32(); if (type != 0x22) Take(5);
-                    uint len = U32();
-                    if (len == 0xFFFFFFFF) return null;
-                    var b = Take((int)len);
-                    return type == 0x63 ? Encoding.Unicode.GetString(b) : type == 0x23 ? Encoding.Latin1.GetString(b) : b;
                 }
         }
         throw new NotSupportedException($"parameter type 0x{type:X2}");
@@ -480,9 +450,6 @@ sealed class TdsReader
     }
 
     DateTime DateTime8() { int days = (int)U32(); uint t = U32(); return Epoch1900.AddDays(days).AddMilliseconds(Math.Round(t * 10 / 3.0)); }
-    DateTime DateTime4() { int days = U16(); int min = U16(); return Epoch1900.AddDays(days).AddMinutes(min); }
-    decimal Money8() { long hi = (int)U32(); ulong lo = U32(); return (decimal)((hi << 32) | (long)lo) / 10000m; }
-    DateTime Date3() { int d = m[p] | (m[p + 1] << 8) | (m[p + 2] << 16); p += 3; return DateTime.MinValue.AddDays(d); }
 }
 
 /// <summary>Result column typing and value conversion.</summary>
@@ -506,7 +473,6 @@ static class Values
         if (d.Contains("date") || d.Contains("time")) return CT.DateTime;
         if (d.StartsWith("real")) return CT.Flt4;
         if (d.Contains("float") || d.Contains("double")) return CT.Flt8;
-        if (d.Contains("money")) { scale = 4; return CT.Decimal; }
         if (d.Contains("dec") || d.Contains("numeric"))
         {
             var m = System.Text.RegularExpressions.Regex.Match(d, @"\(\s*\d+\s*,\s*(\d+)\s*\)");
@@ -514,8 +480,7 @@ static class Values
             return CT.Decimal;
         }
         if (d.Contains("max") || d.Contains("text") || d.Contains("clob") || d.Contains("xml")) return CT.NVarCharMax;
-        if (d.Contains("char") || d.Contains("uniqueidentifier") || d.Contains("sysname")) return CT.NVarChar;
-        if (d.Contains("blob") || d.Contains("binary") || d.Contains("image")) return CT.VarBinaryMax;
+        if (d.Contains("char") || d.Contains("sysname")) return CT.NVarChar;
         return null;
     }
 
@@ -530,7 +495,6 @@ static class Values
             if (vals.Count == 0) col.Type = t ?? CT.NVarChar;
             else if (vals.All(v => v is long)) col.Type = vals.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? CT.Int4 : CT.Int8;
             else if (vals.All(v => v is long || v is double)) col.Type = CT.Flt8;
-            else if (vals.All(v => v is byte[])) col.Type = CT.VarBinaryMax;
             else if (vals.All(v => v is string s && DateLike.IsMatch(s))) col.Type = CT.DateTime;
             else col.Type = CT.NVarChar;
         }
@@ -591,10 +555,7 @@ static class Values
                     r = dt; return true;
                 }
             case CT.NVarChar: case CT.NVarCharMax:
-                r = v switch { string s => s, double d => d.ToString("R", ci), byte[] b => System.Convert.ToHexString(b), _ => System.Convert.ToString(v, ci) };
-                return true;
-            case CT.VarBinaryMax:
-                r = v as byte[] ?? Encoding.UTF8.GetBytes(System.Convert.ToString(v, ci));
+                r = v switch { string s => s, double d => d.ToString("R", ci), _ => System.Convert.ToString(v, ci) };
                 return true;
         }
         return false;
