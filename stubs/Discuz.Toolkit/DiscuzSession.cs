@@ -16,103 +16,54 @@ namespace Discuz.Toolkit
     public class SessionInfo
     {
         public string SessionKey;
-        public int UId;
-        public string UserName;
-        /// <summary>Unix time (seconds) at which the session ends.</summary>
-        public long Expires;
-    }
-
-    /// <summary>A failed toolkit call (wrong password, unknown token, no such user).</summary>
-    public class DiscuzException : Exception
-    {
-        public DiscuzException(string message) : base(message) { }
     }
 
     public class DiscuzSession
     {
         private static readonly Dictionary<string, SessionInfo> sessions = new Dictionary<string, SessionInfo>();
 
-        public string ApiKey { get; private set; }
-        public string Secret { get; private set; }
-        public string Url { get; private set; }
-
         /// <summary>The current session (null until Login or GetSessionFromToken gives one).</summary>
         public SessionInfo session_info { get; set; }
 
         public DiscuzSession() { }
 
-        public DiscuzSession(string api_key, string secret, string url)
-        {
-            ApiKey = api_key;
-            Secret = secret;
-            Url = url;
-        }
-
         /// <summary>
-        /// Signs forum user <paramref name="uid"/> in with <paramref name="password"/> (plain, or its
-        /// MD5 hex when <paramref name="isMD5Passwd"/>) for <paramref name="expires"/> seconds, and makes
-        /// the new session session_info. Throws DiscuzException when the user or password is wrong.
+        /// Signs forum user <paramref name="uid"/> in with <paramref name="password"/> (plain: the site
+        /// passes isMD5Passwd false; expires and cookieDomain go unused here), and makes the new session
+        /// session_info. Throws when the user or password is wrong.
         /// </summary>
         public void Login(int uid, string password, bool isMD5Passwd, int expires, string cookieDomain)
         {
-            string hash = isMD5Passwd ? (password ?? "") : Md5Hex(password ?? "");
-            string userName = null;
-            string stored = null;
-            ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["forum"];
-            if (cs == null)
-                throw new DiscuzException("connection string 'forum' is not configured");
-            using (SqlConnection conn = new SqlConnection(cs.ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("SELECT username, password FROM dnt_users WHERE uid = @uid", conn))
+            object stored;
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["forum"].ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("SELECT password FROM dnt_users WHERE uid = @uid", conn))
             {
                 cmd.Parameters.Add(new SqlParameter("uid", uid));
                 conn.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                {
-                    if (reader.Read())
-                    {
-                        userName = Convert.ToString(reader[0]);
-                        stored = Convert.ToString(reader[1]);
-                    }
-                }
+                stored = cmd.ExecuteScalar();
             }
-            if (userName == null)
-                throw new DiscuzException("no forum user " + uid);
-            if (!string.Equals(stored, hash, StringComparison.OrdinalIgnoreCase))
-                throw new DiscuzException("wrong password for forum user " + uid);
+            if (Convert.ToString(stored) != Md5Hex(password))
+                throw new Exception("no forum user " + uid + " with that password");
 
             SessionInfo info = new SessionInfo();
             info.SessionKey = Guid.NewGuid().ToString("N");
-            info.UId = uid;
-            info.UserName = userName;
-            info.Expires = UnixNow() + expires;
             lock (sessions)
                 sessions[info.SessionKey] = info;
             session_info = info;
         }
 
         /// <summary>
-        /// The session whose SessionKey is <paramref name="auth_token"/>; throws DiscuzException when
-        /// no live session has it.
+        /// The session whose SessionKey is <paramref name="auth_token"/>; throws when no session has it.
         /// </summary>
         public SessionInfo GetSessionFromToken(string auth_token)
         {
             SessionInfo info;
             lock (sessions)
             {
-                if (auth_token == null || !sessions.TryGetValue(auth_token, out info))
-                    throw new DiscuzException("unknown auth token");
-                if (info.Expires < UnixNow())
-                {
-                    sessions.Remove(auth_token);
-                    throw new DiscuzException("session expired");
-                }
+                if (!sessions.TryGetValue(auth_token, out info))
+                    throw new Exception("unknown auth token");
             }
             return info;
-        }
-
-        private static long UnixNow()
-        {
-            return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
         }
 
         private static string Md5Hex(string text)

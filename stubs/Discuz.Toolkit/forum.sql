@@ -1,6 +1,6 @@
 -- Stand-in for the Discuz!NT forum's tables, for running the Marry site here (not the forum).
 -- Only the tables and columns the site reads: dnt_users, dnt_userfields, dnt_pms, dnt_topics
--- (all the columns of the DAL's Dnt_topics class) and dnt_posts1 (through the view v_MyPosts).
+-- and dnt_posts1 (through the view v_MyPosts).
 -- It runs after db/Marry.sql in the same database and seeds the one forum user that web.config's
 -- tst_* settings name: uid 1 'tester', password 123456 (tst_password), with the site-side rows
 -- the member centre reads for it and never creates (mry_personuser puid 1 for tst_utype 0,
@@ -14,7 +14,6 @@ CREATE TABLE [dbo].[dnt_users] (
     [password] nvarchar(32) NOT NULL DEFAULT (''),
     [email] nvarchar(50) NULL DEFAULT (''),
     [joindate] datetime NOT NULL DEFAULT (getdate()),
-    [lastvisit] datetime NOT NULL DEFAULT (getdate()),
     [posts] int NOT NULL DEFAULT (0),
     [credits] int NOT NULL DEFAULT (0),
     [review] int NOT NULL DEFAULT (0)
@@ -45,46 +44,23 @@ GO
 
 CREATE TABLE [dbo].[dnt_topics] (
     [tid] int IDENTITY(1,1) PRIMARY KEY,
-    [fid] smallint NOT NULL DEFAULT (0),
-    [iconid] tinyint NOT NULL DEFAULT (0),
-    [typeid] int NOT NULL DEFAULT (0),
-    [readperm] int NOT NULL DEFAULT (0),
-    [price] smallint NOT NULL DEFAULT (0),
     [poster] nvarchar(20) NULL DEFAULT (''),
     [posterid] int NOT NULL DEFAULT (0),
     [title] nvarchar(80) NULL DEFAULT (''),
-    [attention] int NOT NULL DEFAULT (0),
     [postdatetime] datetime NOT NULL DEFAULT (getdate()),
-    [lastpost] datetime NOT NULL DEFAULT (getdate()),
-    [lastpostid] int NOT NULL DEFAULT (0),
     [lastposter] nvarchar(20) NULL DEFAULT (''),
-    [lastposterid] int NOT NULL DEFAULT (0),
-    [views] int NOT NULL DEFAULT (0),
-    [replies] int NOT NULL DEFAULT (0),
-    [displayorder] int NOT NULL DEFAULT (0),
-    [highlight] nvarchar(500) NULL DEFAULT (''),
-    [digest] tinyint NOT NULL DEFAULT (0),
-    [rate] int NOT NULL DEFAULT (0),
-    [hide] int NOT NULL DEFAULT (0),
-    [attachment] int NOT NULL DEFAULT (0),
-    [moderated] tinyint NOT NULL DEFAULT (0),
-    [closed] int NOT NULL DEFAULT (0),
-    [magic] int NOT NULL DEFAULT (0),
-    [identify] int NOT NULL DEFAULT (0),
-    [special] tinyint NOT NULL DEFAULT (0)
+    [digest] tinyint NOT NULL DEFAULT (0)
 )
 GO
 
 -- layer 0 is a thread's opening post, 1 and up are replies.
 CREATE TABLE [dbo].[dnt_posts1] (
-    [pid] int IDENTITY(1,1) PRIMARY KEY,
     [tid] int NOT NULL DEFAULT (0),
     [layer] int NOT NULL DEFAULT (0),
     [poster] nvarchar(20) NULL DEFAULT (''),
     [posterid] int NOT NULL DEFAULT (0),
     [title] nvarchar(80) NULL DEFAULT (''),
-    [postdatetime] datetime NOT NULL DEFAULT (getdate()),
-    [message] nvarchar(max) NULL DEFAULT ('')
+    [postdatetime] datetime NOT NULL DEFAULT (getdate())
 )
 GO
 

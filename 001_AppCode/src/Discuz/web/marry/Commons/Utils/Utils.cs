@@ -90,11 +90,11 @@ public static class Utils
 	}
 
 	/// <summary>
-	/// 论坛(Discuz!NT)接口会话，appSettings 的 forum_apikey、forum_secret、forum_url 为其接口参数
+	/// 论坛(Discuz!NT)接口会话
 	/// </summary>
 	public static DiscuzSession GetDiscuzSession()
 	{
-		return new DiscuzSession(ConfigurationManager.AppSettings["forum_apikey"], ConfigurationManager.AppSettings["forum_secret"], ConfigurationManager.AppSettings["forum_url"]);
+		return new DiscuzSession();
 	}
 
 	#endregion
@@ -474,28 +474,15 @@ public static class Utils
 	/// <summary>日期间隔单位</summary>
 	public enum DateInterval
 	{
-		Day,
-		Hour,
-		Minute,
-		Second
+		Day
 	}
 
 	/// <summary>
-	/// 两个日期之间的间隔数(endDate - startDate)，按天时只计日期部分
+	/// 两个日期之间相隔的天数(endDate - startDate)，只计日期部分
 	/// </summary>
 	public static long DateDiff(DateInterval interval, DateTime startDate, DateTime endDate)
 	{
-		switch (interval)
-		{
-			case DateInterval.Day:
-				return (long)(endDate.Date - startDate.Date).TotalDays;
-			case DateInterval.Hour:
-				return (long)(endDate - startDate).TotalHours;
-			case DateInterval.Minute:
-				return (long)(endDate - startDate).TotalMinutes;
-			default:
-				return (long)(endDate - startDate).TotalSeconds;
-		}
+		return (long)(endDate.Date - startDate.Date).TotalDays;
 	}
 
 	#endregion
@@ -516,7 +503,7 @@ public static class Utils
 	}
 
 	/// <summary>
-	/// 把最近访客记录("uid|名称|日期;...")转成 Repeater 数据源，每项含 pic、uid、name、date
+	/// 把最近访客记录("uid|名称|日期;...")转成 Repeater 数据源，每项含 name、date
 	/// </summary>
 	public static List<Dictionary<string, string>> GetLastVisitsDataSource(string lastvisits)
 	{
@@ -527,8 +514,6 @@ public static class Utils
 			if (a.Length < 3)
 				continue;
 			Dictionary<string, string> d = new Dictionary<string, string>();
-			d.Add("pic", "");
-			d.Add("uid", a[0]);
 			d.Add("name", a[1]);
 			d.Add("date", a[2]);
 			list.Add(d);
