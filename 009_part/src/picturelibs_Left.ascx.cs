@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using Marry.DAL.Base;
 
-/// <summary>Left column of the picture library (picturelibs/Left.ascx): album categories with their count of albums that have photos.</summary>
+/// <summary>
+///图库左栏(picturelibs/Left.ascx)：相册分类及各分类下有照片的相册数
+///</summary>
 public class picturelibs_Left : System.Web.UI.UserControl
 {
     protected Dictionary<string, string> totals = new Dictionary<string, string>();

@@ -1,7 +1,9 @@
 using System;
 using System.Web.UI.WebControls;
 
-/// <summary>Top bar of the picture library (picturelibs/Top.ascx): album-name search, sends to List.aspx?keywords=.</summary>
+/// <summary>
+///图库顶部栏(picturelibs/Top.ascx)：按相册名称搜索，转到 List.aspx?keywords=
+///</summary>
 public class picturelibs_Top : System.Web.UI.UserControl
 {
     protected TextBox txtKeywords;

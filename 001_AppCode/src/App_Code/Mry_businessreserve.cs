@@ -1,5 +1,4 @@
 using Marry.DAL.Base;
-using System.Data.SqlClient;
 using Marry.DAL.Details;
 using System.Web.UI.WebControls;
 using Marry.DAL.EntityBase;
@@ -10,12 +9,6 @@ namespace Marry.DAL
 	public class Mry_businessreserve : Mry_businessreserveBase
 	{
 		public Mry_businessreserve()
-		{
-		}
-		public Mry_businessreserve(string ConnString):base(ConnString)
-		{
-		}
-		public Mry_businessreserve(SqlConnection Connection):base(Connection)
 		{
 		}
 	}

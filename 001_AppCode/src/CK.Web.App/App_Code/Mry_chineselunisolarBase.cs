@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Marry.DAL.Base;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 using Marry.DAL.Details;
 
@@ -11,12 +10,6 @@ namespace Marry.DAL.EntityBase
     public class Mry_chineselunisolarBase : DbObject
     {
         public Mry_chineselunisolarBase()
-        {
-        }
-        public Mry_chineselunisolarBase(string ConnString):base(ConnString)
-        {
-        }
-        public Mry_chineselunisolarBase(SqlConnection Connection):base(Connection)
         {
         }
 

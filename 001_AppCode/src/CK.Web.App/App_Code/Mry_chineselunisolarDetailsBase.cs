@@ -66,17 +66,6 @@ namespace Marry.DAL.Details.Base
 		#region 方法
 		#region 数据赋值
 		/// <summary>
-		///数据赋值
-		///</summary>
-		public void Fill(DateTime cldate, string payable, string taboo, string conflict)
-		{
-			_cldate=cldate;
-			_payable=payable;
-			_taboo=taboo;
-			_conflict=conflict;
-		}
-
-		/// <summary>
 		///使用数据行赋值
 		///</summary>
 		public void Fill(DataRow dataRow)
@@ -104,17 +93,6 @@ namespace Marry.DAL.Details.Base
 		public Mry_chineselunisolarDetailsBase()
 		{
 		}
-		/// <summary>
-		///一般构造方法。除自增主键和自动加载的字段，其它字段也不存在默认值。
-		///</summary>
-		public Mry_chineselunisolarDetailsBase(DateTime cldate, string payable, string taboo, string conflict)
-		{
-			_cldate=cldate;
-			_payable=payable;
-			_taboo=taboo;
-			_conflict=conflict;
-		}
-
 		/// <summary>
 		///使用数据行构造
 		///</summary>

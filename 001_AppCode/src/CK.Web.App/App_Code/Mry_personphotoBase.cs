@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using Marry.DAL.Base;
 using System.Data.SqlClient;
-using System.Collections.Generic;
 using Marry.DAL.Details;
-using System.Web.UI.WebControls;
 
 namespace Marry.DAL.EntityBase
 {
@@ -115,39 +113,9 @@ namespace Marry.DAL.EntityBase
             return mry_personphotoDetails;
         }
 
-        public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
-        {
-            return Page("mry_personphoto","photoid","","photoid desc",qpc.ToString().Replace("where", ""),PageIndex,PageSize,ref RecordCount,ref PageCount);
-        }
-
         public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
             return Page("mry_personphoto","photoid", fields, "photoid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
-        }
-        
-        public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize)
-        {
-            PagedDataSource pg = new PagedDataSource();
-            pg.DataSource = this.SelectTable("SELECT * FROM [mry_personphoto] ").DefaultView;
-            pg.AllowPaging = true;
-            pg.CurrentPageIndex = CurrentPageIndex;
-            pg.PageSize = PageSize;
-            return pg;
-         }
-
-        public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize,QueryParamsCollection qpc)
-        {
-            PagedDataSource pg = new PagedDataSource();
-            pg.DataSource = this.SelectTable("SELECT * FROM [mry_personphoto] " + qpc.ToString()).DefaultView;
-            pg.AllowPaging = true;
-            pg.CurrentPageIndex = CurrentPageIndex;
-            pg.PageSize = PageSize;
-            return pg;
-        }
-
-        public DataTable GetDataSource() 
-        {
-            return this.SelectTable("SELECT * FROM [mry_personphoto] ORDER BY photoid DESC");
         }
 
         public DataTable GetDataSource(QueryParamsCollection qpc)
@@ -155,82 +123,9 @@ namespace Marry.DAL.EntityBase
             return this.SelectTable("SELECT * FROM [mry_personphoto] "+qpc.ToString()+" ORDER BY photoid DESC");
         }
 
-        public Mry_personphotoDetails[] GetDataSourceORM()
-        {
-            DataTable dt= this.SelectTable("SELECT * FROM [mry_personphoto] ORDER BY photoid DESC");
-            Mry_personphotoDetails[] mry_personphotoDetail = new Mry_personphotoDetails[dt.Rows.Count];
-            for (int i=0;i<dt.Rows.Count;i++)
-            {
-            	mry_personphotoDetail[i]=new Mry_personphotoDetails(dt.Rows[i]);
-            }
-            return mry_personphotoDetail;
-        }
-
-         public Mry_personphotoDetails[] GetDataSourceORM(QueryParamsCollection qpc)
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_personphoto] " + qpc.ToString() + " ORDER BY photoid DESC");
-            Mry_personphotoDetails[] mry_personphotoDetail = new Mry_personphotoDetails[dt.Rows.Count];
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_personphotoDetail[i] = new Mry_personphotoDetails(dt.Rows[i]);
-            }
-            return mry_personphotoDetail;
-        }
-
-        public List<Mry_personphotoDetails> GetDataSourceLST()
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_personphoto] ORDER BY photoid DESC");
-            List<Mry_personphotoDetails> mry_personphotoDetail = new List<Mry_personphotoDetails>();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_personphotoDetail.Add(new Mry_personphotoDetails(dt.Rows[i]));
-            }
-            return mry_personphotoDetail;
-        }
-
-        public List<Mry_personphotoDetails> GetDataSourceLST(QueryParamsCollection qpc)
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_personphoto] " + qpc.ToString() + " ORDER BY photoid DESC");
-            List<Mry_personphotoDetails> mry_personphotoDetail = new List<Mry_personphotoDetails>();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_personphotoDetail.Add(new Mry_personphotoDetails(dt.Rows[i]));
-            }
-            return mry_personphotoDetail;
-        }
-
         public void Update(SetParamsCollection spc, QueryParamsCollection qpc)
         {
             SqlCommand myCommand = BuildCommand("UPDATE [mry_personphoto] " + spc.ToString() + qpc.ToString());
-            myCommand.ExecuteNonQuery();
-        }
-
-        public void Update(SetParamsCollection spc)
-        {
-            this.Update(spc, new QueryParamsCollection());
-        }
-
-        public void Delete(QueryParamsCollection pqc)
-        {
-            SqlCommand myCommand = BuildCommand("DELETE FROM [mry_personphoto] " + pqc.ToString());
-            myCommand.ExecuteNonQuery();
-        }
-
-        public void Delete()
-        {
-            this.Delete(new QueryParamsCollection());
-        }
-        
-        public void DeleteSplitedIDs(string splitedIDs)
-        {
-            List<string> ids = new List<string>();
-            foreach (string id in (splitedIDs ?? "").Split(','))
-            {
-                int value;
-                if (int.TryParse(id.Trim(), out value)) { ids.Add(value.ToString()); }
-            }
-            if (ids.Count == 0) { return; }
-            SqlCommand myCommand = BuildCommand("DELETE FROM [mry_personphoto] WHERE photoid in (" + string.Join(",", ids.ToArray()) + ")");
             myCommand.ExecuteNonQuery();
         }
     }

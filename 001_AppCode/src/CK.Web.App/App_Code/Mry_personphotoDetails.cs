@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace Marry.DAL.Details
 {
@@ -11,15 +10,6 @@ namespace Marry.DAL.Details
 	{
 		#region 构造函数
 		public Mry_personphotoDetails() : base()
-		{}
-
-		public Mry_personphotoDetails(Mry_personphotoDetails SrcObject) : base(SrcObject)
-		{}
-
-		public Mry_personphotoDetails(Details.Base.Mry_personphotoDetailsBase SrcObject) : base(SrcObject)
-		{}
-
-		public Mry_personphotoDetails(DataRow dataRow) : base(dataRow)
 		{}
 		#endregion
 	}

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace Marry.DAL.Details.Base
 {
@@ -126,101 +125,12 @@ namespace Marry.DAL.Details.Base
 			_grade=grade;
 			_clicks=clicks;
 		}
-
-		/// <summary>
-		///数据赋值
-		///</summary>
-		public void Fill(int photoid, int albumid, int puid, string photourl, int browsecount, string descr, int grade, int clicks)
-		{
-			_photoid=photoid;
-			_albumid=albumid;
-			_puid=puid;
-			_photourl=photourl;
-			_browsecount=browsecount;
-			_descr=descr;
-			_grade=grade;
-			_clicks=clicks;
-		}
-
-		/// <summary>
-		///使用数据行赋值
-		///</summary>
-		public void Fill(DataRow dataRow)
-		{
-			_photoid=Convert.ToInt32(dataRow.Table.Columns["photoid"]==null?0:dataRow["photoid"]);
-			_albumid=Convert.ToInt32(dataRow.Table.Columns["albumid"]==null?0:dataRow["albumid"]);
-			_puid=Convert.ToInt32(dataRow.Table.Columns["puid"]==null?0:dataRow["puid"]);
-			_photourl=Convert.ToString(dataRow.Table.Columns["photourl"]==null?"":dataRow["photourl"]);
-			_browsecount=Convert.ToInt32(dataRow.Table.Columns["browsecount"]==null?0:dataRow["browsecount"]);
-			_descr=Convert.ToString(dataRow.Table.Columns["descr"]==null?"":dataRow["descr"]);
-			_grade=Convert.ToInt32(dataRow.Table.Columns["grade"]==null?0:dataRow["grade"]);
-			_clicks=Convert.ToInt32(dataRow.Table.Columns["clicks"]==null?0:dataRow["clicks"]);
-		}
-
-		/// <summary>
-		///使用已有对象赋值
-		///</summary>
-		public void Fill(Mry_personphotoDetailsBase SrcObject)
-		{
-			_photoid=SrcObject.photoid;
-			_albumid=SrcObject.albumid;
-			_puid=SrcObject.puid;
-			_photourl=SrcObject.photourl;
-			_browsecount=SrcObject.browsecount;
-			_descr=SrcObject.descr;
-			_grade=SrcObject.grade;
-			_clicks=SrcObject.clicks;
-		}
 		#endregion
 		#endregion
 
 		#region 构造函数
 		public Mry_personphotoDetailsBase()
 		{
-		}
-		/// <summary>
-		///一般构造方法。除自增主键和自动加载的字段，其它字段也不存在默认值。
-		///</summary>
-		public Mry_personphotoDetailsBase(int albumid, int puid, string photourl, int browsecount, string descr, int grade, int clicks)
-		{
-			_albumid=albumid;
-			_puid=puid;
-			_photourl=photourl;
-			_browsecount=browsecount;
-			_descr=descr;
-			_grade=grade;
-			_clicks=clicks;
-		}
-
-		/// <summary>
-		///全字段的构造方法。
-		///</summary>
-		public Mry_personphotoDetailsBase(int photoid, int albumid, int puid, string photourl, int browsecount, string descr, int grade, int clicks)
-		{
-			_photoid=photoid;
-			_albumid=albumid;
-			_puid=puid;
-			_photourl=photourl;
-			_browsecount=browsecount;
-			_descr=descr;
-			_grade=grade;
-			_clicks=clicks;
-		}
-
-		/// <summary>
-		///使用数据行构造
-		///</summary>
-		public Mry_personphotoDetailsBase(DataRow dataRow)
-		{
-			Fill(dataRow);
-		}
-
-		/// <summary>
-		///使用已有对象构造
-		///</summary>
-		public Mry_personphotoDetailsBase(Mry_personphotoDetailsBase SrcObject)
-		{
-			Fill(SrcObject);
 		}
 		#endregion
 	}

@@ -12,9 +12,6 @@ namespace Marry.DAL
 		public Mry_businessuser()
 		{
 		}
-		public Mry_businessuser(string ConnString):base(ConnString)
-		{
-		}
 		public Mry_businessuser(SqlConnection Connection):base(Connection)
 		{
 		}

@@ -2,18 +2,13 @@ using System;
 using System.Data;
 using Marry.DAL.Base;
 using System.Data.SqlClient;
-using System.Collections.Generic;
 using Marry.DAL.Details;
-using System.Web.UI.WebControls;
 
 namespace Marry.DAL.EntityBase
 {
     public class Mry_businessuserBase : DbObject
     {
         public Mry_businessuserBase()
-        {
-        }
-        public Mry_businessuserBase(string ConnString):base(ConnString)
         {
         }
         public Mry_businessuserBase(SqlConnection Connection):base(Connection)
@@ -233,125 +228,6 @@ namespace Marry.DAL.EntityBase
             mry_businessuserDetails.couponcount = Convert.ToInt32(myRow["couponcount"]);
       
             return mry_businessuserDetails;
-        }
-
-        public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
-        {
-            return Page("mry_businessuser","buid","","buid desc",qpc.ToString().Replace("where", ""),PageIndex,PageSize,ref RecordCount,ref PageCount);
-        }
-
-        public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
-        {
-            return Page("mry_businessuser","buid", fields, "buid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
-        }
-        
-        public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize)
-        {
-            PagedDataSource pg = new PagedDataSource();
-            pg.DataSource = this.SelectTable("SELECT * FROM [mry_businessuser] ").DefaultView;
-            pg.AllowPaging = true;
-            pg.CurrentPageIndex = CurrentPageIndex;
-            pg.PageSize = PageSize;
-            return pg;
-         }
-
-        public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize,QueryParamsCollection qpc)
-        {
-            PagedDataSource pg = new PagedDataSource();
-            pg.DataSource = this.SelectTable("SELECT * FROM [mry_businessuser] " + qpc.ToString()).DefaultView;
-            pg.AllowPaging = true;
-            pg.CurrentPageIndex = CurrentPageIndex;
-            pg.PageSize = PageSize;
-            return pg;
-        }
-
-        public DataTable GetDataSource() 
-        {
-            return this.SelectTable("SELECT * FROM [mry_businessuser] ORDER BY buid DESC");
-        }
-
-        public DataTable GetDataSource(QueryParamsCollection qpc)
-        {
-            return this.SelectTable("SELECT * FROM [mry_businessuser] "+qpc.ToString()+" ORDER BY buid DESC");
-        }
-
-        public Mry_businessuserDetails[] GetDataSourceORM()
-        {
-            DataTable dt= this.SelectTable("SELECT * FROM [mry_businessuser] ORDER BY buid DESC");
-            Mry_businessuserDetails[] mry_businessuserDetail = new Mry_businessuserDetails[dt.Rows.Count];
-            for (int i=0;i<dt.Rows.Count;i++)
-            {
-            	mry_businessuserDetail[i]=new Mry_businessuserDetails(dt.Rows[i]);
-            }
-            return mry_businessuserDetail;
-        }
-
-         public Mry_businessuserDetails[] GetDataSourceORM(QueryParamsCollection qpc)
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_businessuser] " + qpc.ToString() + " ORDER BY buid DESC");
-            Mry_businessuserDetails[] mry_businessuserDetail = new Mry_businessuserDetails[dt.Rows.Count];
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_businessuserDetail[i] = new Mry_businessuserDetails(dt.Rows[i]);
-            }
-            return mry_businessuserDetail;
-        }
-
-        public List<Mry_businessuserDetails> GetDataSourceLST()
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_businessuser] ORDER BY buid DESC");
-            List<Mry_businessuserDetails> mry_businessuserDetail = new List<Mry_businessuserDetails>();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_businessuserDetail.Add(new Mry_businessuserDetails(dt.Rows[i]));
-            }
-            return mry_businessuserDetail;
-        }
-
-        public List<Mry_businessuserDetails> GetDataSourceLST(QueryParamsCollection qpc)
-        {
-            DataTable dt = this.SelectTable("SELECT * FROM [mry_businessuser] " + qpc.ToString() + " ORDER BY buid DESC");
-            List<Mry_businessuserDetails> mry_businessuserDetail = new List<Mry_businessuserDetails>();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                mry_businessuserDetail.Add(new Mry_businessuserDetails(dt.Rows[i]));
-            }
-            return mry_businessuserDetail;
-        }
-
-        public void Update(SetParamsCollection spc, QueryParamsCollection qpc)
-        {
-            SqlCommand myCommand = BuildCommand("UPDATE [mry_businessuser] " + spc.ToString() + qpc.ToString());
-            myCommand.ExecuteNonQuery();
-        }
-
-        public void Update(SetParamsCollection spc)
-        {
-            this.Update(spc, new QueryParamsCollection());
-        }
-
-        public void Delete(QueryParamsCollection pqc)
-        {
-            SqlCommand myCommand = BuildCommand("DELETE FROM [mry_businessuser] " + pqc.ToString());
-            myCommand.ExecuteNonQuery();
-        }
-
-        public void Delete()
-        {
-            this.Delete(new QueryParamsCollection());
-        }
-        
-        public void DeleteSplitedIDs(string splitedIDs)
-        {
-            List<string> ids = new List<string>();
-            foreach (string id in (splitedIDs ?? "").Split(','))
-            {
-                int value;
-                if (int.TryParse(id.Trim(), out value)) { ids.Add(value.ToString()); }
-            }
-            if (ids.Count == 0) { return; }
-            SqlCommand myCommand = BuildCommand("DELETE FROM [mry_businessuser] WHERE buid in (" + string.Join(",", ids.ToArray()) + ")");
-            myCommand.ExecuteNonQuery();
         }
     }
 }

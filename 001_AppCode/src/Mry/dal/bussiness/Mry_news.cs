@@ -12,9 +12,6 @@ namespace Marry.DAL
 		public Mry_news()
 		{
 		}
-		public Mry_news(string ConnString):base(ConnString)
-		{
-		}
 		public Mry_news(SqlConnection Connection):base(Connection)
 		{
 		}

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 
-/// <summary>A group of the admin left menu (admini/MenuConfigs.xml), as Admin_MasterPage.GetDataSourceByID builds it.</summary>
+/// <summary>
+/// 后台左菜单的一组(admini/MenuConfigs.xml)，由 Admin_MasterPage.GetDataSourceByID 生成
+/// </summary>
 public class LeftMenu
 {
     public List<LeftMenuItem> leftMenuItems;
@@ -15,7 +17,9 @@ public class LeftMenu
     }
 }
 
-/// <summary>An entry of the admin left menu.</summary>
+/// <summary>
+/// 后台左菜单的一项
+/// </summary>
 public class LeftMenuItem
 {
     public string Title;

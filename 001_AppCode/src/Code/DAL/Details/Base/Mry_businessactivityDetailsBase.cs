@@ -115,20 +115,6 @@ namespace Marry.DAL.Details.Base
 		}
 
 		/// <summary>
-		///数据赋值
-		///</summary>
-		public void Fill(int activityid, int buid, string activityname, DateTime startdate, DateTime enddate, string descrfile, string picurl)
-		{
-			_activityid=activityid;
-			_buid=buid;
-			_activityname=activityname;
-			_startdate=startdate;
-			_enddate=enddate;
-			_descrfile=descrfile;
-			_picurl=picurl;
-		}
-
-		/// <summary>
 		///使用数据行赋值
 		///</summary>
 		public void Fill(DataRow dataRow)
@@ -162,33 +148,6 @@ namespace Marry.DAL.Details.Base
 		public Mry_businessactivityDetailsBase()
 		{
 		}
-		/// <summary>
-		///一般构造方法。除自增主键和自动加载的字段，其它字段也不存在默认值。
-		///</summary>
-		public Mry_businessactivityDetailsBase(int buid, string activityname, DateTime startdate, DateTime enddate, string descrfile, string picurl)
-		{
-			_buid=buid;
-			_activityname=activityname;
-			_startdate=startdate;
-			_enddate=enddate;
-			_descrfile=descrfile;
-			_picurl=picurl;
-		}
-
-		/// <summary>
-		///全字段的构造方法。
-		///</summary>
-		public Mry_businessactivityDetailsBase(int activityid, int buid, string activityname, DateTime startdate, DateTime enddate, string descrfile, string picurl)
-		{
-			_activityid=activityid;
-			_buid=buid;
-			_activityname=activityname;
-			_startdate=startdate;
-			_enddate=enddate;
-			_descrfile=descrfile;
-			_picurl=picurl;
-		}
-
 		/// <summary>
 		///使用数据行构造
 		///</summary>

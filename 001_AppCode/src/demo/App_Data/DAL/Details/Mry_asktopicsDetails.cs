@@ -13,12 +13,6 @@ namespace Marry.DAL.Details
 		public Mry_asktopicsDetails() : base()
 		{}
 
-		public Mry_asktopicsDetails(Mry_asktopicsDetails SrcObject) : base(SrcObject)
-		{}
-
-		public Mry_asktopicsDetails(Details.Base.Mry_asktopicsDetailsBase SrcObject) : base(SrcObject)
-		{}
-
 		public Mry_asktopicsDetails(DataRow dataRow) : base(dataRow)
 		{}
 		#endregion

@@ -1,6 +1,6 @@
 using System.Web.UI;
 
-/// <summary>The site footer (inc/PageFooter.ascx): markup only.</summary>
+/// <summary>网站页脚(inc/PageFooter.ascx)：只有页面标记</summary>
 public class inc_PageFooter : UserControl
 {
 }

@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-/// <summary>The home page's search box (inc/PageSearchBox.ascx): searches the merchant directory by name.</summary>
+/// <summary>首页搜索框(inc/PageSearchBox.ascx)：按名称搜索商家名录</summary>
 public class inc_PageSearchBox : UserControl
 {
     protected TextBox txtKeywords;

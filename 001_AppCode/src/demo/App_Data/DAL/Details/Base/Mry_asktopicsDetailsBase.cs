@@ -323,36 +323,6 @@ namespace Marry.DAL.Details.Base
 		}
 
 		/// <summary>
-		///数据赋值
-		///</summary>
-		public void Fill(int topcid, int uid, string poster, int cateid, int subcateid, string subject, string topicdescr, string askdescr, string keywords, string contentfile, int store, int asks, int hots, DateTime questiondate, string appendcontentfile, DateTime donedate, bool isbest, bool isquick, bool isanonymity, bool ishide, bool isdone, bool issysget, DateTime lastaskdate)
-		{
-			_topcid=topcid;
-			_uid=uid;
-			_poster=poster;
-			_cateid=cateid;
-			_subcateid=subcateid;
-			_subject=subject;
-			_topicdescr=topicdescr;
-			_askdescr=askdescr;
-			_keywords=keywords;
-			_contentfile=contentfile;
-			_store=store;
-			_asks=asks;
-			_hots=hots;
-			_questiondate=questiondate;
-			_appendcontentfile=appendcontentfile;
-			_donedate=donedate;
-			_isbest=isbest;
-			_isquick=isquick;
-			_isanonymity=isanonymity;
-			_ishide=ishide;
-			_isdone=isdone;
-			_issysget=issysget;
-			_lastaskdate=lastaskdate;
-		}
-
-		/// <summary>
 		///使用数据行赋值
 		///</summary>
 		public void Fill(DataRow dataRow)
@@ -381,36 +351,6 @@ namespace Marry.DAL.Details.Base
 			_issysget=Convert.ToBoolean(dataRow.Table.Columns["issysget"]==null?false:dataRow["issysget"]);
 			_lastaskdate=Convert.ToDateTime(dataRow.Table.Columns["lastaskdate"]==null?null:dataRow["lastaskdate"]);
 		}
-
-		/// <summary>
-		///使用已有对象赋值
-		///</summary>
-		public void Fill(Mry_asktopicsDetailsBase SrcObject)
-		{
-			_topcid=SrcObject.topcid;
-			_uid=SrcObject.uid;
-			_poster=SrcObject.poster;
-			_cateid=SrcObject.cateid;
-			_subcateid=SrcObject.subcateid;
-			_subject=SrcObject.subject;
-			_topicdescr=SrcObject.topicdescr;
-			_askdescr=SrcObject.askdescr;
-			_keywords=SrcObject.keywords;
-			_contentfile=SrcObject.contentfile;
-			_store=SrcObject.store;
-			_asks=SrcObject.asks;
-			_hots=SrcObject.hots;
-			_questiondate=SrcObject.questiondate;
-			_appendcontentfile=SrcObject.appendcontentfile;
-			_donedate=SrcObject.donedate;
-			_isbest=SrcObject.isbest;
-			_isquick=SrcObject.isquick;
-			_isanonymity=SrcObject.isanonymity;
-			_ishide=SrcObject.ishide;
-			_isdone=SrcObject.isdone;
-			_issysget=SrcObject.issysget;
-			_lastaskdate=SrcObject.lastaskdate;
-		}
 		#endregion
 		#endregion
 
@@ -419,78 +359,11 @@ namespace Marry.DAL.Details.Base
 		{
 		}
 		/// <summary>
-		///一般构造方法。除自增主键和自动加载的字段，其它字段也不存在默认值。
-		///</summary>
-		public Mry_asktopicsDetailsBase(int uid, string poster, int cateid, int subcateid, string subject, string topicdescr, string askdescr, string keywords, string contentfile, int store, int asks, int hots, DateTime questiondate, string appendcontentfile, DateTime donedate, bool isbest, bool isquick, bool isanonymity, bool ishide, bool isdone, bool issysget, DateTime lastaskdate)
-		{
-			_uid=uid;
-			_poster=poster;
-			_cateid=cateid;
-			_subcateid=subcateid;
-			_subject=subject;
-			_topicdescr=topicdescr;
-			_askdescr=askdescr;
-			_keywords=keywords;
-			_contentfile=contentfile;
-			_store=store;
-			_asks=asks;
-			_hots=hots;
-			_questiondate=questiondate;
-			_appendcontentfile=appendcontentfile;
-			_donedate=donedate;
-			_isbest=isbest;
-			_isquick=isquick;
-			_isanonymity=isanonymity;
-			_ishide=ishide;
-			_isdone=isdone;
-			_issysget=issysget;
-			_lastaskdate=lastaskdate;
-		}
-
-		/// <summary>
-		///全字段的构造方法。
-		///</summary>
-		public Mry_asktopicsDetailsBase(int topcid, int uid, string poster, int cateid, int subcateid, string subject, string topicdescr, string askdescr, string keywords, string contentfile, int store, int asks, int hots, DateTime questiondate, string appendcontentfile, DateTime donedate, bool isbest, bool isquick, bool isanonymity, bool ishide, bool isdone, bool issysget, DateTime lastaskdate)
-		{
-			_topcid=topcid;
-			_uid=uid;
-			_poster=poster;
-			_cateid=cateid;
-			_subcateid=subcateid;
-			_subject=subject;
-			_topicdescr=topicdescr;
-			_askdescr=askdescr;
-			_keywords=keywords;
-			_contentfile=contentfile;
-			_store=store;
-			_asks=asks;
-			_hots=hots;
-			_questiondate=questiondate;
-			_appendcontentfile=appendcontentfile;
-			_donedate=donedate;
-			_isbest=isbest;
-			_isquick=isquick;
-			_isanonymity=isanonymity;
-			_ishide=ishide;
-			_isdone=isdone;
-			_issysget=issysget;
-			_lastaskdate=lastaskdate;
-		}
-
-		/// <summary>
 		///使用数据行构造
 		///</summary>
 		public Mry_asktopicsDetailsBase(DataRow dataRow)
 		{
 			Fill(dataRow);
-		}
-
-		/// <summary>
-		///使用已有对象构造
-		///</summary>
-		public Mry_asktopicsDetailsBase(Mry_asktopicsDetailsBase SrcObject)
-		{
-			Fill(SrcObject);
 		}
 		#endregion
 	}
