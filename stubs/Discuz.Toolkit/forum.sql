@@ -44,7 +44,6 @@ GO
 
 CREATE TABLE [dbo].[dnt_topics] (
     [tid] int IDENTITY(1,1) PRIMARY KEY,
-    [poster] nvarchar(20) NULL DEFAULT (''),
     [posterid] int NOT NULL DEFAULT (0),
     [title] nvarchar(80) NULL DEFAULT (''),
     [postdatetime] datetime NOT NULL DEFAULT (getdate()),
@@ -57,9 +56,7 @@ GO
 CREATE TABLE [dbo].[dnt_posts1] (
     [tid] int NOT NULL DEFAULT (0),
     [layer] int NOT NULL DEFAULT (0),
-    [poster] nvarchar(20) NULL DEFAULT (''),
     [posterid] int NOT NULL DEFAULT (0),
-    [title] nvarchar(80) NULL DEFAULT (''),
     [postdatetime] datetime NOT NULL DEFAULT (getdate())
 )
 GO

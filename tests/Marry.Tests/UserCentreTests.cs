@@ -45,7 +45,7 @@ namespace Marry.Tests
         {
             var u = SignIn(false);
             Site.Execute("insert into dnt_pms (msgfrom, msgfromid, msgto, msgtoid, subject, new) values ('friend', 99999, '" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-pm', 1)");
-            Site.Execute("insert into dnt_topics (poster, posterid, title, lastposter) values ('" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-thread', 'friend')");
+            Site.Execute("insert into dnt_topics (posterid, title, lastposter) values (" + u.BbsUid + ", '" + u.Name + "-thread', 'friend')");
             Site.Execute("insert into mry_newscomment (bbsuid) values (" + u.BbsUid + ")");
 
             string html = u.B.Get("/lovecenter/Default.aspx");
@@ -96,11 +96,11 @@ namespace Marry.Tests
         public void Threads_MineRepliesAndDigest()
         {
             var u = SignIn(true);
-            Site.Execute("insert into dnt_topics (poster, posterid, title, digest) values ('" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-plain', 0)");
-            Site.Execute("insert into dnt_topics (poster, posterid, title, digest) values ('" + u.Name + "', " + u.BbsUid + ", '" + u.Name + "-digest', 1)");
-            Site.Execute("insert into dnt_topics (poster, posterid, title) values ('other', 99999, '" + u.Name + "-other')");
+            Site.Execute("insert into dnt_topics (posterid, title, digest) values (" + u.BbsUid + ", '" + u.Name + "-plain', 0)");
+            Site.Execute("insert into dnt_topics (posterid, title, digest) values (" + u.BbsUid + ", '" + u.Name + "-digest', 1)");
+            Site.Execute("insert into dnt_topics (posterid, title) values (99999, '" + u.Name + "-other')");
             int other = Id("select tid from dnt_topics where title = '" + u.Name + "-other'");
-            Site.Execute("insert into dnt_posts1 (tid, layer, poster, posterid, title) values (" + other + ", 1, '" + u.Name + "', " + u.BbsUid + ", 'reply')");
+            Site.Execute("insert into dnt_posts1 (tid, layer, posterid) values (" + other + ", 1, " + u.BbsUid + ")");
 
             string html = u.B.Get("/lovecenter/Thread.aspx");
             Assert.Contains(u.Name + "-plain", html);
