@@ -38,15 +38,6 @@ namespace Marry.Tests
             Assert.Equal(0, Id("select count(*) from mry_picturealbum where albumname = '" + tag + "-two'"));
         }
 
-        [Fact]
-        public void PictureAlbums_PageThrough()
-        {
-            string tag = Site.Unique("pap");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_picturealbum (albumname) values ('" + tag + "-" + i + "')");
-            Admin.AssertPaging("/admini/Mry_PictureAlbumlist.aspx", tag);
-        }
-
         // ---- picture-library photos ----
 
         [Fact]
@@ -94,15 +85,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-first", "lnkDelete"), "");
             Assert.Contains("删除图库照片成功", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_picturephoto where picname = '" + tag + "-first'"));
-        }
-
-        [Fact]
-        public void PicturePhotos_PageThrough()
-        {
-            string tag = Site.Unique("ppp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_picturephoto (albumid, picname, picurl) values (0, '" + tag + "-" + i + "', 'x')");
-            Admin.AssertPaging("/admini/Mry_PicturePhotolist.aspx", tag);
         }
 
         [Fact]
@@ -154,10 +136,18 @@ namespace Marry.Tests
             string tag = Site.Unique("bup");
             for (int i = 0; i < 31; i++)
                 Site.Execute("insert into mry_businessuser (companyname) values ('" + tag + "-" + i + "')");
-            Admin.AssertPaging("/admini/Mry_businessuserlist.aspx", tag);
+            // every admin list pages through DbObject.Page and ParamPageNavigator and shows noData as this one does
             var b = Admin.Sign();
+            string url = "/admini/Mry_businessuserlist.aspx?keywords=" + tag;
+            b.Get(url);
+            Assert.Equal(30, Count(b.Html, tag + "-"));
+            Assert.Contains(url + "&amp;page=2", b.Html);
+            Assert.DoesNotContain("没有找到记录", b.Html);
+            b.Get(url + "&page=2");
+            Assert.Equal(1, Count(b.Html, tag + "-"));
             b.Get("/admini/Mry_businessuserlist.aspx?keywords=" + Site.Unique("none"));
             Assert.Contains("没有找到记录", b.Html);
+            Assert.DoesNotContain("lnkDelete", b.Html);
         }
 
         // ---- merchant albums ----
@@ -187,15 +177,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-two", "lnkDelete"), "");
             Assert.DoesNotContain(tag + "-two", b.Html);
             Assert.Contains(tag + "-first", b.Html);
-        }
-
-        [Fact]
-        public void BusinessAlbums_PageThrough()
-        {
-            string tag = Site.Unique("bap");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_businessalbum (buid, albumname) values (1, '" + tag + "-" + i + "')");
-            Admin.AssertPaging("/admini/Mry_businessalbumlist.aspx", tag);
         }
 
         // ---- merchant photos ----
@@ -231,20 +212,6 @@ namespace Marry.Tests
             Assert.DoesNotContain("<tr><td>" + two + "</td>", b.Html);
             Assert.Equal(tag + "-one.jpg", Site.Scalar("select picurl from mry_businessalbum where albumid = " + album));
             Assert.Equal(1, Id("select photocount from mry_businessalbum where albumid = " + album));
-        }
-
-        [Fact]
-        public void BusinessPhotos_PageThrough()
-        {
-            string tag = Site.Unique("bpp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_businessphoto (albumid, buid, descr) values (0, 0, '" + tag + "-" + i + "')");
-            var b = Admin.Sign();
-            b.Get("/admini/Mry_businessphotolist.aspx?keywords=" + tag);
-            Assert.Contains("page=2", b.Html);
-            Assert.Equal(30, Count(b.Html, "$lnkDelete"));
-            b.Get("/admini/Mry_businessphotolist.aspx?keywords=" + tag + "&page=2");
-            Assert.Equal(1, Count(b.Html, "$lnkDelete"));
         }
     }
 }

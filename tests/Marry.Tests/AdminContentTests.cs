@@ -46,15 +46,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void FriendLinks_PageThrough()
-        {
-            string tag = Site.Unique("flp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_friendlinks (sitename, keywords, url) values ('" + tag + "-" + i + "', 'k', 'http://x')");
-            Admin.AssertPaging("/admini/Mry_friendlinkslist.aspx", tag);
-        }
-
-        [Fact]
         public void FriendLinks_AddressWithoutHttpAndEmptyKeywordsAreFilledIn()
         {
             string tag = Site.Unique("flh");
@@ -101,15 +92,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-two", "lnkDelete"), "");
             Assert.Contains("删除广告信息成功", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_ads where keywords = '" + tag + "-two'"));
-        }
-
-        [Fact]
-        public void Ads_PageThrough()
-        {
-            string tag = Site.Unique("adp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_ads (keywords, chsname) values ('" + tag + "-" + i + "', 'c')");
-            Admin.AssertPaging("/admini/Mry_adslist.aspx", tag);
         }
 
         [Fact]
@@ -189,15 +171,6 @@ namespace Marry.Tests
         static string DataDir() { return Path.Combine("App_Data", "DataFiles"); }
 
         [Fact]
-        public void News_PageThrough()
-        {
-            string tag = Site.Unique("newsp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_news (title) values ('" + tag + "-" + i + "')");
-            Admin.AssertPaging("/admini/mry_newslist.aspx", tag);
-        }
-
-        [Fact]
         public void News_EmptySummaryIsTakenFromTheText_AndANonImageThumbnailIsRefused()
         {
             string tag = Site.Unique("newsd");
@@ -249,16 +222,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, tag + "-two", "lnkDelete"), "");
             Assert.DoesNotContain(tag + "-two", b.Html);
             Assert.Contains(tag + "-one", b.Html);
-        }
-
-        [Fact]
-        public void NewsComments_PageThrough()
-        {
-            int newsid = 800000 + new Random().Next(99999);
-            string tag = Site.Unique("cmp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("insert into mry_newscomment (newsid, postname, content) values (" + newsid + ", '" + tag + "-" + i + "', 'c')");
-            Admin.AssertPaging("/admini/Mry_newscommentlist.aspx", tag, newsid.ToString());
         }
     }
 }

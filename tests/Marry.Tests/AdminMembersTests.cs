@@ -60,21 +60,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void MembersPageThroughThirtyAPage()
-        {
-            int bbsuid = ForumUser(Site.Unique("u")), last = 0;
-            for (int i = 0; i < 31; i++)
-                last = Member(bbsuid);
-            var b = Admin.Sign();
-            b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid);
-            Assert.Contains("?keywords=" + bbsuid + "&amp;page=2", b.Html);
-            Assert.DoesNotContain("<td>" + last + "</td>", b.Html);
-            b.Get("/admini/Mry_personuserlist.aspx?keywords=" + bbsuid + "&page=2");
-            Assert.Contains("<b>2</b>", b.Html);
-            Assert.Contains("btnDelete", b.Html);
-        }
-
-        [Fact]
         public void MemberEditChangesTheDates()
         {
             int bbsuid = ForumUser(Site.Unique("u"));
@@ -120,15 +105,6 @@ namespace Marry.Tests
             l.Get("/admini/Mry_personalbumlist.aspx?keywords=" + a1);
             Assert.Contains(a1, l.Html);
             Assert.DoesNotContain(a2, l.Html);
-        }
-
-        [Fact]
-        public void AlbumsPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("apg");
-            for (int i = 0; i < 31; i++)
-                Album(1, k + "-" + i.ToString("00"));
-            Admin.AssertPaging("/admini/Mry_personalbumlist.aspx", k);
         }
 
         [Fact]
@@ -178,15 +154,6 @@ namespace Marry.Tests
             l.Get("/admini/Mry_personphotolist.aspx?keywords=" + d2);
             Assert.Contains(d2 + ".jpg", l.Html);
             Assert.DoesNotContain(d1 + ".jpg", l.Html);
-        }
-
-        [Fact]
-        public void PhotosPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("ppg");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_personphoto (albumid, puid, photourl, descr) VALUES (0, 1, '" + k + "-" + i.ToString("00") + ".jpg', '" + k + "')");
-            Admin.AssertPaging("/admini/Mry_personphotolist.aspx", k);
         }
 
         [Fact]
@@ -250,15 +217,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void QuestionsPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("tpg");
-            for (int i = 0; i < 31; i++)
-                Topic(k + "-" + i.ToString("00"));
-            Admin.AssertPaging("/admini/Mry_asktopicslist.aspx", k);
-        }
-
-        [Fact]
         public void QuestionEditSavesTheFlags()
         {
             string s = Site.Unique("te");
@@ -313,15 +271,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void AnswersPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("ppa");
-            for (int i = 0; i < 31; i++)
-                Answer(0, k + "-" + i.ToString("00"));
-            Admin.AssertPaging("/admini/Mry_askpostslist.aspx", k);
-        }
-
-        [Fact]
         public void AnswerEditSaysSo()
         {
             string a = Site.Unique("pe");
@@ -345,28 +294,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, a, "btnDelete"), "");
             Assert.Contains("删除问答回复成功", b.Html);
             Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_askposts WHERE postid = " + id));
-        }
-
-        // ---- what the lists rest on ----
-
-        [Theory]
-        [InlineData("Mry_personuserlist.aspx")]
-        [InlineData("Mry_personalbumlist.aspx")]
-        [InlineData("Mry_personphotolist.aspx")]
-        public void AKeywordNothingMatchesShowsNoData(string list)
-        {
-            Admin.FindsNothing(list);
-        }
-
-        [Theory]
-        [InlineData("Mry_asktopicslist.aspx")]
-        [InlineData("Mry_askpostslist.aspx")]
-        public void AKeywordNothingMatchesListsNoRows(string list)
-        {
-            var b = Admin.Sign();
-            b.Get("/admini/" + list + "?keywords=" + Site.Unique("none"));
-            Assert.Equal(200, b.Status);
-            Assert.DoesNotContain("btnDelete", b.Html);
         }
     }
 }

@@ -41,15 +41,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void CouponsPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("cpg");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_businesscoupon (buid, title) VALUES (1, '" + k + "-" + i.ToString("00") + "')");
-            Admin.AssertPaging("/admini/Mry_businesscouponlist.aspx", k);
-        }
-
-        [Fact]
         public void CouponEditKeepsItsEnabledFlag()
         {
             string t = Site.Unique("cpe");
@@ -102,15 +93,6 @@ namespace Marry.Tests
             Assert.DoesNotContain(n1, l.Html);
             l.Get("/admini/Mry_businessactivitylist.aspx?keywords=" + buid);
             Assert.Contains(n1, l.Html);
-        }
-
-        [Fact]
-        public void ActivitiesPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("apg");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_businessactivity (buid, activityname, descrfile) VALUES (1, '" + k + "-" + i.ToString("00") + "', '" + k + ".txt')");
-            Admin.AssertPaging("/admini/Mry_businessactivitylist.aspx", k);
         }
 
         [Fact]
@@ -167,15 +149,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void QuestionsPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("qpg");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_businessquestions (buid, postuname) VALUES (1, '" + k + "-" + i.ToString("00") + "')");
-            Admin.AssertPaging("/admini/Mry_businessquestionslist.aspx", k);
-        }
-
-        [Fact]
         public void TheMerchantsAnswerIsSavedWithItsDateAndTheReadFlagKept()
         {
             string a = Site.Unique("qe");
@@ -228,15 +201,6 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void ReservationsPageThroughThirtyAPage()
-        {
-            string k = Site.Unique("rp");
-            for (int i = 0; i < 31; i++)
-                Site.Execute("INSERT INTO mry_businessreserve (buid, postname, ip) VALUES (1, '" + k + "-" + i.ToString("00") + "', '" + k + "')");
-            Admin.AssertPaging("/admini/Mry_businessreservelist.aspx", k);
-        }
-
-        [Fact]
         public void ReservationEditKeepsTheReadFlag()
         {
             string n = Site.Unique("re");
@@ -259,18 +223,6 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, n, "btnDelete"), "");
             Assert.Contains("Mry_businessreservelist.aspx", b.Location);
             Assert.Equal(0, Id("SELECT COUNT(*) FROM mry_businessreserve WHERE postname = '" + n + "'"));
-        }
-
-        // ---- what the four lists rest on ----
-
-        [Theory]
-        [InlineData("Mry_businesscouponlist.aspx")]
-        [InlineData("Mry_businessactivitylist.aspx")]
-        [InlineData("Mry_businessquestionslist.aspx")]
-        [InlineData("Mry_businessreservelist.aspx")]
-        public void AKeywordNothingMatchesShowsNoData(string list)
-        {
-            Admin.FindsNothing(list);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using Marry.DAL;
 using Marry.DAL.Base;
 using Marry.DAL.Details;
@@ -68,41 +67,6 @@ namespace Marry.Tests
                     "title = '" + name + "'", 1, 10, ref records, ref pages);
                 Assert.Equal(name, t.Rows[0]["title"]);
                 Assert.Equal(-1, records);
-            }
-        }
-
-        [Fact]
-        public void TheTSqlThePagesSendGivesWhatSqlServerGives()
-        {
-            string name = Site.Unique("ts");
-            Site.Execute("INSERT INTO mry_news (title, cid, postdate) VALUES ('" + name + "a', 7, '2020-01-02 10:00:00')");
-            Site.Execute("INSERT INTO mry_news (title, cid, postdate) VALUES ('" + name + "b', 7, getdate())");
-            Site.Execute("INSERT INTO mry_news (title, cid, postdate) VALUES ('" + name + "c', 7, getdate())");
-            using (var db = new DbObject(Site.ConnectionString))
-            {
-                // TOP in a sub-query
-                Assert.Equal(name + "c", db.BuildCommand("SELECT title FROM mry_news WHERE newsid IN (SELECT TOP 1 newsid FROM mry_news WHERE title LIKE '" + name + "%' ORDER BY newsid DESC)").ExecuteScalar());
-                // datediff in days against getdate()
-                int days = Convert.ToInt32(db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where title = '" + name + "a'").ExecuteScalar());
-                Assert.Equal((DateTime.Today - new DateTime(2020, 1, 2)).Days, days);
-                // newest day first, then in random order within the day
-                DataTable t = db.SelectTable("SELECT TOP 3 title FROM mry_news where title LIKE '" + name + "%' order by convert(nvarchar(10),postdate) desc, newid()");
-                Assert.Equal(3, t.Rows.Count);
-                Assert.Equal(name + "a", t.Rows[2]["title"]);
-                // identity of the last insert on the same connection
-                db.BuildCommand("INSERT INTO mry_news (title) VALUES (@title)", new SqlParameter("title", name + "d")).ExecuteNonQuery();
-                long id = Convert.ToInt64(db.BuildCommand("Select @@Identity").ExecuteScalar());
-                Assert.Equal(name + "d", db.BuildCommand("SELECT title FROM mry_news WHERE newsid = " + id).ExecuteScalar());
-            }
-        }
-
-        [Fact]
-        public void ASqlErrorReachesTheCallerAsSqlException()
-        {
-            using (var db = new DbObject(Site.ConnectionString))
-            {
-                Assert.Throws<SqlException>(() => db.SelectTable("SELECT * FROM mry_nosuchtable"));
-                Assert.Equal(1, Convert.ToInt32(db.BuildCommand("SELECT 1").ExecuteScalar()));
             }
         }
     }

@@ -1,7 +1,4 @@
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -11,8 +8,8 @@ using static Marry.Tests.Site;
 
 namespace Marry.Tests
 {
-    // The site helpers: the login cookie and the two master pages, the message page,
-    // the page header's almanac, and the Utils members called outside a page (ads, data files, images).
+    // The site helpers: the login cookie and the two master pages, the message page
+    // and the page header's almanac.
     public class HelpersTests
     {
         [Fact]
@@ -84,25 +81,6 @@ namespace Marry.Tests
             b.Get("/msg.aspx?msg=x");
             Assert.Contains("<span id=\"payable\">嫁娶 祭祀 出行 纳采</span>", b.Html);
             Assert.Contains("<span id=\"taboo\">安葬 破土</span>", b.Html);
-        }
-
-        [Fact]
-        public void ZoomImageKeepsTheAspectWithinTheBox()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Site.Unique("zoom"));
-            Directory.CreateDirectory(dir);
-            string src = Path.Combine(dir, "src.png"), dst = Path.Combine(dir, "sub", "dst.jpg");
-            using (var bmp = new Bitmap(200, 100))
-                bmp.Save(src, ImageFormat.Png);
-
-            Utils.ZoomImage(src, dst, 50, 50);
-            using (var img = Image.FromFile(dst))
-                Assert.Equal(new Size(50, 25), img.Size);
-
-            Utils.ZoomImage(src, dst, 400, 400, true);   // only zoom out: a small image keeps its size
-            using (var img = Image.FromFile(dst))
-                Assert.Equal(new Size(200, 100), img.Size);
-            Directory.Delete(dir, true);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 using static Marry.Tests.Site;
@@ -25,8 +27,8 @@ namespace Marry.Tests
                 Site.Execute("insert into mry_ads (keywords, newsid, isnews) values ('HOME-B-" + (i + 1) + "', " + newsids[i] + ", 1)");
         }
 
-        /// <summary>A VIP level above every earlier run's, so the shop is first of its category and of the scrolling strip.</summary>
-        static string TopVip() { return (1000000 + (int)(DateTime.UtcNow - new DateTime(2026, 1, 1)).TotalSeconds).ToString(); }
+        /// <summary>A VIP level above every earlier run's, so the shops made here are the first of their category and of the scrolling strip.</summary>
+        static int TopVip() { return 1000000 + (int)(DateTime.UtcNow - new DateTime(2026, 1, 1)).TotalSeconds; }
 
         static string Block(string html, string id)
         {
@@ -38,6 +40,13 @@ namespace Marry.Tests
             return Convert.ToInt32(Regex.Match(html, "<span id=\"" + span + "\">(\\d+)</span>").Groups[1].Value);
         }
 
+        /// <summary>The shop links ("buid name") of the page's part with that id or class, in their order.</summary>
+        static List<string> Shops(string html, string part)
+        {
+            part = Regex.Match(html, "(?:id|class)=\"" + part + "\">(.*?)</div>", RegexOptions.Singleline).Groups[1].Value;
+            return Regex.Matches(part, "<a href=\"/vip/(\\d+)/\">([^<]*)</a>").Cast<Match>().Select(m => m.Groups[1].Value + " " + m.Groups[2].Value).ToList();
+        }
+
         [Fact]
         public void Home_ShowsBannerSlotsAskCountsAndTopShops()
         {
@@ -46,11 +55,21 @@ namespace Marry.Tests
             for (int i = 0; i < 6; i++) ids[i] = News(tag + "-n" + i);
             Slots(ids);
             Site.Execute("insert into mry_ads (keywords, picurl, url) values ('HOME-A-" + tag + "', '/upload/" + tag + ".jpg', 'http://" + tag + "/')");
-            Site.Execute("insert into mry_businessuser (parentcid, cid, companyname, viplevel, city) values (2, 203, '" + tag + "-shop', " + TopVip() + ", '福州')");
-            Site.Execute("insert into mry_asktopics (subject, isdone) values ('" + tag + "', 1)");
-            int asksBefore = Id("select count(*) from mry_asktopics where ishide = 0");
-
             var b = new Browser();
+            b.Get("/Default.aspx");
+            int asks = Count(b.Html, "askcount"), resolved = Count(b.Html, "resolvecount");
+
+            // one open question, one solved, one solved but hidden
+            Site.Execute("insert into mry_asktopics (subject) values ('" + tag + "')");
+            Site.Execute("insert into mry_asktopics (subject, isdone) values ('" + tag + "', 1)");
+            Site.Execute("insert into mry_asktopics (subject, isdone, ishide) values ('" + tag + "', 1, 1)");
+            // seven shops of one category, each a level above the one before, and a higher one without a name
+            int vip = TopVip();
+            var shops = new List<string>();   // highest first
+            for (int i = 1; i <= 7; i++)
+                shops.Insert(0, Insert("insert into mry_businessuser (parentcid, cid, companyname, viplevel) values (2, 203, '" + tag + "-s" + i + "', " + (vip + i) + ")") + " " + tag + "-s" + i);
+            int unnamed = Insert("insert into mry_businessuser (parentcid, cid, companyname, viplevel) values (2, 203, '', " + (vip + 8) + ")");
+
             b.Get("/Default.aspx");
 
             Assert.Equal(200, b.Status);
@@ -59,10 +78,13 @@ namespace Marry.Tests
             for (int i = 0; i < 5; i++)
                 Assert.Contains("NewsDetail.aspx?id=" + ids[i] + "\">" + tag + "-n" + i + "<", Block(b.Html, "topic" + (i + 1)));
             Assert.Contains(tag + "-n5", Block(b.Html, "topic6"));
-            Assert.True(Count(b.Html, "askcount") >= asksBefore);
-            Assert.True(Count(b.Html, "resolvecount") >= 1 && Count(b.Html, "resolvecount") <= Count(b.Html, "askcount"));
-            Assert.Contains("extinfoshops", b.Html);
-            Assert.Equal(2, Site.Count(b.Html, tag + "-shop")); // top shops of its category and the scrolling strip
+            Assert.Equal(asks + 2, Count(b.Html, "askcount"));
+            Assert.Equal(resolved + 1, Count(b.Html, "resolvecount"));
+            var top = Shops(b.Html, "extinfoshops");   // the six top shops of each category, highest first
+            Assert.Equal(shops.Take(6), top.Take(6));
+            Assert.DoesNotContain(shops[6], top);
+            Assert.Equal(shops, Shops(b.Html, "shopscrolling").Take(7));   // the top eight of all
+            Assert.DoesNotContain("/vip/" + unnamed + "/", b.Html);
         }
 
         [Fact]

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using Xunit;
 
 namespace Marry.Tests
 {
@@ -119,7 +118,7 @@ namespace Marry.Tests
         }
     }
 
-    /// <summary>What the admin pages share: a signed-in admin, LinkButton clicks, the row links of a list, paging.</summary>
+    /// <summary>What the admin pages share: a signed-in admin, LinkButton clicks, the row links of a list.</summary>
     public static class Admin
     {
         public static Browser Sign() { return new Browser().AsAdmin(); }
@@ -147,28 +146,6 @@ namespace Marry.Tests
                     if (m.Success) return m.Groups[1].Value;
                 }
             throw new Exception("no " + command + " in a row with " + text + ":\n" + b.Html);
-        }
-
-        /// <summary>A list of 31 rows tagged "tag-…", searched for keywords (the tag unless given): page 1 shows 30 and links page 2 with the query kept, which shows the last one.</summary>
-        public static void AssertPaging(string listUrl, string tag, string keywords = null)
-        {
-            var b = Sign();
-            string url = listUrl + "?keywords=" + Uri.EscapeDataString(keywords ?? tag);
-            b.Get(url);
-            Assert.Equal(30, Site.Count(b.Html, tag + "-"));
-            Assert.Contains(url + "&amp;page=2", b.Html);
-            b.Get(url + "&page=2");
-            Assert.Equal(1, Site.Count(b.Html, tag + "-"));
-        }
-
-        /// <summary>A keyword nothing matches: the page says so (noData) instead of failing.</summary>
-        public static void FindsNothing(string list)
-        {
-            var b = Sign();
-            b.Get("/admini/" + list + "?keywords=" + Site.Unique("none"));
-            Assert.Equal(200, b.Status);
-            Assert.Matches("<div id=\"[^\"]*noData\">", b.Html);
-            Assert.DoesNotContain("btnDelete", b.Html);
         }
     }
 

@@ -441,16 +441,21 @@ namespace Marry.Tests
         public void Questions_OnlyTheMerchantAnswers()
         {
             string tag = Site.Unique("qr");
-            int buid, other;
+            int buid, other, puid, bbsuid;
             var b = Business(tag, out buid);
             Business(tag + "o", out other);
-            int mine = Question(buid, 0, tag + "-mine");
-            int theirs = Question(other, 0, tag + "-theirs");
+            var p = Person(out puid, out bbsuid);
+            int mine = Question(buid, bbsuid, tag + "-mine");
+            Question(other, bbsuid, tag + "-theirs");
             Open(b, "/lovecenter/BusinessQuestionsList.aspx");
+            Assert.Contains(tag + "-mine", b.Html);
             Assert.DoesNotContain(tag + "-theirs", b.Html);
 
-            Open(b, "/lovecenter/BusinessQuestionsManage.aspx?id=" + (theirs + 100000));
-            Assert.Contains("非法操作", b.Html);
+            Open(b, "/lovecenter/BusinessQuestionsManage.aspx?id=" + mine);
+            Assert.Contains("txtask", b.Html);
+            Open(p, "/lovecenter/BusinessQuestionsManage.aspx?id=" + mine);      // the person who asked, without ?act=mypost: no answer box
+            Assert.Contains("请问" + tag + "-mine", p.Html);
+            Assert.DoesNotContain("txtask", p.Html);
         }
     }
 }

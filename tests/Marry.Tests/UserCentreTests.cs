@@ -154,12 +154,12 @@ namespace Marry.Tests
             var u = SignIn(false);
             u.B.Get("/lovecenter/PersonAlbumEdit.aspx");
             u.B.PostBack("btnOK", "txtalbumname", u.Name + "-wedding", "hidCid", "2", "txtbride", "Mei", "txtbridegroom", "Lei",
-                "txtengagementdate", "2026-05-01", "txtmarrydate", "2026-10-01", "txtcameraman", "Zhou", "txtdescr", "our day", "ddlDisp", "True");
+                "txtengagementdate", "2026-05-01", "txtmarrydate", "2026-10-01", "txtcameraman", "Zhou", "txtdescr", "our day", "ddlDisp", "False");
             Assert.Contains("添加个人相册成功", u.B.Html);
             int first = Id("select albumid from mry_personalbum where albumname = '" + u.Name + "-wedding'");
             Assert.Contains("Photos.aspx?albumid=" + first, u.B.Html);
             u.B.Get("/lovecenter/PersonAlbumEdit.aspx");
-            u.B.PostBack("btnOK", "txtalbumname", u.Name + "-honeymoon", "hidCid", "5", "ddlDisp", "False");
+            u.B.PostBack("btnOK", "txtalbumname", u.Name + "-honeymoon", "hidCid", "5", "ddlDisp", "True");
             int second = Id("select albumid from mry_personalbum where albumname = '" + u.Name + "-honeymoon'");
 
             // edit: the form shows the album; dates and visibility survive a save of the name alone
@@ -171,7 +171,7 @@ namespace Marry.Tests
             Assert.Equal(u.Name + "-ceremony", Site.Scalar("select albumname from mry_personalbum where albumid = " + first));
             Assert.Equal(new DateTime(2026, 10, 1), Convert.ToDateTime(Site.Scalar("select marrydate from mry_personalbum where albumid = " + first)).Date);
             Assert.Equal(2, Id("select cid from mry_personalbum where albumid = " + first));
-            Assert.True(Convert.ToBoolean(Site.Scalar("select isopen from mry_personalbum where albumid = " + first)));
+            Assert.False(Convert.ToBoolean(Site.Scalar("select isopen from mry_personalbum where albumid = " + first)));
             Assert.Equal(u.BbsUid, Id("select bbsuid from mry_personalbum where albumid = " + first));
 
             html = u.B.Get("/lovecenter/Album.aspx");
