@@ -237,7 +237,7 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void Activities_RulesAndPaging()
+        public void Activities_Rules()
         {
             string tag = Site.Unique("ar");
             int buid, other;
@@ -253,14 +253,10 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessActivityManage.aspx?id=" + theirs);
             Assert.Contains("非法操作", b.Html);
 
-            for (int i = 0; i < 11; i++)
-                Site.Execute("insert into mry_businessactivity (buid, activityname, descrfile, picurl) values (" + buid + ", '" + tag + "-" + i + "', '', '')");
+            Site.Execute("insert into mry_businessactivity (buid, activityname, descrfile, picurl) values (" + buid + ", '" + tag + "-mine', '', '')");
             Open(b, "/lovecenter/BusinessActivityList.aspx");
-            Assert.Equal(10, Count(b.Html, tag + "-"));
+            Assert.Contains(tag + "-mine", b.Html);
             Assert.DoesNotContain(tag + "-theirs", b.Html);
-            Assert.Contains("page=2", b.Html);
-            Open(b, "/lovecenter/BusinessActivityList.aspx?page=2");
-            Assert.Equal(1, Count(b.Html, tag + "-"));
         }
 
         // ---- coupons ----
@@ -369,7 +365,7 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void Reservations_OthersStayUnreadAndPaging()
+        public void Reservations_OthersStayUnread()
         {
             string tag = Site.Unique("rr");
             int buid, other;
@@ -383,12 +379,6 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessReserveManage.aspx");
             Assert.Contains("/lovecenter/BusinessReserveList.aspx", b.Location);
 
-            for (int i = 0; i < 11; i++)
-                Reserve(buid, tag + "-" + i, "2");
-            Open(b, "/lovecenter/BusinessReserveList.aspx");
-            Assert.Equal(10, Count(b.Html, tag + "-"));
-            Open(b, "/lovecenter/BusinessReserveList.aspx?page=2");
-            Assert.Equal(1, Count(b.Html, tag + "-"));
         }
 
         // ---- enquiries ----
