@@ -205,7 +205,7 @@ static class Rewriter
         int segStart = 0;
         for (int i = 0; i <= o.Count; i++)
         {
-            if (i < o.Count && !(o[i].Kind == K.Semi)) continue;
+            if (i < o.Count && o[i].Kind != K.Semi) continue;
             int sel = o.FindIndex(segStart, i - segStart, t => t.Is("select"));
             if (sel >= 0)
             {
