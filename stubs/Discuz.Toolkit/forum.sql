@@ -16,7 +16,8 @@ CREATE TABLE [dbo].[dnt_users] (
     [joindate] datetime NOT NULL DEFAULT (getdate()),
     [posts] int NOT NULL DEFAULT (0),
     [credits] int NOT NULL DEFAULT (0),
-    [review] int NOT NULL DEFAULT (0)
+    [review] int NOT NULL DEFAULT (0),
+    [adminid] smallint NOT NULL DEFAULT (0)
 )
 GO
 
@@ -62,9 +63,10 @@ CREATE TABLE [dbo].[dnt_posts1] (
 GO
 
 -- The forum user (uid 1). password is the MD5 of '123456' as Discuz!NT keeps it (lower-case hex);
--- review 4 lists the user in the admin's person-user list (`review & 4 > 0`).
-INSERT INTO [dbo].[dnt_users] ([username], [nickname], [password], [email], [review])
-VALUES ('tester', 'tester', 'e10adc3949ba59abbe56e057f20f883e', 'tester@example.com', 4)
+-- review 4 lists the user in the admin's person-user list (`review & 4 > 0`);
+-- adminid 1 makes the user the forum's administrator, whom /admini/ lets in.
+INSERT INTO [dbo].[dnt_users] ([username], [nickname], [password], [email], [review], [adminid])
+VALUES ('tester', 'tester', 'e10adc3949ba59abbe56e057f20f883e', 'tester@example.com', 4, 1)
 GO
 
 INSERT INTO [dbo].[dnt_userfields] ([uid], [location]) VALUES (1, '')

@@ -24,9 +24,16 @@ namespace Marry.Tests
 
             // the next request takes the user from the cookie (the test login only runs without one)
             string name = Site.Unique("u");
-            cookie.Value = Regex.Replace(Regex.Replace(cookie.Value, "uname=[^&]*", "uname=" + name), "utype=0", "utype=1");
+            b = new Browser().AsUser(1, 1, 1, name);
             b.Get("/lovecenter/SysMessage.aspx?msg=hello");
             Assert.Contains("<span id=\"uname\">" + name + "</span>（商家）", b.Html);
+
+            // a cookie changed by hand fails its signature: the user is not taken from it
+            cookie = b.Cookies.GetCookies(new Uri(Site.Url))["islogined"];
+            cookie.Value = Regex.Replace(cookie.Value, "uname=[^&]*", "uname=x" + name);
+            b.Get("/lovecenter/SysMessage.aspx?msg=hello");
+            Assert.DoesNotContain("x" + name, b.Html);
+            Assert.Contains("<span id=\"uname\">testuser</span>", b.Html);
         }
 
         [Fact]
@@ -43,9 +50,15 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void AdminMasterEndsTheResponseWithoutTheCookie()
+        public void AdminMasterEndsTheResponseWithoutTheCookieOrForAMember()
         {
             var b = new Browser();
+            b.Get("/admini/Default.aspx");
+            Assert.Equal(200, b.Status);
+            Assert.Equal("", b.Html);
+
+            // a signed-in member who is not the forum's administrator
+            b = new Browser().AsUser(2, 0, 1, "member");
             b.Get("/admini/Default.aspx");
             Assert.Equal(200, b.Status);
             Assert.Equal("", b.Html);

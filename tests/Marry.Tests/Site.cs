@@ -158,17 +158,20 @@ namespace Marry.Tests
         public int Status;
         public string ContentType = "";
 
-        /// <summary>Signs in as the admin: the master page of /admini/ only asks for the login cookie.</summary>
+        /// <summary>Signs in as the admin: the seeded forum user 1, whom the forum marks as its administrator (adminid 1).</summary>
         public Browser AsAdmin()
         {
-            Cookies.Add(new Cookie("islogined", "admin", "/", "127.0.0.1"));
-            return this;
+            return AsUser(1, 0, 1, "tester");
         }
 
-        /// <summary>Signs in as Utils.Login writes the cookie (utype 0 person, 1 business; uid = puid or buid).</summary>
+        /// <summary>Signs in as Utils.Login writes the cookie (utype 0 person, 1 business; uid = puid or buid), signed with web.config's login_key.</summary>
         public Browser AsUser(int bbsuid, int utype, int uid, string uname)
         {
-            Cookies.Add(new Cookie("islogined", "userid=" + bbsuid + "&utype=" + utype + "&uid=" + uid + "&uname=" + uname + "&expires=1000", "/", "127.0.0.1"));
+            string key = Regex.Match(File.ReadAllText(Path.Combine(Site.WebDir, "web.config")), "key=\"login_key\" value=\"([^\"]*)\"").Groups[1].Value;
+            string sign;
+            using (var hmac = new System.Security.Cryptography.HMACSHA256(Encoding.UTF8.GetBytes(key)))
+                sign = BitConverter.ToString(hmac.ComputeHash(Encoding.UTF8.GetBytes(bbsuid + "|" + utype + "|" + uid + "|" + uname + "|1000"))).Replace("-", "");
+            Cookies.Add(new Cookie("islogined", "userid=" + bbsuid + "&utype=" + utype + "&uid=" + uid + "&uname=" + uname + "&expires=1000&sign=" + sign, "/", "127.0.0.1"));
             return this;
         }
 

@@ -28,7 +28,7 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
 
     protected void Page_Init(object sender, EventArgs e)
     {
-        if (Request.Cookies["islogined"] == null)
+        if (!Utils.IsAdmin)
         {
             Response.End();
         }

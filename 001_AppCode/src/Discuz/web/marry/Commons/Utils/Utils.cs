@@ -21,7 +21,7 @@ public static class Utils
 {
 	#region 登录
 
-	/// <summary>登录 Cookie 名称(后台 Admin_MasterPage 也检查它)</summary>
+	/// <summary>登录 Cookie 名称</summary>
 	private const string LOGIN_COOKIE = "islogined";
 
 	/// <summary>
@@ -40,6 +40,7 @@ public static class Utils
 		cookie.Values["uid"] = uid.ToString();
 		cookie.Values["uname"] = HttpUtility.UrlEncode(uname ?? "");
 		cookie.Values["expires"] = expires.ToString();
+		cookie.Values["sign"] = SignLogin(cookie);
 		cookie.Path = "/";
 		if (expires > 0)
 			cookie.Expires = DateTime.Now.AddMinutes(expires);
@@ -61,6 +62,19 @@ public static class Utils
 		get { return GetLoginedUserDescr() != null; }
 	}
 
+	/// <summary>已登录用户是否论坛管理员(dnt_users.adminid = 1)；后台 Admin_MasterPage 只许管理员进入</summary>
+	public static bool IsAdmin
+	{
+		get
+		{
+			LoginedUserDescription user = GetLoginedUserDescr();
+			if (user == null)
+				return false;
+			using (DbObject db = new DbObject(ConfigurationManager.ConnectionStrings["forum"].ConnectionString))
+				return Convert.ToInt32(db.BuildCommand("SELECT adminid FROM dnt_users WHERE uid = @uid", new SqlParameter("uid", user.bbsUid)).ExecuteScalar()) == 1;
+		}
+	}
+
 	/// <summary>
 	/// 取得已登录用户的信息，未登录返回 null
 	/// </summary>
@@ -72,7 +86,7 @@ public static class Utils
 			return user;
 
 		HttpCookie cookie = context.Request.Cookies[LOGIN_COOKIE];
-		if (cookie == null)
+		if (cookie == null || cookie.Values["sign"] != SignLogin(cookie))
 			return null;
 		int userid, utype, uid, expires;
 		if (!int.TryParse(cookie.Values["userid"], out userid) || !int.TryParse(cookie.Values["utype"], out utype) || !int.TryParse(cookie.Values["uid"], out uid))
@@ -87,6 +101,16 @@ public static class Utils
 		user.expires = expires;
 		context.Items[LOGIN_COOKIE] = user;
 		return user;
+	}
+
+	/// <summary>
+	/// 登录 Cookie 各项的签名(HMAC-SHA256，密钥为 web.config 的 login_key)，改动过的 Cookie 验不过
+	/// </summary>
+	private static string SignLogin(HttpCookie cookie)
+	{
+		string data = string.Join("|", cookie.Values["userid"], cookie.Values["utype"], cookie.Values["uid"], HttpUtility.UrlDecode(cookie.Values["uname"] ?? ""), cookie.Values["expires"]);
+		using (System.Security.Cryptography.HMACSHA256 hmac = new System.Security.Cryptography.HMACSHA256(Encoding.UTF8.GetBytes(ConfigurationManager.AppSettings["login_key"])))
+			return BitConverter.ToString(hmac.ComputeHash(Encoding.UTF8.GetBytes(data))).Replace("-", "");
 	}
 
 	/// <summary>
