@@ -24,6 +24,8 @@ namespace Marry.Tests
             Assert.True(File.Exists(Upfile(picurl)));   // the logo, saved under uploadfiles
             b.Get("/admini/Mry_friendlinksManage.aspx");
             Admin.ClickFiles(b, "btnOK", NoUpload(), "txtsitename", tag + "-two", "txturl", "https://two.example.com");
+            b.Get("/admini/Mry_friendlinksManage.aspx");
+            Admin.ClickFiles(b, "btnOK", NoUpload(), "txtsitename", "O'Brien " + tag, "txturl", "https://obrien.example.com");
 
             b.Get("/admini/Mry_friendlinkslist.aspx");
             Admin.Click(b, "btnSearch", "txtKeywords", tag);
@@ -43,6 +45,12 @@ namespace Marry.Tests
             Assert.Contains("删除友情链接成功", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_friendlinks where sitename = '" + tag + "-two'"));
             Assert.Equal(1, Id("select count(*) from mry_friendlinks where sitename = '" + tag + "-first'"));
+
+            b.Get("/admini/Mry_friendlinkslist.aspx");
+            Admin.Click(b, "btnSearch", "txtKeywords", "O'Brien " + tag);   // a quote in the search text
+            Assert.Equal(200, b.Status);
+            Assert.Contains("https://obrien.example.com", b.Html);
+            Assert.DoesNotContain(tag + "-first", b.Html);
         }
 
         [Fact]

@@ -244,10 +244,10 @@ namespace Marry.Tests
             // the describe form lists both new photos
             Assert.Equal(2, Count(u.B.Html, "$hidID\""));
             var names = Regex.Matches(u.B.Html, "name=\"([^\"]*\\$txtDescr)\"");
-            u.B.PostBack("btnOK", names[0].Groups[1].Value, u.Name + "-d1", names[1].Groups[1].Value, u.Name + "-d2");
+            u.B.PostBack("btnOK", names[0].Groups[1].Value, u.Name + "-d1's", names[1].Groups[1].Value, u.Name + "-d2");
             Assert.Contains("成功上传照片", u.B.Html);
             Assert.Contains("Photos.aspx?albumid=" + album, u.B.Html);
-            one = Id("select photoid from " + photo + " where descr = '" + u.Name + "-d1'");
+            one = Id("select photoid from " + photo + " where descr = '" + u.Name + "-d1''s'");   // a quote in the text is kept
             two = Id("select photoid from " + photo + " where descr = '" + u.Name + "-d2'");
             return album;
         }

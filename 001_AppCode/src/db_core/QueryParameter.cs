@@ -106,14 +106,18 @@ namespace Marry.DAL
 			}
 			if(this._Operator==QueryMethodOperator.IsIn) {temp5="(";temp6=")";}
 
+			//字符串值中的单引号写成两个，值不会跳出引号
+			string quote = temp5;
+			string Literal(object value) { return quote == "'" ? value.ToString().Replace("'", "''") : value.ToString(); }
+
 			if(this._IsBetween)
 			{
-				temp2=temp2+ temp5+this._BetweenValue1.ToString()+temp6;
-				temp3=temp3+ temp5+this._BetweenValue2.ToString()+temp6;
+				temp2=temp2+ temp5+Literal(this._BetweenValue1)+temp6;
+				temp3=temp3+ temp5+Literal(this._BetweenValue2)+temp6;
 				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +temp2 +" AND "+temp3+" "+this._rightExtends;
 			}
 
-			temp1= temp1+ temp5+this._ColumnValue.ToString()+temp6;
+			temp1= temp1+ temp5+Literal(this._ColumnValue)+temp6;
 			
 
 			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+temp1+this._rightExtends;

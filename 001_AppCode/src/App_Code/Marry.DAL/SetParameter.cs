@@ -1,6 +1,8 @@
+using System;
+
 namespace Marry.DAL
 {
-	/// <summary>UPDATE 的 SET 项：ToString() 返回 "col=value"(字符串加引号)</summary>
+	/// <summary>UPDATE 的 SET 项：ToString() 返回 "col=value"(字符串加引号，其中的单引号写成两个)</summary>
 	public class SetParameter
 	{
 		protected string _ColumnName;
@@ -22,7 +24,7 @@ namespace Marry.DAL
 		public override string ToString()
 		{
 			string quote = this._DataType == SetDataType.String ? "'" : "";
-			return this._ColumnName + "=" + quote + this._ColumnValue + quote;
+			return this._ColumnName + "=" + quote + (quote == "'" ? Convert.ToString(this._ColumnValue).Replace("'", "''") : this._ColumnValue) + quote;
 		}
 	}
 }
