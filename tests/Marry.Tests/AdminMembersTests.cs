@@ -169,15 +169,17 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void DeletingTheCoverPhotoGivesTheAlbumTheNextCover()
+        public void DeletingAPhotoCountsItOut_AndTheCoverGivesTheAlbumTheNextCover()
         {
             string d = Site.Unique("phd");
             int album = Album(1, d, d + "-1.jpg");
-            Site.Execute("UPDATE mry_personalbum SET photocount = 2 WHERE albumid = " + album);
-            foreach (var n in new[] { "-1", "-2" })
+            Site.Execute("UPDATE mry_personalbum SET photocount = 3 WHERE albumid = " + album);
+            foreach (var n in new[] { "-1", "-2", "-3" })
                 Site.Execute("INSERT INTO mry_personphoto (albumid, puid, photourl, descr) VALUES (" + album + ", 1, '" + d + n + ".jpg', '" + d + "')");
             var b = Admin.Sign();
             b.Get("/admini/Mry_personphotolist.aspx?keywords=" + d);
+            b.DoPostBack(Admin.RowCommand(b, d + "-3.jpg", "btnDelete"), "");   // not the cover
+            Assert.Equal(1, Id("SELECT COUNT(*) FROM mry_personalbum WHERE albumid = " + album + " AND picurl = '" + d + "-1.jpg' AND photocount = 2"));
             b.DoPostBack(Admin.RowCommand(b, d + "-1.jpg", "btnDelete"), "");
             Assert.Contains("Mry_personphotolist.aspx", b.Location);
             Assert.DoesNotContain(d + "-1.jpg", b.Html);

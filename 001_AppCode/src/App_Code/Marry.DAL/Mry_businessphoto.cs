@@ -47,10 +47,10 @@ namespace Marry.DAL
                 {
                     businessAlbumDetail.picurl = result.ToString();
                 }
-
-                businessAlbumDetail.photocount--;
-                businessAlbumBll.Update(businessAlbumDetail);
             }
+
+            businessAlbumDetail.photocount--;
+            businessAlbumBll.Update(businessAlbumDetail);
 
             return photoDetail.albumid;
         }

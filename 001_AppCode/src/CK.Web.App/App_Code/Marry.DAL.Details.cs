@@ -263,9 +263,9 @@ namespace Marry.DAL
 				{
 					album.picurl = obj.ToString();
 				}
-				album.photocount--;
-                personalbum.Update(album);
 			}
+			album.photocount--;
+			personalbum.Update(album);
 			return photo.albumid;
 		}
 	}
