@@ -33,10 +33,10 @@ public partial class CssTest : System.Web.UI.Page
         float t = 0f;
         switch (mode)
         {
-            case MakeThumbnailLockMode.MT_LOCKHEIGHT:
+            case MakeThumbnailLockMode.MT_LOCKWIDTH:
                 toheight = originalImage.Height * width / originalImage.Width;
                 break;
-            case MakeThumbnailLockMode.MT_LOCKWIDTH:
+            case MakeThumbnailLockMode.MT_LOCKHEIGHT:
                 towidth = originalImage.Width * height / originalImage.Height;
                 break;
             case MakeThumbnailLockMode.MT_LOCK_MIN:

@@ -82,10 +82,10 @@ public class ImageZoom
 		int oh = srcImage.Height;
 		switch(mode)
 		{
-		case MakeThumbnailLockMode.MT_LOCKHEIGHT:
+		case MakeThumbnailLockMode.MT_LOCKWIDTH:
 			toheight = srcImage.Height * width / srcImage.Width;
 			break;
-		case MakeThumbnailLockMode.MT_LOCKWIDTH:
+		case MakeThumbnailLockMode.MT_LOCKHEIGHT:
 			towidth = srcImage.Width * height / srcImage.Height;
 			break;
 		case MakeThumbnailLockMode.MT_LOCK:
