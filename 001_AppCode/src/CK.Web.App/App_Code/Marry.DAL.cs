@@ -152,7 +152,7 @@ namespace Marry.DAL.EntityBase
 			mry_businessquestionsDetails.ip=System.Convert.ToString(dt["ip"]);
 			mry_businessquestionsDetails.postdate=System.Convert.ToDateTime(dt["postdate"]);
 			mry_businessquestionsDetails.ask=System.Convert.ToString(dt["ask"]);
-			mry_businessquestionsDetails.askdate=System.Convert.ToDateTime(dt["askdate"]);
+			mry_businessquestionsDetails.askdate=System.Convert.ToDateTime(dt["askdate"] is System.DBNull ? null : dt["askdate"]);
 			mry_businessquestionsDetails.readed=System.Convert.ToBoolean(dt["readed"]);
 			return mry_businessquestionsDetails;
 		}

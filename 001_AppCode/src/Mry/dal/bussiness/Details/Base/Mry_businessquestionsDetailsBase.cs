@@ -192,7 +192,7 @@ namespace Marry.DAL.Details.Base
             this._ip = Convert.ToString(dataRow.Table.Columns["ip"] == null ? "" : dataRow["ip"]);
             this._postdate = Convert.ToDateTime(dataRow.Table.Columns["postdate"] == null ? null : dataRow["postdate"]);
             this._ask = Convert.ToString(dataRow.Table.Columns["ask"] == null ? "" : dataRow["ask"]);
-            this._askdate = Convert.ToDateTime(dataRow.Table.Columns["askdate"] == null ? null : dataRow["askdate"]);
+            this._askdate = Convert.ToDateTime(dataRow.Table.Columns["askdate"] == null || dataRow["askdate"] is DBNull ? null : dataRow["askdate"]);
             this._readed = Convert.ToBoolean(dataRow.Table.Columns["readed"] == null ? false : dataRow["readed"]);
         }
 
