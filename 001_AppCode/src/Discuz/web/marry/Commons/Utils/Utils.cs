@@ -595,26 +595,28 @@ public static class Utils
 
 		// Mono 的 SmtpClient 不读 web.config 的投递方式：按 mailSettings 设置，相对的投递目录按网站根目录计
 		SmtpSection smtp = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
-		SmtpClient client = new SmtpClient();
-		if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+		using (SmtpClient client = new SmtpClient())
+		using (MailMessage mail = new MailMessage())
 		{
-			string dir = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
-			if (!Path.IsPathRooted(dir))
-				dir = HttpContext.Current.Server.MapPath("~/" + dir);
-			Directory.CreateDirectory(dir);
-			client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
-			client.PickupDirectoryLocation = dir;
-		}
+			if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+			{
+				string dir = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
+				if (!Path.IsPathRooted(dir))
+					dir = HttpContext.Current.Server.MapPath("~/" + dir);
+				Directory.CreateDirectory(dir);
+				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+				client.PickupDirectoryLocation = dir;
+			}
 
-		MailMessage mail = new MailMessage();
-		mail.From = new MailAddress(smtp != null && !string.IsNullOrEmpty(smtp.From) ? smtp.From : "service@localhost");
-		mail.To.Add(email);
-		mail.SubjectEncoding = Encoding.UTF8;
-		mail.BodyEncoding = Encoding.UTF8;
-		mail.Subject = "您收到一条新的咨询留言：" + question.postuname;
-		mail.Body = string.Format("留言人：{0}\r\n电话：{1}\r\nQQ：{2}\r\nMSN：{3}\r\nEmail：{4}\r\n时间：{5}\r\nIP：{6}\r\n\r\n{7}\r\n",
-			question.postuname, question.tel, question.qq, question.msn, question.email, question.postdate, question.ip, question.content);
-		client.Send(mail);
+			mail.From = new MailAddress(smtp != null && !string.IsNullOrEmpty(smtp.From) ? smtp.From : "service@localhost");
+			mail.To.Add(email);
+			mail.SubjectEncoding = Encoding.UTF8;
+			mail.BodyEncoding = Encoding.UTF8;
+			mail.Subject = "您收到一条新的咨询留言：" + question.postuname;
+			mail.Body = string.Format("留言人：{0}\r\n电话：{1}\r\nQQ：{2}\r\nMSN：{3}\r\nEmail：{4}\r\n时间：{5}\r\nIP：{6}\r\n\r\n{7}\r\n",
+				question.postuname, question.tel, question.qq, question.msn, question.email, question.postdate, question.ip, question.content);
+			client.Send(mail);
+		}
 	}
 
 	#endregion
