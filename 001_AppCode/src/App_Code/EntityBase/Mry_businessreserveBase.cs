@@ -139,11 +139,11 @@ namespace Marry.DAL.EntityBase
 
 		public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_businessreserve", "reserveid", "", "reserveid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_businessreserve", "reserveid", "", "reserveid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 		public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_businessreserve", "reserveid", fields, "reserveid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_businessreserve", "reserveid", fields, "reserveid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 		public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize)
 		{

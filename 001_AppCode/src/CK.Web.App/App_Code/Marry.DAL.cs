@@ -166,7 +166,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns>通用业务咨询数据表 数据表</returns>
 		public System.Data.DataTable GetDataSource(int PageIndex,int PageSize,ref int RecordCount,ref int PageCount,Marry.DAL.QueryParamsCollection qpc)
 		{
-			return Page("mry_businessquestions","questionid","","questionid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+			return Page("mry_businessquestions","questionid","","questionid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 		}
 
 		/// <summary>获取 通用业务咨询数据表 分页数据表</summary>
@@ -179,7 +179,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns>通用业务咨询数据表 数据表</returns>
 		public System.Data.DataTable GetDataSource(int PageIndex,int PageSize,string fields,ref int RecordCount,ref int PageCount,Marry.DAL.QueryParamsCollection qpc)
 		{
-			return Page("mry_businessquestions","questionid",fields,"questionid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+			return Page("mry_businessquestions","questionid",fields,"questionid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 		}
 
 		/// <summary>返回一页的源(PagedDataSource)</summary>
@@ -481,7 +481,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns>信息评论数据表 数据表</returns>
 		public System.Data.DataTable GetDataSource(int PageIndex,int PageSize,ref int RecordCount,ref int PageCount,Marry.DAL.QueryParamsCollection qpc)
 		{
-			return Page("mry_newscomment","commentid","","commentid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+			return Page("mry_newscomment","commentid","","commentid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 		}
 
 		/// <summary>获取 信息评论数据表 分页数据表</summary>
@@ -494,7 +494,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns>信息评论数据表 数据表</returns>
 		public System.Data.DataTable GetDataSource(int PageIndex,int PageSize,string fields,ref int RecordCount,ref int PageCount,Marry.DAL.QueryParamsCollection qpc)
 		{
-			return Page("mry_newscomment","commentid",fields,"commentid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+			return Page("mry_newscomment","commentid",fields,"commentid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 		}
 
 		/// <summary>返回一页的源(PagedDataSource)</summary>

@@ -115,7 +115,7 @@ namespace Marry.DAL.EntityBase
 
         public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_personphoto","photoid", fields, "photoid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_personphoto","photoid", fields, "photoid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
 
         public DataTable GetDataSource(QueryParamsCollection qpc)

@@ -112,7 +112,7 @@ namespace Marry.DAL.EntityBase
 		///</summary>
 		public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_businessalbum", "albumid", "", "albumid desc", qpc.ToString().Replace("where",""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_businessalbum", "albumid", "", "albumid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace Marry.DAL.EntityBase
 		///</summary>
 		public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_businessalbum", "albumid", fields, "albumid desc", qpc.ToString().Replace("where",""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_businessalbum", "albumid", fields, "albumid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		/// <summary>

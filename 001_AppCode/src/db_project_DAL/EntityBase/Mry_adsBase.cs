@@ -135,7 +135,7 @@ public Mry_adsDetails GetDetails(int adid)
 /// </summary>
 public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount,QueryParamsCollection qpc)
 {
-	return this.Page("mry_ads", "adid","", "adid desc", qpc.ToString().Replace("where", ""),PageIndex, PageSize, ref RecordCount, ref PageCount);
+	return this.Page("mry_ads", "adid","", "adid desc", qpc.ToString(),PageIndex, PageSize, ref RecordCount, ref PageCount);
 }
 //
 /// <summary>
@@ -144,7 +144,7 @@ public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount,
 /// </summary>
 public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount,QueryParamsCollection qpc)
 {
-	return this.Page("mry_ads", "adid",fields, "adid desc", qpc.ToString().Replace("where", ""),PageIndex, PageSize, ref RecordCount, ref PageCount);
+	return this.Page("mry_ads", "adid",fields, "adid desc", qpc.ToString(),PageIndex, PageSize, ref RecordCount, ref PageCount);
 }
 /// <summary>
 ///获得Mry_adsDetails对象PagedDataSource形式的数据

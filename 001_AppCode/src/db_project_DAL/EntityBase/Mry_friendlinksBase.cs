@@ -130,7 +130,7 @@ public Mry_friendlinksDetails GetDetails(int flid)
 /// </summary>
 public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount,QueryParamsCollection qpc)
 {
-	return this.Page("mry_friendlinks", "flid","", "flid desc", qpc.ToString().Replace("where", ""),PageIndex, PageSize, ref RecordCount, ref PageCount);
+	return this.Page("mry_friendlinks", "flid","", "flid desc", qpc + "",PageIndex, PageSize, ref RecordCount, ref PageCount);
 }
 //
 /// <summary>
@@ -139,7 +139,7 @@ public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount,
 /// </summary>
 public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount,QueryParamsCollection qpc)
 {
-	return this.Page("mry_friendlinks", "flid",fields, "flid desc", qpc.ToString().Replace("where", ""),PageIndex, PageSize, ref RecordCount, ref PageCount);
+	return this.Page("mry_friendlinks", "flid",fields, "flid desc", qpc + "",PageIndex, PageSize, ref RecordCount, ref PageCount);
 }
 /// <summary>
 ///获得Mry_friendlinksDetails对象PagedDataSource形式的数据
@@ -180,7 +180,7 @@ public DataTable GetDataSource()
 /// </summary>
 public DataTable GetDataSource(QueryParamsCollection qpc)
 {
-	return SelectTable("SELECT * FROM [mry_friendlinks] " + qpc.ToString() + " ORDER BY flid DESC");
+	return SelectTable("SELECT * FROM [mry_friendlinks] " + qpc + " ORDER BY flid DESC");
 }
 
 /// <summary>
@@ -243,7 +243,7 @@ public List<Mry_friendlinksDetails> GetDataSourceLST()
 /// </summary>
 public List<Mry_friendlinksDetails> GetDataSourceLST(QueryParamsCollection qpc)
 {
-	DataTable dt = SelectTable("SELECT * FROM [mry_friendlinks] " + qpc.ToString() + " ORDER BY flid DESC");
+	DataTable dt = SelectTable("SELECT * FROM [mry_friendlinks] " + qpc + " ORDER BY flid DESC");
 
 	List<Mry_friendlinksDetails> list = new List<Mry_friendlinksDetails>();
 

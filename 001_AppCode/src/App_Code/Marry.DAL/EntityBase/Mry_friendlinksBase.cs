@@ -139,7 +139,7 @@ namespace Marry.DAL.EntityBase
 		/// </summary>
 		public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return base.Page("mry_friendlinks", "flid", "", "flid desc", qpc.ToString().Replace("where",""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return base.Page("mry_friendlinks", "flid", "", "flid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		/// <summary>
@@ -147,7 +147,7 @@ namespace Marry.DAL.EntityBase
 		/// </summary>
 		public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return base.Page("mry_friendlinks", "flid", fields, "flid desc", qpc.ToString().Replace("where",""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return base.Page("mry_friendlinks", "flid", fields, "flid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		#region GetDataSource(int CurrentPageIndex, int PageSize)

@@ -162,12 +162,12 @@ namespace Marry.DAL.EntityBase
 
         public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_personalbum","albumid","","albumid desc",qpc.ToString().Replace("where", ""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+            return Page("mry_personalbum","albumid","","albumid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
         }
 
         public DataTable GetDataSource(int PageIndex, int PageSize,string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_personalbum","albumid", fields, "albumid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_personalbum","albumid", fields, "albumid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
         
         public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize)

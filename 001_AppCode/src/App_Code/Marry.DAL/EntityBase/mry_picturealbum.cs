@@ -111,12 +111,12 @@ public Mry_picturealbumDetails GetDetails(
 		
 		public DataTable GetDataSource(int PageIndex,int PageSize,ref int RecordCount,ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_picturealbum","albumid","","albumid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+            return Page("mry_picturealbum","albumid","","albumid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
         }
 		
 		public DataTable GetDataSource(int PageIndex,int PageSize,string fields,ref int RecordCount,ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_picturealbum","albumid",fields,"albumid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+            return Page("mry_picturealbum","albumid",fields,"albumid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
         }
 
 		public System.Web.UI.WebControls.PagedDataSource GetDataSource(int CurrentPageIndex,int PageSize)

@@ -159,7 +159,7 @@ namespace Marry.DAL.EntityBase
         /// <returns>数据集(DataTable)</returns>        
         public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_askposts", "postid", "", "postid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_askposts", "postid", "", "postid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
         /// <summary>
         /// 得到数据集(DataTable)
@@ -173,7 +173,7 @@ namespace Marry.DAL.EntityBase
         /// <returns>数据集(DataTable)</returns>
         public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
         {
-            return Page("mry_askposts", "postid", fields, "postid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_askposts", "postid", fields, "postid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
 
         /// <summary>

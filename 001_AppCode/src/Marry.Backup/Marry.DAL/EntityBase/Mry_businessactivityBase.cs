@@ -109,7 +109,7 @@ namespace Marry.DAL.EntityBase
         {
 
             return this.Page("mry_businessactivity", "activityid", "", "activityid desc"
-                                                                , qpc.ToString().Replace("where", "")
+                                                                , qpc.ToString()
                                                                 , PageIndex, PageSize
                                                                 , ref RecordCount, ref PageCount);
 
@@ -119,7 +119,7 @@ namespace Marry.DAL.EntityBase
 
 
             return this.Page("mry_businessactivity", "activityid", fields, "activityid desc"
-                                                                , qpc.ToString().Replace("where", "")
+                                                                , qpc.ToString()
                                                                 , PageIndex, PageSize
                                                                 , ref RecordCount, ref PageCount);
 

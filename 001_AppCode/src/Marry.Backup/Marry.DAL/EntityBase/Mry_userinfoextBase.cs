@@ -84,7 +84,7 @@ namespace Marry.DAL.EntityBase
         {
 
             return this.Page("mry_userinfoext", "uid", "", "uid desc"
-                                                                , qpc.ToString().Replace("where", "")
+                                                                , qpc.ToString()
                                                                 , PageIndex, PageSize
                                                                 , ref RecordCount, ref PageCount);
 
@@ -94,7 +94,7 @@ namespace Marry.DAL.EntityBase
 
 
             return this.Page("mry_userinfoext", "uid", fields, "uid desc"
-                                                                , qpc.ToString().Replace("where", "")
+                                                                , qpc.ToString()
                                                                 , PageIndex, PageSize
                                                                 , ref RecordCount, ref PageCount);
 

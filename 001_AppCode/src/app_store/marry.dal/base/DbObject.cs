@@ -100,7 +100,7 @@ namespace Marry.DAL.Base
 			return dt;
 		}
 
-		/// <summary>分页(ROW_NUMBER)。table 可为表、视图或 "(select ...) as t"；pageIndex 从1开始,0为第一页；RecordCount 传入 -1 时不统计</summary>
+		/// <summary>分页(ROW_NUMBER)。table 可为表、视图或 "(select ...) as t"；pageIndex 从1开始,0为第一页；where 可带开头的 where(即 QueryParamsCollection.ToString())；RecordCount 传入 -1 时不统计</summary>
 		public DataTable Page(string table, string pkField, string fields, string orderBy, string where, int pageIndex, int pageSize, ref int RecordCount, ref int PageCount)
 		{
 			where = System.Text.RegularExpressions.Regex.Replace(where ?? "", @"^\s*where\b", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim();

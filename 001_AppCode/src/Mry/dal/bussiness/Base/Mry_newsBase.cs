@@ -193,7 +193,7 @@ namespace Marry.DAL.EntityBase
         /// <returns>带分页数的DataTable类型的数据集</returns>
         public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, Marry.DAL.QueryParamsCollection qpc)
         {
-            return Page("mry_news", "newsid", "", "newsid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_news", "newsid", "", "newsid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace Marry.DAL.EntityBase
         /// <returns>带分页数的DataTable类型的数据集</returns>
         public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, Marry.DAL.QueryParamsCollection qpc)
         {
-            return Page("mry_news", "newsid", fields, "newsid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+            return Page("mry_news", "newsid", fields, "newsid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
         }
 
         /// <summary>

@@ -193,7 +193,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns></returns>
 		public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_personuser", "puid", "", "puid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_personuser", "puid", "", "puid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		/// <summary>
@@ -208,7 +208,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns></returns>
 		public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_personuser", "puid", fields, "puid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_personuser", "puid", fields, "puid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 
 		/// <summary>

@@ -202,7 +202,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns></returns>
 		public DataTable GetDataSource(int PageIndex, int PageSize, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_asktopics", "topcid", "", "topcid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_asktopics", "topcid", "", "topcid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 		/// <summary>
 		/// 分页获取数据列表
@@ -216,7 +216,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns></returns>
 		public DataTable GetDataSource(int PageIndex, int PageSize, string fields, ref int RecordCount, ref int PageCount, QueryParamsCollection qpc)
 		{
-			return Page("mry_asktopics", "topcid", fields, "topcid desc", qpc.ToString().Replace("where", ""), PageIndex, PageSize, ref RecordCount, ref PageCount);
+			return Page("mry_asktopics", "topcid", fields, "topcid desc", qpc.ToString(), PageIndex, PageSize, ref RecordCount, ref PageCount);
 		}
 		/// <summary>
 		/// 作用于PageDataSourceControl分页数据

@@ -314,7 +314,7 @@ namespace Marry.DAL.EntityBase
 	    /// <returns></returns>
 	    public DataTable GetDataSource(int PageIndex,int PageSize,ref int RecordCount,ref int PageCount,QueryParamsCollection qpc)
 	    {		
-		    return Page("dnt_topics","tid","","tid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+		    return Page("dnt_topics","tid","","tid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 	    }
 
 	    /// <summary>
@@ -329,7 +329,7 @@ namespace Marry.DAL.EntityBase
 	    /// <returns></returns>
 	    public DataTable GetDataSource(int PageIndex,int PageSize,string fields,ref int RecordCount,ref int PageCount,QueryParamsCollection qpc)
 	    {		
-		    return Page("dnt_topics","tid",fields,"tid desc",qpc.ToString().Replace("where",""),PageIndex,PageSize,ref RecordCount,ref PageCount);
+		    return Page("dnt_topics","tid",fields,"tid desc",qpc.ToString(),PageIndex,PageSize,ref RecordCount,ref PageCount);
 	    }
     
 	    /// <summary>
