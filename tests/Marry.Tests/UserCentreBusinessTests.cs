@@ -316,6 +316,7 @@ namespace Marry.Tests
             Open(b, "/lovecenter/BusinessCouponManage.aspx");
             b.PostBackFiles("btnOK", Upload("c.txt", new byte[] { 1 }), "txttitle", tag + "-txt");
             Assert.Contains("错误的文件类型", b.Html);
+            Assert.Equal(0, Id("select count(*) from mry_businesscoupon where title = '" + tag + "-txt'"));   // nothing stored
         }
 
         // ---- reservations received ----

@@ -277,6 +277,9 @@ namespace Marry.Tests
             u.B.PostBack("btnOK", "txtdescr", u.Name + "-changed");
             Assert.Contains("修改个人相片成功", u.B.Html);
             Assert.Equal(u.Name + "-changed", Site.Scalar("select descr from mry_personphoto where photoid = " + two));
+            u.B.Get("/lovecenter/PhotoEdit.aspx");   // the form without a photo saves nothing and stays up
+            u.B.PostBack("btnOK");
+            Assert.Equal(200, u.B.Status);
             u.B.Get("/lovecenter/PhotoEdit.aspx?id=" + two);
             u.B.PostBack("btnSetSurface");
             Assert.Contains("已成功设置为封面", u.B.Html);

@@ -60,6 +60,14 @@ public partial class lovecenter_Album : System.Web.UI.Page
                         return;
                     }
 
+                    //只能删除自己的相册
+                    Marry.DAL.Details.Mry_personalbumDetails album = _Mry_personalbum.GetDetails(Convert.ToInt32(e.CommandArgument));
+                    if (album == null || album.puid != Utils.GetLoginedUserDescr().uid)
+                    {
+                        Utils.ShowUCenterMessage("抱歉，非法操作。");
+                        return;
+                    }
+
                     //删除用户相册
                     _Mry_personalbum.Delete(Convert.ToInt32(e.CommandArgument));
 
@@ -78,6 +86,14 @@ public partial class lovecenter_Album : System.Web.UI.Page
                     if (dt.Rows.Count > 0 && dt.Rows[0]["albumid"].ToString() == e.CommandArgument.ToString())
                     {
                         Utils.ShowUCenterMessage("默认相册不允许删除");
+                        return;
+                    }
+
+                    //只能删除自己的相册
+                    Marry.DAL.Details.Mry_businessalbumDetails album = _Mry_businessalbum.GetDetails(Convert.ToInt32(e.CommandArgument));
+                    if (album == null || album.buid != Utils.GetLoginedUserDescr().uid)
+                    {
+                        Utils.ShowUCenterMessage("抱歉，非法操作。");
                         return;
                     }
 

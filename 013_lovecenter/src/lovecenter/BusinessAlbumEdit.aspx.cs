@@ -46,6 +46,10 @@ public partial class lovecenter_BusinessAlbumEdit : System.Web.UI.Page
             if (Request.QueryString["id"] != null && Request.QueryString["id"] != "")
             {
                 _Mry_businessalbumDetails = bll.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
+                if (_Mry_businessalbumDetails == null || _Mry_businessalbumDetails.buid != Utils.GetLoginedUserDescr().uid)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
             }
             else//add model
             {                

@@ -68,10 +68,19 @@ public partial class lovecenter_BusinessCouponManage : System.Web.UI.Page
     {
         using (Mry_businesscoupon _Mry_businesscoupon = new Mry_businesscoupon())
         {
+            if (FileUpload1.PostedFile.ContentLength > 0 && Utils.IsImageUrl(FileUpload1.PostedFile.FileName) == false)
+            {
+                Utils.ShowUCenterMessage("错误的文件类型");
+                return;
+            }
 
             if (Request.QueryString["id"] != null)
             {
                 _Mry_businesscouponDetails = _Mry_businesscoupon.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
+                if (_Mry_businesscouponDetails == null || _Mry_businesscouponDetails.buid != Utils.GetLoginedUserDescr().uid)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
             }
             else
             {
@@ -94,12 +103,6 @@ public partial class lovecenter_BusinessCouponManage : System.Web.UI.Page
 
             if (FileUpload1.PostedFile.ContentLength > 0)
             {
-                if (Utils.IsImageUrl(FileUpload1.PostedFile.FileName) == false)
-                {
-                    Utils.ShowUCenterMessage("错误的文件类型");
-                    return;
-                }
-
                 string filename = Server.MapPath("~/uploadfiles/") + _Mry_businesscouponDetails.picurl;
                 string filenameSrc = filename + "_src" + System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
 

@@ -52,6 +52,10 @@ public partial class lovecenter_PersonAlbumEdit : System.Web.UI.Page
             if (Request.QueryString["id"] != null)
             {
                 _Mry_personalbumDetails = bll.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
+                if (_Mry_personalbumDetails == null || _Mry_personalbumDetails.puid != Utils.GetLoginedUserDescr().uid)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
             }
             else//add model
             {

@@ -25,6 +25,18 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
         else
         {
             Title = "修改" + PageTitle + " | " + ConfigurationManager.AppSettings["app_name"];
+
+            //只能修改、删除自己的照片
+            using (Marry.DAL.Base.DbObject db = new Marry.DAL.Base.DbObject())
+            {
+                string sql = LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType
+                    ? "SELECT COUNT(photoid) FROM mry_personphoto WHERE photoid = @photoid AND puid = @uid"
+                    : "SELECT COUNT(photoid) FROM mry_businessphoto WHERE photoid = @photoid AND buid = @uid";
+                if (Convert.ToInt32(db.BuildCommand(sql, new SqlParameter("photoid", Convert.ToInt32(Request.QueryString["id"])), new SqlParameter("uid", Utils.GetLoginedUserDescr().uid)).ExecuteScalar()) == 0)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
+            }
         }
 
         if (!IsPostBack)
@@ -125,11 +137,9 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
                     _Mry_personphotoDetails = _Mry_personphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
                 }
 
-                _Mry_personphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_personphotoDetails.photourl, _Mry_personphotoDetails.browsecount, Convert.ToString(this.txtdescr.Text), _Mry_personphotoDetails.grade, _Mry_personphotoDetails.clicks);
-
-
                 if (Request.QueryString["id"] != null)
                 {
+                    _Mry_personphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_personphotoDetails.photourl, _Mry_personphotoDetails.browsecount, Convert.ToString(this.txtdescr.Text), _Mry_personphotoDetails.grade, _Mry_personphotoDetails.clicks);
                     _Mry_personphoto.Update(_Mry_personphotoDetails);
                     Utils.ShowUCenterMessage("修改个人相片成功", "Photos.aspx?albumid=" + _Mry_personphotoDetails.albumid.ToString());
                 }
@@ -147,11 +157,9 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
                     _Mry_businessphotoDetails = _Mry_businessphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
                 }
 
-                _Mry_businessphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_businessphotoDetails.browsecount, _Mry_businessphotoDetails.photourl, Convert.ToString(this.txtdescr.Text));
-
-
                 if (Request.QueryString["id"] != null)
                 {
+                    _Mry_businessphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_businessphotoDetails.browsecount, _Mry_businessphotoDetails.photourl, Convert.ToString(this.txtdescr.Text));
                     _Mry_businessphoto.Update(_Mry_businessphotoDetails);
                     Utils.ShowUCenterMessage("修改相片成功", "Photos.aspx?albumid=" + _Mry_businessphotoDetails.albumid.ToString());
                 }

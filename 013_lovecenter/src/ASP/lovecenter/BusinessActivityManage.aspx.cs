@@ -62,6 +62,10 @@ public partial class lovecenter_BusinessActivityManage : System.Web.UI.Page
             if (Request.QueryString["id"] != null)
             {
                 _Mry_businessactivityDetails = mry_businessactivity.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
+                if (_Mry_businessactivityDetails == null || _Mry_businessactivityDetails.buid != Utils.GetLoginedUserDescr().uid)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
                 Utils.WriteDataFile(_Mry_businessactivityDetails.descrfile, this.txtdescrfile.Value);
             }
             else

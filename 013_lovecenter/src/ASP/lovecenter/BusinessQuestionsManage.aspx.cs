@@ -42,7 +42,7 @@ public partial class lovecenter_BusinessQuestionsManage : System.Web.UI.Page
                         Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                     }
                     this.txtask.Text = Convert.ToString(_Mry_businessquestionsDetails.ask);
-                    this.Comname = mry_businessquestions.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = @buid ", new System.Data.SqlClient.SqlParameter("buid", _Mry_businessquestionsDetails.buid)).ExecuteScalar().ToString();
+                    this.Comname = Convert.ToString(mry_businessquestions.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = @buid ", new System.Data.SqlClient.SqlParameter("buid", _Mry_businessquestionsDetails.buid)).ExecuteScalar());
                     mry_businessquestions.BuildCommand("UPDATE Mry_businessquestions SET readed = 1 WHERE questionid = @questionid", new System.Data.SqlClient.SqlParameter("questionid", Request.QueryString["id"])).ExecuteNonQuery();
                 }
             }
@@ -55,6 +55,12 @@ public partial class lovecenter_BusinessQuestionsManage : System.Web.UI.Page
         {
             if (Request.QueryString["id"] != null)
             {
+                //只有咨询的商家本人可以答复
+                _Mry_businessquestionsDetails = mry_businessquestions.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
+                if (IsMyPost || _Mry_businessquestionsDetails == null || _Mry_businessquestionsDetails.buid != Utils.GetLoginedUserDescr().uid)
+                {
+                    Utils.ShowUCenterMessage("抱歉，非法操作。", "");
+                }
                 mry_businessquestions.BuildCommand("UPDATE Mry_businessquestions SET readed = 1,ask = @ask,askdate = getdate() WHERE questionid = @questionid"
                     , new System.Data.SqlClient.SqlParameter("ask", this.txtask.Text)
                     , new System.Data.SqlClient.SqlParameter("questionid", Request.QueryString["id"])).ExecuteNonQuery();

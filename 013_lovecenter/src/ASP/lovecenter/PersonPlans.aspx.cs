@@ -27,14 +27,15 @@ public partial class lovecenter_PersonPlans : System.Web.UI.Page
             if (this.type == null) {
                 this.type = "1";
             }
-            string filename = Server.MapPath("~/UploadFiles/personplans/" + Utils.GetLoginedUserDescr().uid + "_" + this.type + ".xml");
+            //文件名只取 type 的最后一段，文件总在 personplans 目录里
+            string filename = Server.MapPath("~/UploadFiles/personplans/" + Utils.GetLoginedUserDescr().uid + "_" + System.IO.Path.GetFileName(this.type.Replace('\\', '/')) + ".xml");
             DateTime dtDate = DateTime.Now;
             using (Marry.DAL.Mry_personuser pu = new Mry_personuser())
             {
                 pud = pu.GetDetails(Utils.GetLoginedUserDescr().uid);
                 if (Request.QueryString["date"] != null && this.type == "2")
                 {
-                    try { dtDate = Convert.ToDateTime(Request.QueryString["date"]); } catch { }
+                    try { dtDate = Convert.ToDateTime(Request.QueryString["date"]); } catch { dtDate = pud.marrydate; }
                     pud.marrydate = dtDate;
                     pu.Update(pud);
 

@@ -63,6 +63,7 @@ public partial class lovecenter_PhotoUploaded : System.Web.UI.Page
                     Sparams.Add(new Marry.DAL.SetParameter("descr", txtDescr.Text, SetDataType.String));
 
                     Qparams.Add("photoid", hidID.Value);
+                    Qparams.Add("puid", Utils.GetLoginedUserDescr().uid);   //只改自己的照片
 
                     if (txtDescr.Text != "")
                         DAL.Update(Sparams, Qparams);
@@ -89,6 +90,7 @@ public partial class lovecenter_PhotoUploaded : System.Web.UI.Page
                     Sparams.Add(new Marry.DAL.SetParameter("descr", txtDescr.Text, SetDataType.String));
 
                     Qparams.Add("photoid", hidID.Value);
+                    Qparams.Add("buid", Utils.GetLoginedUserDescr().uid);   //只改自己的照片
 
                     if (txtDescr.Text != "")
                         DAL.Update(Sparams, Qparams);
