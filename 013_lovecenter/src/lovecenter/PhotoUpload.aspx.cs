@@ -28,7 +28,7 @@ public partial class lovecenter_PhotoUpload : System.Web.UI.Page
 
                     ddlPhotoAlbums.DataSource = bll.GetDataSource(queryParams);
                     ddlPhotoAlbums.DataBind();
-                    if (Request.QueryString["albumid"] != null)
+                    if (ddlPhotoAlbums.Items.FindByValue(Request.QueryString["albumid"] ?? "") != null)
                         ddlPhotoAlbums.SelectedValue = Request.QueryString["albumid"];
                 }
             }
@@ -41,7 +41,7 @@ public partial class lovecenter_PhotoUpload : System.Web.UI.Page
 
                     ddlPhotoAlbums.DataSource = bll.GetDataSource(queryParams);
                     ddlPhotoAlbums.DataBind();
-                    if (Request.QueryString["albumid"] != null)
+                    if (ddlPhotoAlbums.Items.FindByValue(Request.QueryString["albumid"] ?? "") != null)
                         ddlPhotoAlbums.SelectedValue = Request.QueryString["albumid"];
                 }
             }

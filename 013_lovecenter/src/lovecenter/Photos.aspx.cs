@@ -67,6 +67,7 @@ public partial class lovecenter_Photos : System.Web.UI.Page
 
                     //顺便更新照片数
                     _Mry_personphoto.BuildCommand("UPDATE mry_personalbum SET photocount = (select count(albumid) from Mry_personphoto where albumid = @albumid) WHERE albumid = @albumid", new SqlParameter("albumid", albumid)).ExecuteNonQuery();
+                    _Mry_personphoto.BuildCommand("UPDATE Mry_personuser SET picount = (select count(puid) from Mry_personphoto WHERE puid = @puid) WHERE puid = @puid", new SqlParameter("puid", Utils.GetLoginedUserDescr().uid)).ExecuteNonQuery();
 
                     Utils.ShowUCenterMessage("已成功删除改照片");
                 }
@@ -79,6 +80,7 @@ public partial class lovecenter_Photos : System.Web.UI.Page
 
                     //顺便更新照片数
                     _Mry_businessphoto.BuildCommand("UPDATE mry_businessalbum SET photocount = (select count(albumid) from Mry_businessphoto WHERE albumid = @albumid) WHERE albumid = @albumid", new SqlParameter("albumid", albumid)).ExecuteNonQuery();
+                    _Mry_businessphoto.BuildCommand("UPDATE mry_businessuser SET photocount = (select count(buid) from Mry_businessphoto WHERE buid = @buid ) WHERE buid = @buid", new SqlParameter("buid", Utils.GetLoginedUserDescr().uid)).ExecuteNonQuery();
 
                     Utils.ShowUCenterMessage("已成功删除改照片");
                 }

@@ -176,8 +176,14 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
 
             if (FileUpload2.PostedFile.ContentLength > 0)
             {
+                if (!Utils.IsImageUrl(FileUpload2.PostedFile.FileName))
+                {
+                    Utils.ShowUCenterMessage("错误的文件类型");
+                    return;
+                }
+
                 string imagePath = Server.MapPath("~/uploadfiles/sign/") + _Mry_businessuserDetails.buid + ".jpg";
-                string srcFile = imagePath + "_src" + System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
+                string srcFile = imagePath + "_src" + System.IO.Path.GetExtension(FileUpload2.PostedFile.FileName);
                 if (System.IO.File.Exists(srcFile))
                 {
                     System.IO.File.Delete(srcFile);
