@@ -26,7 +26,6 @@
 <h2>我来回答</h2>
 <form action="/ask/AskPostItemPage.aspx" method="get">
 <input type="hidden" name="topcid" value="<%= td.topcid %>" />
-<input type="hidden" name="uid" value="<%= Utils.IsLogined ? Utils.GetLoginedUserDescr().bbsUid : 0 %>" />
 <p>称呼：<input type="text" name="asker" value="<%= Utils.IsLogined ? Utils.GetLoginedUserDescr().uname : "" %>" />
 <input type="checkbox" name="isnick" value="true" />匿名</p>
 <p><textarea name="content" rows="8" cols="60"></textarea></p>

@@ -20,7 +20,7 @@ public partial class ask_ListTopTotal : System.Web.UI.UserControl
         if (!IsPostBack)
         {
 		 var query = Utils.arrAskCategorys.Where(x => x[3] == (Request["p"] ?? "a"));
-                var pid = query.ToArray()[0][1].ToString();
+                var pid = query.Select(x => x[1]).FirstOrDefault() ?? "0";
                 if (pid != "0") query = Utils.arrAskCategorys.Where(x => x[0] == pid);
                 p = query.ToArray();
 

@@ -19,12 +19,14 @@ public partial class ask_AskPostItemPage : System.Web.UI.Page
                 Response.End();
             }
 
+            //回答者取自登录信息，未登录时为游客(uid 0)
+            int uid = Utils.IsLogined ? Utils.GetLoginedUserDescr().bbsUid : 0;
             using (Mry_askposts a = new Mry_askposts())
             {
                 Mry_askpostsDetails ad = new Mry_askpostsDetails();
                 ad.Fill(Convert.ToInt32(Request.QueryString["topcid"]),
-                        Convert.ToInt32(Request.QueryString["uid"]),
-                        Request.QueryString["asker"],
+                        uid,
+                        Utils.IsLogined ? Utils.GetLoginedUserDescr().uname : Request.QueryString["asker"],
                        Utils.WriteDataFile(Utils.GetGUID() + ".txt", "ask", Request.QueryString["content"], true),
                         "", DateTime.Now,
                         false,
@@ -40,7 +42,7 @@ public partial class ask_AskPostItemPage : System.Web.UI.Page
                 if (Utils.IsLogined)
                 {
                     Utils.InitUserInfoExt(a);
-                    a.BuildCommand("UPDATE mry_userinfoext SET askstores = askstores + 10,askposts = askposts +1 WHERE uid = " + Convert.ToInt32(Request.QueryString["uid"])).ExecuteNonQuery();
+                    a.BuildCommand("UPDATE mry_userinfoext SET askstores = askstores + 10,askposts = askposts +1 WHERE uid = " + uid).ExecuteNonQuery();
                     a.BuildCommand("UPDATE mry_asktopics SET asks = asks + 1 WHERE topcid = " + ad.topcid).ExecuteNonQuery();
                 }
             }

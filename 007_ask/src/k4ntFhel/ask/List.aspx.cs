@@ -19,7 +19,7 @@ public partial class ask_List : System.Web.UI.Page
             ///列出分类
             string p = Request["p"] ?? "a";
             string[][] cs = (from x in Utils.arrAskCategorys where x[3] == p select x).ToArray();
-            if (p != null)
+            if (cs.Length > 0)
             {
                 Keywords = cs[0][4];
                 Description = cs[0][5];
