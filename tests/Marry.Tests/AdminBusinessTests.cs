@@ -88,16 +88,22 @@ namespace Marry.Tests
         }
 
         [Fact]
-        public void PicturePhotos_AFileThatIsNotAnImageIsRefused()
+        public void PicturePhotos_ANewPhotoWithoutAnImageIsRefused()
         {
             string tag = Site.Unique("ppx");
-            Site.Execute("insert into mry_picturealbum (albumname, picurl) values ('" + tag + "', 'cover')");
+            Site.Execute("insert into mry_picturealbum (albumname, picurl) values ('" + tag + "', '')");
             int album = Id("select albumid from mry_picturealbum where albumname = '" + tag + "'");
             var b = Admin.Sign();
             b.Get("/admini/Mry_PicturePhotoManage.aspx?albumid=" + album);
             Admin.ClickFiles(b, "btnOK", Upload("photo.doc", new byte[] { 1, 2, 3 }), "txtpicname", tag);
             Assert.DoesNotContain("成功", b.Html);
+
+            b.Get("/admini/Mry_PicturePhotoManage.aspx?albumid=" + album);   // no file chosen, in an album with no cover yet
+            Admin.ClickFiles(b, "btnOK", NoUpload(), "txtpicname", tag);
+            Assert.Equal(200, b.Status);
+            Assert.Contains("请选择要上传的图片", b.Html);
             Assert.Equal(0, Id("select count(*) from mry_picturephoto where picname = '" + tag + "'"));
+            Assert.Equal("", Site.Scalar("select picurl from mry_picturealbum where albumid = " + album));
         }
 
         // ---- merchant accounts ----
@@ -190,7 +196,8 @@ namespace Marry.Tests
             var b = Admin.Sign();
             b.Get("/admini/Mry_businessphotoManage.aspx");
             Admin.Click(b, "btnOK", "txtalbumid", album.ToString(), "txtbuid", "1", "txtpicurl", tag + "-one.jpg", "txtdescr", tag + "-one");
-            Assert.Contains("已保存", b.Html);
+            Assert.Contains("添加商家相册图片成功", b.Html);   // the message page, not the form again
+            Assert.DoesNotContain("txtalbumid", b.Html);
             b.Get("/admini/Mry_businessphotoManage.aspx");
             Admin.Click(b, "btnOK", "txtalbumid", album.ToString(), "txtbuid", "1", "txtpicurl", tag + "-two.jpg", "txtdescr", tag + "-two");
             int one = Id("select photoid from mry_businessphoto where descr = '" + tag + "-one'");
@@ -204,6 +211,7 @@ namespace Marry.Tests
             b.DoPostBack(Admin.RowCommand(b, "<tr><td>" + one + "</td>", "lnkUpdate"), "");
             Assert.Contains(tag + "-one.jpg", b.Html);
             Admin.Click(b, "btnOK", "txtbrowsecount", "7");
+            Assert.Contains("修改商家相册图片成功", b.Html);
             Assert.Equal(7, Id("select browsecount from mry_businessphoto where photoid = " + one));
 
             // deleting the album's cover photo gives the album another cover and one photo less

@@ -74,8 +74,9 @@ namespace Marry.Tests
             Site.Execute("insert into mry_news (title) values ('" + newsTitle + "')");
             var b = Admin.Sign();
             b.Get("/admini/Mry_adsManage.aspx");
-            Admin.ClickFiles(b, "btnOK", Upload("ad.png", Png()), "txtkeywords", tag + "-one", "txtchsname", "首页广告", "txturl", "http://ad.example.com");
+            Admin.ClickFiles(b, "btnOK", Upload("ad.png", Png()), "txtkeywords", tag + "-one", "txtchsname", "首页广告", "txturl", "https://ad.example.com");
             Assert.Contains("添加广告信息成功", b.Html);
+            Assert.Equal("https://ad.example.com", Site.Scalar("select url from mry_ads where keywords = '" + tag + "-one'"));
 
             // the second links a news item, picked by keyword
             b.Get("/admini/Mry_adsManage.aspx");

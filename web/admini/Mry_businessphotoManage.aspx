@@ -10,5 +10,4 @@
 <tr><td>说明</td><td><asp:TextBox ID="txtdescr" runat="server" /></td></tr>
 </table>
 <asp:LinkButton ID="btnOK" runat="server" OnClick="btnOK_Click">保存</asp:LinkButton>
-<% if (IsPostBack) { %><p>已保存。 <a href="Mry_businessphotolist.aspx">返回列表</a></p><% } %>
 </asp:Content>

@@ -61,10 +61,12 @@ public class Mry_businessphotoManage : System.Web.UI.Page, System.Web.SessionSta
             if (Request.QueryString["id"] != null)
             {
                 _Mry_businessphoto.Update(_Mry_businessphotoDetails);
+                AdminUtils.ShowMessage("修改商家相册图片成功", "Mry_businessphotolist.aspx");
             }
             else
             {
                 _Mry_businessphoto.Add(_Mry_businessphotoDetails);
+                AdminUtils.ShowMessage("添加商家相册图片成功", "Mry_businessphotolist.aspx");
             }
         }
     }

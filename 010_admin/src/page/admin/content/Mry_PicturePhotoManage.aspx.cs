@@ -57,11 +57,16 @@ public partial class Mry_PicturePhotoManage : System.Web.UI.Page
 			}
             else
             {
+                if (FileUpload1.PostedFile.ContentLength == 0)   //新增照片必须上传图片
+                {
+                    AdminUtils.ShowMessage("请选择要上传的图片");
+                    return;
+                }
                 if (_Mry_PicturePhotoDetails.picurl == "" || _Mry_PicturePhotoDetails.picurl == null)
                 {
                     _Mry_PicturePhotoDetails.picurl = Utils.GetTempFilename() + ".jpg";
                 }
-                _Mry_PicturePhotoDetails.albumid = Convert.ToInt32(Request.QueryString["albumid"]);
+                _Mry_PicturePhotoDetails.albumid = Request.QueryString["albumid"] == null ? 1 : Convert.ToInt32(Request.QueryString["albumid"]);
             }
             _Mry_PicturePhotoDetails.Fill(_Mry_PicturePhotoDetails.albumid, Convert.ToString(txtpicname.Text), _Mry_PicturePhotoDetails.clicks, _Mry_PicturePhotoDetails.picurl);
             string filepath = Server.MapPath("~/uploadfiles/") + _Mry_PicturePhotoDetails.picurl;

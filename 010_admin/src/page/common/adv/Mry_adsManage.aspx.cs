@@ -105,7 +105,7 @@ public partial class Mry_adsManage : System.Web.UI.Page
                 _Mry_adsDetails.picurl = "";
             }
 
-            if (_Mry_adsDetails.picurl == "" || _Mry_adsDetails.picurl.IndexOf("adimage")>-1 || _Mry_adsDetails.picurl == null || Path.GetExtension(_Mry_adsDetails.picurl) != Path.GetExtension(FileUpload1.PostedFile.FileName))
+            if (_Mry_adsDetails.picurl == null || _Mry_adsDetails.picurl == "" || _Mry_adsDetails.picurl.IndexOf("adimage")>-1 || Path.GetExtension(_Mry_adsDetails.picurl) != Path.GetExtension(FileUpload1.PostedFile.FileName))
             {
                 if (FileUpload1.PostedFile.ContentLength > 0)
                 {
@@ -130,7 +130,7 @@ public partial class Mry_adsManage : System.Web.UI.Page
                 }
                 FileUpload1.SaveAs(filepath);
             }
-            if (txturl.Text.ToLower().IndexOf("http://") == -1)
+            if (txturl.Text.ToLower().IndexOf("http://") == -1 && txturl.Text.ToLower().IndexOf("https://") == -1)
             {
                 txturl.Text = "http://" + txturl.Text;
             }
