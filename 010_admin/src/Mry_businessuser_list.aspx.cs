@@ -64,7 +64,7 @@ public partial class Mry_businessuserList : System.Web.UI.Page
                 {
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
         }
     }

@@ -166,7 +166,7 @@ public partial class admin_NewsManage : System.Web.UI.Page
                     {
                         WebClient mywebclient = new WebClient();
                         mywebclient.Headers.Add("Referer", url);
-                        mywebclient.Headers.Add("Accept-Language", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; SV1; .NET CLR 2.0.50727;)");
+                        mywebclient.Headers.Add("User-Agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; SV1; .NET CLR 2.0.50727;)");
 
                         mywebclient.DownloadFile(url, realpath + "_bak.jpg");
                         if (IsFirstImage)

@@ -66,7 +66,7 @@ public partial class Mry_businessactivityList : System.Web.UI.Page
                 {
                     DAL.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
         }
     }

@@ -100,7 +100,7 @@ public class Mry_askpostsList : System.Web.UI.Page, System.Web.SessionState.IReq
                     _Mry_askposts.Delete(Convert.ToInt32(e.CommandArgument));
                 }
          
-                AdminUtils.ShowMessage("删除问答回复成功", Request.UrlReferrer.ToString());
+                AdminUtils.ShowMessage("删除问答回复成功");
                 break;
             default:
                 break;

@@ -101,7 +101,7 @@ public class Mry_businessreserveList : System.Web.UI.Page, System.Web.SessionSta
                 {
                     _Mry_businessreserve.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
             default:
                 break;

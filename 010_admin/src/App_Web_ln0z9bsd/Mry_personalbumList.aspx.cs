@@ -102,7 +102,7 @@ public class Mry_personalbumList : System.Web.UI.Page, System.Web.SessionState.I
                 {
                     _Mry_personalbum.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
             default:
                 break;

@@ -78,7 +78,7 @@ using Marry.DAL.Details.Base;
 						_mry_picturephoto.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	AdminUtils.ShowMessage("删除图库照片成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("删除图库照片成功");
 					break;
                 case "surface":					
 					using (Mry_picturephoto _mry_picturephoto = new Mry_picturephoto())
@@ -92,7 +92,7 @@ using Marry.DAL.Details.Base;
                         _mry_picturephoto.BuildCommand("UPDATE mry_picturealbum set picurl = (select picurl from mry_picturephoto where picid = @picid) WHERE albumid in (select albumid from mry_picturephoto where picid = @picid)", new SqlParameter("picid", e.CommandArgument)).ExecuteNonQuery();
 						
 					}
-				 	AdminUtils.ShowMessage("设置成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("设置成功");
 					break;
 					
 			}

@@ -77,7 +77,7 @@ using Marry.DAL.Details.Base;
 						_mry_businessquestions.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	Response.Redirect(Request.UrlReferrer.ToString());
+				 	Response.Redirect(Request.RawUrl);
 					break;
 					
 			}

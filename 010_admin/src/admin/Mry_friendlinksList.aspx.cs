@@ -75,7 +75,7 @@ using Marry.DAL.Details.Base;
 						_mry_friendlinks.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	AdminUtils.ShowMessage("删除友情链接成功", Request.UrlReferrer.ToString());
+				 	AdminUtils.ShowMessage("删除友情链接成功");
 					break;
 					
 			}

@@ -75,7 +75,7 @@ using Marry.DAL.Details.Base;
 						_mry_personphoto.Delete(System.Convert.ToInt32(e.CommandArgument));
 						
 					}
-				 	Response.Redirect(Request.UrlReferrer.ToString());
+				 	Response.Redirect(Request.RawUrl);
 					break;
 					
 			}

@@ -107,7 +107,7 @@ public partial class Mry_PictureAlbumList : Page
 				{
 					if (data != null) (data as IDisposable).Dispose();
 				}
-			AdminUtils.ShowMessage("删除图库相册成功", Request.UrlReferrer.ToString());
+			AdminUtils.ShowMessage("删除图库相册成功");
 				break;
         }
     }

@@ -102,7 +102,7 @@ public partial class Mry_adsList : Page
 				{
 					if (data != null) (data as IDisposable).Dispose();
 				}
-			AdminUtils.ShowMessage("删除广告信息成功", Request.UrlReferrer.ToString());
+			AdminUtils.ShowMessage("删除广告信息成功");
 				break;
         }
     }

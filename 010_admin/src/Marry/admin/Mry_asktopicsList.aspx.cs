@@ -109,7 +109,7 @@ public partial class Mry_asktopicsList : Page
 				{
 					if (data != null) (data as IDisposable).Dispose();
 				}
-			AdminUtils.ShowMessage("删除问答主题成功", Request.UrlReferrer.ToString());
+			AdminUtils.ShowMessage("删除问答主题成功");
 				break;
         }
     }

@@ -127,7 +127,7 @@ public partial class admin_NewsList : Page
                 {
                     if (data != null) (data as IDisposable).Dispose();
                 }
-                AdminUtils.ShowMessage("删除新闻资料成功", Request.UrlReferrer.ToString());
+                AdminUtils.ShowMessage("删除新闻资料成功");
                 break;
         }
     }

@@ -57,6 +57,7 @@ public partial class Mry_newscommentList : Page
                                                      ref pageCount,
                                                      paramCollection);
             rptMain.DataBind();
+            logic.Dispose();
 
             //分页控件初始化
             ParamPageNavigator1.PageCount = pageCount;
@@ -77,7 +78,7 @@ public partial class Mry_newscommentList : Page
                 {
                     logic.Delete(Convert.ToInt32(e.CommandArgument));
                 }
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
             default:
                 return;

@@ -73,7 +73,7 @@ public partial class Mry_personuserList : System.Web.UI.Page
                     if (dal != null) ((IDisposable)dal).Dispose();
                 }
 
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.RawUrl);
                 break;
         }
 	}
