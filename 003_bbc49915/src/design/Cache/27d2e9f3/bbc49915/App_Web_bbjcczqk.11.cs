@@ -97,7 +97,7 @@ public string GetPageUrl(int Page)
       }
       else
       {
-        vurl+=Request.QueryString.Keys[i]+"="+Request.QueryString[i];
+        vurl+=Request.QueryString.Keys[i]+"="+HttpUtility.UrlEncode(Request.QueryString[i]);
       }
       if(Request.QueryString.Keys[i].ToLower()=="page")  ispage=true;
       if(i<Request.QueryString.Count-1) vurl+="&";
@@ -151,9 +151,9 @@ public string GetPageUrl(int Page,string[] Filters)
   }
   for(int i = 0; i < Request.QueryString.Count; i++)
   {
-    if(!flist.Contains(Request.QueryString.Keys[i]))
+    if(Request.QueryString.Keys[i]!=null && !flist.Contains(Request.QueryString.Keys[i]))
     {
-      result+=Request.QueryString.Keys[i]+"="+(Request.QueryString.Keys[i].ToLower()=="page" ? Page.ToString() : Request.QueryString[i]);
+      result+=Request.QueryString.Keys[i]+"="+(Request.QueryString.Keys[i].ToLower()=="page" ? Page.ToString() : HttpUtility.UrlEncode(Request.QueryString[i]));
       if(Request.QueryString.Keys[i].ToLower()=="page") ispage=true;
       result+="&";
     }

@@ -40,10 +40,12 @@ protected void Page_Load(object sender, System.EventArgs e) {
 				System.Collections.Generic.List<Marry.DAL.Details.Mry_chineselunisolarDetails> dals = dal.GetDataSourceLST(qParam);
 				if (dals.Count > 0)
 				{
-				payable = dals[0];
-               payable.payable = this.GetFront(payable.payable); 
-			   payable.taboo= this.GetFront(payable.taboo); 
-			   payable.conflict = this.GetFront(payable.conflict  ); 
+				//先在本地处理好再替换共享的 payable
+				Marry.DAL.Details.Mry_chineselunisolarDetails today = dals[0];
+               today.payable = this.GetFront(today.payable); 
+			   today.taboo= this.GetFront(today.taboo); 
+			   today.conflict = this.GetFront(today.conflict  ); 
+			   payable = today;
 				}
 		   }
 	   }
