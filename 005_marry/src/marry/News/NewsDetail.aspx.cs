@@ -77,7 +77,7 @@ public partial class NewsDetail : System.Web.UI.Page
                 // 取出上一条新闻信息
                 DataTable dt = null;
 
-                dt = bll.SelectTable(string.Format("select top 1 title,newsid from Mry_news where cid={0} and newsid>{1} ", newsDetails.cid, newsDetails.newsid));
+                dt = bll.SelectTable(string.Format("select top 1 title,newsid from Mry_news where cid={0} and newsid>{1} order by newsid", newsDetails.cid, newsDetails.newsid));
                 if (dt.Rows.Count > 0)
                 {
                     PrevNews.title = dt.Rows[0]["title"].ToString();
@@ -106,7 +106,7 @@ public partial class NewsDetail : System.Web.UI.Page
 
     protected string GetDescr(string Src)
     {
-        Src = System.Text.RegularExpressions.Regex.Replace(Src, "\".+\"", "");
+        Src = System.Text.RegularExpressions.Regex.Replace(Src, "\".+?\"", "");
         Src = Src.Replace("<", "");
         Src = Src.Replace(">", "");
         Src = Src.Replace("\"", "");
