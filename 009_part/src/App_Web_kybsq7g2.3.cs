@@ -103,6 +103,9 @@ public class picturelibs_Default : System.Web.UI.Page, System.Web.SessionState.I
                 ScrollAd_Navs = ScrollAd_Navs + ad.url + "|";
                 ScrollAd_Imgs = ScrollAd_Imgs + ad.picurl + "|";
             }
+            ScrollAd_Texts = Utils.RemoveRightChar(ScrollAd_Texts);
+            ScrollAd_Navs = Utils.RemoveRightChar(ScrollAd_Navs);
+            ScrollAd_Imgs = Utils.RemoveRightChar(ScrollAd_Imgs);
 
             using (Marry.DAL.Mry_picturealbum album = new Marry.DAL.Mry_picturealbum()) {
                 rptMain.DataSource = album.Page("v_BusinessAlbumUname", "albumid", "buid,albumid,albumname,companyname,photocount,picurl", "albumid desc", "photocount > 0", 1, 15, ref RecordCount, ref PageCount);
