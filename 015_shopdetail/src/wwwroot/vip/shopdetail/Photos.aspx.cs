@@ -32,8 +32,8 @@ public partial class shopdetail_Photos : System.Web.UI.Page
                 {
                     albumid = Convert.ToInt32(Request.QueryString["albumid"]);
                 }
-                albumname = commonDal.BuildCommand("SELECT albumname FROM mry_businessalbum WHERE albumid = " + albumid).ExecuteScalar().ToString();
-                string companyname = commonDal.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = " + buid).ExecuteScalar().ToString();
+                albumname = Convert.ToString(commonDal.BuildCommand("SELECT albumname FROM mry_businessalbum WHERE albumid = " + albumid).ExecuteScalar());
+                string companyname = Convert.ToString(commonDal.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = " + buid).ExecuteScalar());
                 this.Title = albumname + " " + companyname+" 商家相册 | " + ConfigurationManager.AppSettings["app_name"];
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 QPC.Add("albumid", albumid, QueryMethodOperator.Equal, QueryDataType.NumberType);  
