@@ -20,7 +20,8 @@ public partial class ask_ListTopTotal : System.Web.UI.UserControl
         if (!IsPostBack)
         {
 		 var query = Utils.arrAskCategorys.Where(x => x[3] == (Request["p"] ?? "a"));
-                var pid = query.Select(x => x[1]).FirstOrDefault() ?? "0";
+                if (!query.Any()) query = Utils.arrAskCategorys.Where(x => x[3] == "a");   //不存在的分类按全部问题
+                var pid = query.ToArray()[0][1].ToString();
                 if (pid != "0") query = Utils.arrAskCategorys.Where(x => x[0] == pid);
                 p = query.ToArray();
 
