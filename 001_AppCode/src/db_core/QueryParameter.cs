@@ -107,8 +107,7 @@ namespace Marry.DAL
 			if(this._Operator==QueryMethodOperator.IsIn) {temp5="(";temp6=")";}
 
 			//字符串值中的单引号写成两个，值不会跳出引号
-			string quote = temp5;
-			string Literal(object value) { return quote == "'" ? value.ToString().Replace("'", "''") : value.ToString(); }
+			string Literal(object value) { return temp5 == "'" ? value.ToString().Replace("'", "''") : value.ToString(); }
 
 			if(this._IsBetween)
 			{
