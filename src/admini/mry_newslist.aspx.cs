@@ -140,7 +140,7 @@ public partial class admin_NewsList : Page
     protected void btnMove_Click(object sender, EventArgs e)
     {
 
-        string adIds = "";
+        string newsIds = "";
 
         CheckBox chk;
         foreach (RepeaterItem ri in rptMain.Items)
@@ -149,12 +149,12 @@ public partial class admin_NewsList : Page
             int newsId;
             if (chk.Checked && int.TryParse(chk.Text, out newsId))
             {
-                adIds += newsId + ",";
+                newsIds += newsId + ",";
             }
         }
-        adIds = Utils.RemoveRightChar(adIds);
+        newsIds = Utils.RemoveRightChar(newsIds);
 
-        if (adIds != "")
+        if (newsIds != "")
         {
            
             string[] cid = cIds.Value.Split(',');
@@ -164,7 +164,7 @@ public partial class admin_NewsList : Page
             {
                 using (Marry.DAL.Mry_news data = new Marry.DAL.Mry_news())
                 {
-                    data.BuildCommand(string.Format("UPDATE Mry_news SET cid = {0},parentcid = {1} WHERE newsid in ({2})", cidValue, parentCidValue, adIds)).ExecuteNonQuery();
+                    data.BuildCommand(string.Format("UPDATE Mry_news SET cid = {0},parentcid = {1} WHERE newsid in ({2})", cidValue, parentCidValue, newsIds)).ExecuteNonQuery();
                 }
             }
             this.ParamPageNavigator1.RedirectTo(ParamPageNavigator1.CurrentPageIndex);
