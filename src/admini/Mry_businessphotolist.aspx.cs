@@ -29,7 +29,7 @@ public partial class Mry_businessphotoList : Page
 
         if (!IsPostBack)
         {
-            int n = 0, pageCount = 0, pageIndex = 0;
+            int recordCount = 0, pageCount = 0, pageIndex = 0;
             Mry_businessphoto logic = new Marry.DAL.Mry_businessphoto();
             QueryParamsCollection paramCollection = new QueryParamsCollection();
 
@@ -53,12 +53,12 @@ public partial class Mry_businessphotoList : Page
             rptMain.DataSource = logic.GetDataSource(pageIndex,
                                                      PAGESIZE,
                                                       "photoid,albumid,buid,browsecount",
-                                                     ref n,
+                                                     ref recordCount,
                                                      ref pageCount,
                                                      paramCollection);
             rptMain.DataBind();
             logic.Dispose();
-            noData.Visible = (n == 0);
+            noData.Visible = (recordCount == 0);
             //分页控件初始化
             ParamPageNavigator1.PageCount = pageCount;
             ParamPageNavigator1.Bind();

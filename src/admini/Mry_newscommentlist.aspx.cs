@@ -30,7 +30,7 @@ public partial class Mry_newscommentList : Page
 
         if (!IsPostBack)
         {
-            int n = 0, pageCount = 0, pageIndex = 0;
+            int recordCount = 0, pageCount = 0, pageIndex = 0;
             Mry_newscomment logic = new Marry.DAL.Mry_newscomment();
             QueryParamsCollection paramCollection = new QueryParamsCollection();
 
@@ -53,7 +53,7 @@ public partial class Mry_newscommentList : Page
             rptMain.DataSource = logic.GetDataSource(pageIndex,
                                                      PAGESIZE,
                                                       "commentid,newsid,bbsuid,postname,content,postdate",
-                                                     ref n,
+                                                     ref recordCount,
                                                      ref pageCount,
                                                      paramCollection);
             rptMain.DataBind();
