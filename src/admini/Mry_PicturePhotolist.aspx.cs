@@ -84,10 +84,10 @@ using Marry.DAL.Details.Base;
 					using (Mry_picturephoto _mry_picturephoto = new Mry_picturephoto())
 					{
                         Mry_picturephotoDetails _Mry_picturephotoDetails = _mry_picturephoto.GetDetails(System.Convert.ToInt32(e.CommandArgument));
-                        string str = Server.MapPath("~/uploadfiles/") + _Mry_picturephotoDetails.picurl + "_surface.jpg";
-                        if (!System.IO.File.Exists(str))
+                        string surfaceFile = Server.MapPath("~/uploadfiles/") + _Mry_picturephotoDetails.picurl + "_surface.jpg";
+                        if (!System.IO.File.Exists(surfaceFile))
                         {
-                            Utils.ZoomImage(Server.MapPath("~/uploadfiles/") + _Mry_picturephotoDetails.picurl, str, 145, 170);
+                            Utils.ZoomImage(Server.MapPath("~/uploadfiles/") + _Mry_picturephotoDetails.picurl, surfaceFile, 145, 170);
                         }
                         _mry_picturephoto.BuildCommand("UPDATE mry_picturealbum set picurl = (select picurl from mry_picturephoto where picid = @picid) WHERE albumid in (select albumid from mry_picturephoto where picid = @picid)", new SqlParameter("picid", e.CommandArgument)).ExecuteNonQuery();
 						
