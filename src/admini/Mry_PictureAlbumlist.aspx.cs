@@ -105,7 +105,7 @@ public partial class Mry_PictureAlbumList : Page
 				}
 				finally
 				{
-					if (data != null) (data as IDisposable).Dispose();
+					if (data != null) data.Dispose();
 				}
 			AdminUtils.ShowMessage("删除图库相册成功");
 				break;

@@ -100,7 +100,7 @@ public partial class Mry_adsList : Page
 				}
 				finally
 				{
-					if (data != null) (data as IDisposable).Dispose();
+					if (data != null) data.Dispose();
 				}
 			AdminUtils.ShowMessage("删除广告信息成功");
 				break;

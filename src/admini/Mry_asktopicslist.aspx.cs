@@ -107,7 +107,7 @@ public partial class Mry_asktopicsList : Page
 				}
 				finally
 				{
-					if (data != null) (data as IDisposable).Dispose();
+					if (data != null) data.Dispose();
 				}
 			AdminUtils.ShowMessage("删除问答主题成功");
 				break;

@@ -70,7 +70,7 @@ public partial class Mry_personuserList : System.Web.UI.Page
                 }
                 finally
                 {
-                    if (dal != null) ((IDisposable)dal).Dispose();
+                    if (dal != null) dal.Dispose();
                 }
 
                 Response.Redirect(Request.RawUrl);

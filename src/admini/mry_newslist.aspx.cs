@@ -125,7 +125,7 @@ public partial class admin_NewsList : Page
                 }
                 finally
                 {
-                    if (data != null) (data as IDisposable).Dispose();
+                    if (data != null) data.Dispose();
                 }
                 AdminUtils.ShowMessage("删除新闻资料成功");
                 break;
