@@ -157,10 +157,10 @@ public partial class admin_NewsList : Page
         if (newsIds != "")
         {
            
-            string[] cid = cIds.Value.Split(',');
+            string[] cidParts = cIds.Value.Split(',');
             int cidValue;
             int parentCidValue;
-            if (int.TryParse(cid[1], out cidValue) && int.TryParse(cid[0], out parentCidValue))
+            if (int.TryParse(cidParts[1], out cidValue) && int.TryParse(cidParts[0], out parentCidValue))
             {
                 using (Marry.DAL.Mry_news data = new Marry.DAL.Mry_news())
                 {
