@@ -154,14 +154,14 @@ public partial class admin_NewsManage : System.Web.UI.Page
                 string url = m.Groups["img"].Value;
                 if (url.IndexOf(":") != -1 && url.ToLower().IndexOf("peldano.com") <= -1)
                 {
-                    string NewFileEx = "/uploadfiles/" + Utils.GetTempFilename() + ".jpg";
-                    string realpath = Server.MapPath("~" + NewFileEx);
+                    string NewFileUrl = "/uploadfiles/" + Utils.GetTempFilename() + ".jpg";
+                    string realpath = Server.MapPath("~" + NewFileUrl);
                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(realpath)))
                     {
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(realpath));
                     }
 
-                    Content = Content.Replace(m.Groups["img"].Value, NewFileEx);
+                    Content = Content.Replace(m.Groups["img"].Value, NewFileUrl);
                     try
                     {
                         WebClient mywebclient = new WebClient();
@@ -172,7 +172,7 @@ public partial class admin_NewsManage : System.Web.UI.Page
                         if (IsFirstImage)
                         {
                             Utils.ZoomImageCut(realpath + "_bak.jpg", realpath + "_100x100.jpg", 100, 100);
-                            SmallImage = NewFileEx.Replace("/uploadfiles/", "") + "_100x100.jpg";
+                            SmallImage = NewFileUrl.Replace("/uploadfiles/", "") + "_100x100.jpg";
                             IsFirstImage = false;
                         }
 
