@@ -34,14 +34,14 @@ public partial class Mry_adsManage : System.Web.UI.Page
             {
                 using (Mry_ads dal = new Mry_ads())
                 {
-                    DataRowCollection rowTb;
+                    DataRowCollection adRows;
                     if (Request.QueryString["keyword"] != null)
                     {
-                        rowTb = FindAdsByKeyword(dal, Request.QueryString["keyword"]);
+                        adRows = FindAdsByKeyword(dal, Request.QueryString["keyword"]);
 
-                        if (rowTb.Count > 0)
+                        if (adRows.Count > 0)
                         {
-                            _Mry_adsDetails = new Marry.DAL.Details.Mry_adsDetails(rowTb[0]);
+                            _Mry_adsDetails = new Marry.DAL.Details.Mry_adsDetails(adRows[0]);
                         }
                         else
                         {
@@ -80,7 +80,7 @@ public partial class Mry_adsManage : System.Web.UI.Page
 	{
 		using (Mry_ads dal = new Mry_ads())
 		{
-            DataRowCollection rowTb;
+            DataRowCollection adRows;
 			if (Request.QueryString["id"] != null)
 			{
 				_Mry_adsDetails = dal.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
@@ -88,10 +88,10 @@ public partial class Mry_adsManage : System.Web.UI.Page
             else if (Request.QueryString["keyword"] != null)
             {
 
-                rowTb = FindAdsByKeyword(dal, Request.QueryString["keyword"]);
-                if (rowTb.Count > 0)
+                adRows = FindAdsByKeyword(dal, Request.QueryString["keyword"]);
+                if (adRows.Count > 0)
                 {
-                    _Mry_adsDetails = new Marry.DAL.Details.Mry_adsDetails(rowTb[0]);
+                    _Mry_adsDetails = new Marry.DAL.Details.Mry_adsDetails(adRows[0]);
                 }
                 else
                 {
