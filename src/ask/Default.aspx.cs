@@ -19,13 +19,13 @@ public partial class ask_Default : System.Web.UI.Page
             using (DbObject d = new DbObject())
             {
                 QuestionItems = d.SelectTable("select top 0 subcateid,topcid,subject,asks,hots from mry_asktopics");
-                DataRowCollection ds = d.SelectTable("select subcateid from mry_asktopics group by subcateid").Rows;
-                foreach (DataRow drt in ds)
+                DataRowCollection subCateRows = d.SelectTable("select subcateid from mry_asktopics group by subcateid").Rows;
+                foreach (DataRow subCateRow in subCateRows)
                 {
-                    DataRowCollection dr = d.SelectTable("select top 4 subcateid,topcid,subject,asks,hots from mry_asktopics where subcateid = " + drt["subcateid"] + " and ishide = 0 order by lastaskdate desc").Rows;
-                    foreach (DataRow drs in dr)
+                    DataRowCollection topicRows = d.SelectTable("select top 4 subcateid,topcid,subject,asks,hots from mry_asktopics where subcateid = " + subCateRow["subcateid"] + " and ishide = 0 order by lastaskdate desc").Rows;
+                    foreach (DataRow topicRow in topicRows)
                     {
-                        QuestionItems.Rows.Add(drs.ItemArray);
+                        QuestionItems.Rows.Add(topicRow.ItemArray);
                     }
                 }
             }
