@@ -83,30 +83,30 @@ public partial class ask_List : System.Web.UI.Page
     }
     protected string GetStatusText()
     {
-        string s="问题";
+        string text="问题";
         if (Request.QueryString["status"]!=null)
         {
             switch (Request.QueryString["status"].ToLower())
             {
                 case "undone":
-                    s= "未解决";
+                    text= "未解决";
                     break;
                 case "done":
-                    s = "已解决";
+                    text = "已解决";
                     break;
                 case "recomm":
-                    s = "推荐问答";
+                    text = "推荐问答";
                     break;
                 case "best":
-                    s = "一周精华";
+                    text = "一周精华";
                     break;
                 case "goodstore":
-                    s = "高悬赏";
+                    text = "高悬赏";
                     break;
                 
             }
         }
-        return s;
+        return text;
     }
     protected string GetParamUrls()
     {
