@@ -110,7 +110,7 @@ public partial class ask_List : System.Web.UI.Page
     }
     protected string GetParamUrls()
     {
-        string r="";
+        string urls="";
         for(int i =0;i<Request.QueryString.Count;i++)
         {
             if(
@@ -119,10 +119,10 @@ public partial class ask_List : System.Web.UI.Page
                 Request.QueryString.Keys[i].ToLower() != "status"
                 )
             {
-                r += Request.QueryString[i] + "/";
+                urls += Request.QueryString[i] + "/";
             }
         }
-        return r;
+        return urls;
     }
     protected int recordCount;
     protected int pageCount;
