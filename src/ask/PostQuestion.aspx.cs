@@ -38,11 +38,11 @@ public partial class ask_PostQuestion : System.Web.UI.Page
                 uid = Utils.GetLoginedUserDescr().bbsUid;
             }
 
-            string[] ss = cIds.Value.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+            string[] cateIds = cIds.Value.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             Mry_asktopicsDetails ad = new Mry_asktopicsDetails();
             ad.Fill(uid, (Utils.IsLogined && !chkNick.Checked) ? Utils.GetLoginedUserDescr().uname : "匿名",
-                Convert.ToInt32(ss[0]), Convert.ToInt32(ss[1]),
+                Convert.ToInt32(cateIds[0]), Convert.ToInt32(cateIds[1]),
                 txtSubject.Text, Utils.GetShortText(Utils.FilterHtml(editContent.Value), 80),
                 "", txtKeywords.Text,
                 Utils.WriteDataFile(Utils.GetGUID() + ".txt", "ask", editContent.Value, true), Convert.ToInt32(ddlStore.SelectedValue), 0, 0,
