@@ -35,9 +35,9 @@ public partial class ask_AskList : System.Web.UI.Page
         }
     }
 
-    protected string ReplaceKeyword(object Str)
+    protected string ReplaceKeyword(object text)
     {
-        if (string.IsNullOrEmpty(Request.QueryString["keyword"])) return Str.ToString();
-        return Str.ToString().Replace(Request.QueryString["keyword"], "<span>" + Request.QueryString["keyword"] + "</span>");
+        if (string.IsNullOrEmpty(Request.QueryString["keyword"])) return text.ToString();
+        return text.ToString().Replace(Request.QueryString["keyword"], "<span>" + Request.QueryString["keyword"] + "</span>");
     }
 }
