@@ -25,8 +25,7 @@ public partial class PhotoList : System.Web.UI.Page
         {
             #region 滚动广告
 
-            List<Mry_adsDetails> listAds = Utils.GetAD("personphotos-topad-%");
-            foreach (Mry_adsDetails item in listAds)
+            foreach (Mry_adsDetails item in Utils.GetAD("personphotos-topad-%"))
             {
                 ScrollAd_Texts += item.disptext + "|";
                 ScrollAd_Navs += item.url + "|";
