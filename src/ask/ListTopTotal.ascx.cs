@@ -21,7 +21,7 @@ public partial class ask_ListTopTotal : System.Web.UI.UserControl
         {
 		 var query = Utils.arrAskCategorys.Where(x => x[3] == (Request["p"] ?? "a"));
                 if (!query.Any()) query = Utils.arrAskCategorys.Where(x => x[3] == "a");   //不存在的分类按全部问题
-                var pid = query.ToArray()[0][1].ToString();
+                var pid = query.ToArray()[0][1];
                 if (pid != "0") query = Utils.arrAskCategorys.Where(x => x[0] == pid);
                 p = query.ToArray();
 
