@@ -13,12 +13,12 @@ public partial class ask_VoteItem : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            using (Mry_askposts aa = new Mry_askposts())
+            using (Mry_askposts askPosts = new Mry_askposts())
             {
                 long postId;
                 if (long.TryParse(Request.QueryString["postid"], out postId))
                 {
-                    aa.BuildCommand("update Mry_askposts set recommands = recommands + 1 where postid = " + postId).ExecuteNonQuery();
+                    askPosts.BuildCommand("update Mry_askposts set recommands = recommands + 1 where postid = " + postId).ExecuteNonQuery();
                 }
             }
         }
