@@ -186,8 +186,8 @@ public partial class lovecenter_PersonPlans : System.Web.UI.Page
         ds.Sort(new Comparison<Dictionary<string, string>>(SortCallback));
     }
 
-    protected int SortCallback(Dictionary<string, string> s1, Dictionary<string, string> s2)
+    protected int SortCallback(Dictionary<string, string> first, Dictionary<string, string> second)
     {
-        return Convert.ToDateTime(s1["date"]).CompareTo(Convert.ToDateTime(s2["date"]));
+        return Convert.ToDateTime(first["date"]).CompareTo(Convert.ToDateTime(second["date"]));
     }
 }
