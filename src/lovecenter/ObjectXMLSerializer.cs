@@ -9,11 +9,11 @@ using System.Xml;
 /// </summary>
 public static class ObjectXMLSerializer<T>
 {
-    public static string Serialize(T obj)
+    public static string Serialize(T value)
     {
         StringBuilder sb = new StringBuilder();
         using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
-            new DataContractSerializer(typeof(T)).WriteObject(writer, obj);
+            new DataContractSerializer(typeof(T)).WriteObject(writer, value);
         return sb.ToString();
     }
 
