@@ -82,8 +82,8 @@ public partial class lovecenter_BusinessActivityManage : System.Web.UI.Page
                     Utils.ShowUCenterMessage("错误的文件类型");
                     return;
                 }
-                string strol = Server.MapPath("~/uploadfiles/") + _Mry_businessactivityDetails.picurl;
-                string tmpFilename = strol + "_src" + System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
+                string imagePath = Server.MapPath("~/uploadfiles/") + _Mry_businessactivityDetails.picurl;
+                string tmpFilename = imagePath + "_src" + System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
                 if (System.IO.File.Exists(tmpFilename))
                 {
                     System.IO.File.Delete(tmpFilename);
@@ -94,8 +94,8 @@ public partial class lovecenter_BusinessActivityManage : System.Web.UI.Page
                 }
                 this.FileUpload1.SaveAs(tmpFilename);
 
-                Utils.ZoomImage(tmpFilename, strol, 500, 200);
-                Utils.ZoomImageCut(tmpFilename, strol + "_small.jpg", 220, 80);
+                Utils.ZoomImage(tmpFilename, imagePath, 500, 200);
+                Utils.ZoomImageCut(tmpFilename, imagePath + "_small.jpg", 220, 80);
 
                 if (System.IO.File.Exists(tmpFilename))
                 {
