@@ -16,7 +16,6 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
 {
     protected const string PageTitle = "我的资料";
     protected Marry.DAL.Details.Mry_businessuserDetails _Mry_businessuserDetails = new Marry.DAL.Details.Mry_businessuserDetails();
-    protected string x = "";
     protected void Page_Load(object sender, EventArgs e)
     {
         Title = "修改我的资料 | " + ConfigurationManager.AppSettings["app_name"];
