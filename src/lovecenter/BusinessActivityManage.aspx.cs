@@ -37,7 +37,7 @@ public partial class lovecenter_BusinessActivityManage : System.Web.UI.Page
                     {
                         Utils.ShowUCenterMessage("抱歉，非法操作。","");
                     }
-                    this.txtactivityname.Text = Convert.ToString(this._Mry_businessactivityDetails.activityname);
+                    this.txtactivityname.Text = this._Mry_businessactivityDetails.activityname;
                     this.txtstartdate.Text = this._Mry_businessactivityDetails.startdate.ToString("yyyy-MM-dd");
                     this.txtenddate.Text = this._Mry_businessactivityDetails.enddate.ToString("yyyy-MM-dd");
                     this.txtdescrfile.Value = Utils.GetFileData(this._Mry_businessactivityDetails.descrfile);
@@ -73,7 +73,7 @@ public partial class lovecenter_BusinessActivityManage : System.Web.UI.Page
                 _Mry_businessactivityDetails.picurl = Utils.GetTempFilename() + ".jpg";
                 _Mry_businessactivityDetails.descrfile = Utils.WriteDataFile(Utils.GetGUID() + ".txt", "activity", this.txtdescrfile.Value, true);
             }
-            _Mry_businessactivityDetails.Fill(Utils.GetLoginedUserDescr().uid, Convert.ToString(this.txtactivityname.Text), Convert.ToDateTime(this.txtstartdate.Text), Convert.ToDateTime(this.txtenddate.Text), this._Mry_businessactivityDetails.descrfile, this._Mry_businessactivityDetails.picurl);
+            _Mry_businessactivityDetails.Fill(Utils.GetLoginedUserDescr().uid, this.txtactivityname.Text, Convert.ToDateTime(this.txtstartdate.Text), Convert.ToDateTime(this.txtenddate.Text), this._Mry_businessactivityDetails.descrfile, this._Mry_businessactivityDetails.picurl);
 
             if (this.FileUpload1.PostedFile.ContentLength > 0)
             {

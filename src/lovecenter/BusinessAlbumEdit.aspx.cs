@@ -32,7 +32,7 @@ public partial class lovecenter_BusinessAlbumEdit : System.Web.UI.Page
             {
               _Mry_businessalbumDetails = bll.GetDetails(Convert.ToInt32(Request.QueryString["id"]));           
               
-              txtalbumname.Text = Convert.ToString(_Mry_businessalbumDetails.albumname);                                          
+              txtalbumname.Text = _Mry_businessalbumDetails.albumname;                                          
               hidCid.Value = Convert.ToString(_Mry_businessalbumDetails.cid);
             }
         }
@@ -58,7 +58,7 @@ public partial class lovecenter_BusinessAlbumEdit : System.Web.UI.Page
                 _Mry_businessalbumDetails.photocount = 0;
                 _Mry_businessalbumDetails.grade = 0;
             }
-            _Mry_businessalbumDetails.Fill(_Mry_businessalbumDetails.buid,Convert.ToString(txtalbumname.Text),_Mry_businessalbumDetails.picurl,_Mry_businessalbumDetails.photocount,Convert.ToInt32(Utils.GetLastId(hidCid.Value)),_Mry_businessalbumDetails.grade);
+            _Mry_businessalbumDetails.Fill(_Mry_businessalbumDetails.buid,txtalbumname.Text,_Mry_businessalbumDetails.picurl,_Mry_businessalbumDetails.photocount,Convert.ToInt32(Utils.GetLastId(hidCid.Value)),_Mry_businessalbumDetails.grade);
             if (Request.QueryString["id"] != null && Request.QueryString["id"] != "")
             {
                 bll.Update(_Mry_businessalbumDetails);

@@ -46,8 +46,8 @@ public partial class lovecenter_BusinessCouponManage : System.Web.UI.Page
 
                     this.txtstartdate.Text = _Mry_businesscouponDetails.startdate.ToString("yyyy-MM-dd");
                     this.txtenddate.Text = _Mry_businesscouponDetails.enddate.ToString("yyyy-MM-dd");
-                    this.txttitle.Text = Convert.ToString(_Mry_businesscouponDetails.title);
-                    this.chkenabled.Checked = Convert.ToBoolean(_Mry_businesscouponDetails.enabled);
+                    this.txttitle.Text = _Mry_businesscouponDetails.title;
+                    this.chkenabled.Checked = _Mry_businesscouponDetails.enabled;
                 }
 
             }
@@ -88,7 +88,7 @@ public partial class lovecenter_BusinessCouponManage : System.Web.UI.Page
             }
 
 
-            _Mry_businesscouponDetails.Fill(Utils.GetLoginedUserDescr().uid, Convert.ToDateTime(this.txtstartdate.Text), Convert.ToDateTime(this.txtenddate.Text), Convert.ToString(this.txttitle.Text), _Mry_businesscouponDetails.picurl, Convert.ToBoolean(this.chkenabled.Checked));
+            _Mry_businesscouponDetails.Fill(Utils.GetLoginedUserDescr().uid, Convert.ToDateTime(this.txtstartdate.Text), Convert.ToDateTime(this.txtenddate.Text), this.txttitle.Text, _Mry_businesscouponDetails.picurl, this.chkenabled.Checked);
 
             if (Request.QueryString["id"] != null)
             {

@@ -30,24 +30,24 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
                 _Mry_businessuserDetails = DAL.GetDetails(Utils.GetLoginedUserDescr().uid);
 
                 hidCid.Value = string.Format("{0},{1}", _Mry_businessuserDetails.parentcid, _Mry_businessuserDetails.cid);
-                txtcompanyname.Text = Convert.ToString(_Mry_businessuserDetails.companyname);
-                txtofficetimes.Text = Convert.ToString(_Mry_businessuserDetails.officetimes);
-                txttel.Text = Convert.ToString(_Mry_businessuserDetails.tel);
-                txtmobile.Text = Convert.ToString(_Mry_businessuserDetails.mobile);
-                txtsiteurl.Text = Convert.ToString(_Mry_businessuserDetails.siteurl);
-                txtaddress.Text = Convert.ToString(_Mry_businessuserDetails.address);
+                txtcompanyname.Text = _Mry_businessuserDetails.companyname;
+                txtofficetimes.Text = _Mry_businessuserDetails.officetimes;
+                txttel.Text = _Mry_businessuserDetails.tel;
+                txtmobile.Text = _Mry_businessuserDetails.mobile;
+                txtsiteurl.Text = _Mry_businessuserDetails.siteurl;
+                txtaddress.Text = _Mry_businessuserDetails.address;
                 hidArea.Value = string.Format("{0},{1}", _Mry_businessuserDetails.privince, _Mry_businessuserDetails.city);
 
-                txtqq.Text = Convert.ToString(_Mry_businessuserDetails.qq);
-                txtmsn.Text = Convert.ToString(_Mry_businessuserDetails.msn);
-                txtcontact.Text = Convert.ToString(_Mry_businessuserDetails.contact);
+                txtqq.Text = _Mry_businessuserDetails.qq;
+                txtmsn.Text = _Mry_businessuserDetails.msn;
+                txtcontact.Text = _Mry_businessuserDetails.contact;
 
                 txtdescrfile.Value = Utils.GetFileData(_Mry_businessuserDetails.descrfile);
                 txtpricesfile.Value = Utils.GetFileData(_Mry_businessuserDetails.pricesfile);
                 txtsolutionsfile.Value = Utils.GetFileData(_Mry_businessuserDetails.solutionsfile);
 
                 if(_Mry_businessuserDetails.email=="")
-                    txtEmail.Text = DAL.SelectTable("select email from dbo.dnt_users where uid = " + Convert.ToInt32(_Mry_businessuserDetails.bbsuid)).Rows[0][0].ToString();
+                    txtEmail.Text = DAL.SelectTable("select email from dbo.dnt_users where uid = " + _Mry_businessuserDetails.bbsuid).Rows[0][0].ToString();
                 else
                     txtEmail.Text =_Mry_businessuserDetails.email;
 
@@ -81,21 +81,21 @@ public partial class lovecenter_BusinessInfo : System.Web.UI.Page
                 Convert.ToInt32(cids[0]),
                 Convert.ToInt32(cids[1]),
                 Utils.GetLoginedUserDescr().userid,
-                Convert.ToString(txtcompanyname.Text),
+                txtcompanyname.Text,
                 _Mry_businessuserDetails.logo,
                 _Mry_businessuserDetails.viplevel,
-                Convert.ToString(txtofficetimes.Text),
-                Convert.ToString(txttel.Text),
+                txtofficetimes.Text,
+                txttel.Text,
                 txtFax.Text,
                 txtEmail.Text,
-                Convert.ToString(txtmobile.Text),
-                Convert.ToString(txtsiteurl.Text),
-                Convert.ToString(txtaddress.Text),
+                txtmobile.Text,
+                txtsiteurl.Text,
+                txtaddress.Text,
                 areas[0],
                 areas[1],
-                Convert.ToString(txtqq.Text),
-                Convert.ToString(txtmsn.Text),
-                Convert.ToString(txtcontact.Text),
+                txtqq.Text,
+                txtmsn.Text,
+                txtcontact.Text,
                 _Mry_businessuserDetails.descrfile,
                 _Mry_businessuserDetails.pricesfile,
                 _Mry_businessuserDetails.solutionsfile,

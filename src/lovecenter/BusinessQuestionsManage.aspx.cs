@@ -41,7 +41,7 @@ public partial class lovecenter_BusinessQuestionsManage : System.Web.UI.Page
                     {
                         Utils.ShowUCenterMessage("抱歉，非法操作。", "");
                     }
-                    this.txtask.Text = Convert.ToString(_Mry_businessquestionsDetails.ask);
+                    this.txtask.Text = _Mry_businessquestionsDetails.ask;
                     this.Comname = Convert.ToString(mry_businessquestions.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = @buid ", new System.Data.SqlClient.SqlParameter("buid", _Mry_businessquestionsDetails.buid)).ExecuteScalar());
                     mry_businessquestions.BuildCommand("UPDATE Mry_businessquestions SET readed = 1 WHERE questionid = @questionid", new System.Data.SqlClient.SqlParameter("questionid", Request.QueryString["id"])).ExecuteNonQuery();
                 }

@@ -32,14 +32,14 @@ public partial class lovecenter_PersonAlbumEdit : System.Web.UI.Page
             {
               _Mry_personalbumDetails = bll.GetDetails(Convert.ToInt32(Request.QueryString["id"]));           
               hidCid.Value = Convert.ToString(_Mry_personalbumDetails.cid);
-              txtalbumname.Text = Convert.ToString(_Mry_personalbumDetails.albumname);            
-              txtbride.Text = Convert.ToString(_Mry_personalbumDetails.bride);            
-              txtbridegroom.Text = Convert.ToString(_Mry_personalbumDetails.bridegroom);            
+              txtalbumname.Text = _Mry_personalbumDetails.albumname;            
+              txtbride.Text = _Mry_personalbumDetails.bride;            
+              txtbridegroom.Text = _Mry_personalbumDetails.bridegroom;            
               txtengagementdate.Text = (_Mry_personalbumDetails.engagementdate.Year == Utils.MinDate.Year)? "" : _Mry_personalbumDetails.engagementdate.ToLongDateString();            
               txtmarrydate.Text = (_Mry_personalbumDetails.marrydate.Year == Utils.MinDate.Year)? "" : _Mry_personalbumDetails.marrydate.ToLongDateString();            
-              txtphotographcom.Text = Convert.ToString(_Mry_personalbumDetails.photographcom);            
-              txtcameraman.Text = Convert.ToString(_Mry_personalbumDetails.cameraman);            
-              txtdescr.Text = Convert.ToString(_Mry_personalbumDetails.descr);
+              txtphotographcom.Text = _Mry_personalbumDetails.photographcom;            
+              txtcameraman.Text = _Mry_personalbumDetails.cameraman;            
+              txtdescr.Text = _Mry_personalbumDetails.descr;
               ddlDisp.SelectedValue = _Mry_personalbumDetails.isopen.ToString();
       
             }
@@ -63,7 +63,7 @@ public partial class lovecenter_PersonAlbumEdit : System.Web.UI.Page
                 _Mry_personalbumDetails.picurl = "";
                 _Mry_personalbumDetails.createdate = DateTime.Now;                
             }
-           _Mry_personalbumDetails.Fill(Utils.GetLoginedUserDescr().uid, Utils.GetLoginedUserDescr().bbsUid, Convert.ToInt32(Utils.GetLastId(hidCid.Value)), Convert.ToString(txtalbumname.Text), Convert.ToString(txtbride.Text), Convert.ToString(txtbridegroom.Text), txtengagementdate.Text == "" ? Utils.MinDate : Convert.ToDateTime(txtengagementdate.Text), txtmarrydate.Text == "" ? Utils.MinDate : Convert.ToDateTime(txtmarrydate.Text), Convert.ToString(txtphotographcom.Text), Convert.ToString(txtcameraman.Text), _Mry_personalbumDetails.picurl, Convert.ToString(txtdescr.Text), _Mry_personalbumDetails.createdate, _Mry_personalbumDetails.photocount, _Mry_personalbumDetails.clicks, Convert.ToBoolean(ddlDisp.SelectedValue));
+           _Mry_personalbumDetails.Fill(Utils.GetLoginedUserDescr().uid, Utils.GetLoginedUserDescr().bbsUid, Convert.ToInt32(Utils.GetLastId(hidCid.Value)), txtalbumname.Text, txtbride.Text, txtbridegroom.Text, txtengagementdate.Text == "" ? Utils.MinDate : Convert.ToDateTime(txtengagementdate.Text), txtmarrydate.Text == "" ? Utils.MinDate : Convert.ToDateTime(txtmarrydate.Text), txtphotographcom.Text, txtcameraman.Text, _Mry_personalbumDetails.picurl, txtdescr.Text, _Mry_personalbumDetails.createdate, _Mry_personalbumDetails.photocount, _Mry_personalbumDetails.clicks, Convert.ToBoolean(ddlDisp.SelectedValue));
             if (Request.QueryString["id"] != null)
             {
                 bll.Update(_Mry_personalbumDetails);

@@ -49,7 +49,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
                     using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
                     {
                         photoDetails = _Mry_personphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
-                        this.txtdescr.Text = Convert.ToString(photoDetails.descr);
+                        this.txtdescr.Text = photoDetails.descr;
 
                         //取相册
                         Mry_personalbum Action_Mry_personalbum = new Mry_personalbum(_Mry_personphoto.Conn);
@@ -66,7 +66,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
                     using (Mry_businessphoto _Mry_businessphoto = new Mry_businessphoto())
                     {
                         photoDetails = _Mry_businessphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
-                        this.txtdescr.Text = Convert.ToString(photoDetails.descr);
+                        this.txtdescr.Text = photoDetails.descr;
 
                         //取相册
                         Mry_businessalbum Action_Mry_businessalbum = new Mry_businessalbum(_Mry_businessphoto.Conn);
@@ -139,7 +139,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
 
                 if (Request.QueryString["id"] != null)
                 {
-                    _Mry_personphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_personphotoDetails.photourl, _Mry_personphotoDetails.browsecount, Convert.ToString(this.txtdescr.Text), _Mry_personphotoDetails.grade, _Mry_personphotoDetails.clicks);
+                    _Mry_personphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_personphotoDetails.photourl, _Mry_personphotoDetails.browsecount, this.txtdescr.Text, _Mry_personphotoDetails.grade, _Mry_personphotoDetails.clicks);
                     _Mry_personphoto.Update(_Mry_personphotoDetails);
                     Utils.ShowUCenterMessage("修改个人相片成功", "Photos.aspx?albumid=" + _Mry_personphotoDetails.albumid.ToString());
                 }
@@ -159,7 +159,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
 
                 if (Request.QueryString["id"] != null)
                 {
-                    _Mry_businessphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_businessphotoDetails.browsecount, _Mry_businessphotoDetails.photourl, Convert.ToString(this.txtdescr.Text));
+                    _Mry_businessphotoDetails.Fill(Convert.ToInt32(ddlPhotoAlbums.SelectedValue), Utils.GetLoginedUserDescr().uid, _Mry_businessphotoDetails.browsecount, _Mry_businessphotoDetails.photourl, this.txtdescr.Text);
                     _Mry_businessphoto.Update(_Mry_businessphotoDetails);
                     Utils.ShowUCenterMessage("修改相片成功", "Photos.aspx?albumid=" + _Mry_businessphotoDetails.albumid.ToString());
                 }
