@@ -22,7 +22,7 @@ namespace Marry.DAL.Details
         /// </summary>
         /// <param name="SrcObject">被复制的内容</param>
         public Mry_businessactivityDetails(Mry_businessactivityDetails SrcObject)
-            : base((Mry_businessactivityDetailsBase)SrcObject)
+            : base(SrcObject)
         {
         }
         /// <summary>

@@ -214,17 +214,17 @@ namespace Marry.DAL.Details.Base
 		/// </summary>
 		public void Fill(System.Data.DataRow dataRow)
 		{
-			this._postid = Convert.ToInt32((dataRow.Table.Columns["postid"] == null) ? (Int32)0 : dataRow["postid"]);
-			this._topcid = Convert.ToInt32((dataRow.Table.Columns["topcid"] == null) ? (Int32)0 : dataRow["topcid"]);
-			this._uid = Convert.ToInt32((dataRow.Table.Columns["uid"] == null) ? (Int32)0 : dataRow["uid"]);
+			this._postid = Convert.ToInt32((dataRow.Table.Columns["postid"] == null) ? 0 : dataRow["postid"]);
+			this._topcid = Convert.ToInt32((dataRow.Table.Columns["topcid"] == null) ? 0 : dataRow["topcid"]);
+			this._uid = Convert.ToInt32((dataRow.Table.Columns["uid"] == null) ? 0 : dataRow["uid"]);
 			this._asker = Convert.ToString((dataRow.Table.Columns["asker"] == null) ? "" : dataRow["asker"]);
 			this._content = Convert.ToString((dataRow.Table.Columns["content"] == null) ? "" : dataRow["content"]);
 			this._appendcontent = Convert.ToString((dataRow.Table.Columns["appendcontent"] == null) ? "" : dataRow["appendcontent"]);
 			this._askdate = Convert.ToDateTime((dataRow.Table.Columns["askdate"] == null) ? null : dataRow["askdate"]);
-			this._isaccept = Convert.ToBoolean((dataRow.Table.Columns["isaccept"] == null) ? (Boolean)false : dataRow["isaccept"]);
-			this._isanonymity = Convert.ToBoolean((dataRow.Table.Columns["isanonymity"] == null) ? (Boolean)false : dataRow["isanonymity"]);
-			this._issysget = Convert.ToBoolean((dataRow.Table.Columns["issysget"] == null) ? (Boolean)false : dataRow["issysget"]);
-			this._recommands = Convert.ToInt32((dataRow.Table.Columns["recommands"] == null) ? (Int32)0 : dataRow["recommands"]);
+			this._isaccept = Convert.ToBoolean((dataRow.Table.Columns["isaccept"] == null) ? false : dataRow["isaccept"]);
+			this._isanonymity = Convert.ToBoolean((dataRow.Table.Columns["isanonymity"] == null) ? false : dataRow["isanonymity"]);
+			this._issysget = Convert.ToBoolean((dataRow.Table.Columns["issysget"] == null) ? false : dataRow["issysget"]);
+			this._recommands = Convert.ToInt32((dataRow.Table.Columns["recommands"] == null) ? 0 : dataRow["recommands"]);
 		}
 
 		/// <summary>

@@ -150,12 +150,12 @@ namespace Marry.DAL.Details.Base
 		/// </summary>
 		public void Fill(System.Data.DataRow dataRow)
 		{
-			this._albumid = Convert.ToInt32((dataRow.Table.Columns["albumid"] == null) ? (Int32)0 : dataRow["albumid"]);
-			this._pcid = Convert.ToInt32((dataRow.Table.Columns["pcid"] == null) ? (Int32)0 : dataRow["pcid"]);
-			this._cid = Convert.ToInt32((dataRow.Table.Columns["cid"] == null) ? (Int32)0 : dataRow["cid"]);
+			this._albumid = Convert.ToInt32((dataRow.Table.Columns["albumid"] == null) ? 0 : dataRow["albumid"]);
+			this._pcid = Convert.ToInt32((dataRow.Table.Columns["pcid"] == null) ? 0 : dataRow["pcid"]);
+			this._cid = Convert.ToInt32((dataRow.Table.Columns["cid"] == null) ? 0 : dataRow["cid"]);
 			this._albumname = Convert.ToString((dataRow.Table.Columns["albumname"] == null) ? "" : dataRow["albumname"]);
-			this._piccount = Convert.ToInt32((dataRow.Table.Columns["piccount"] == null) ? (Int32)0 : dataRow["piccount"]);
-			this._clicks = Convert.ToInt32((dataRow.Table.Columns["clicks"] == null) ? (Int32)0 : dataRow["clicks"]);
+			this._piccount = Convert.ToInt32((dataRow.Table.Columns["piccount"] == null) ? 0 : dataRow["piccount"]);
+			this._clicks = Convert.ToInt32((dataRow.Table.Columns["clicks"] == null) ? 0 : dataRow["clicks"]);
 			this._picurl = Convert.ToString((dataRow.Table.Columns["picurl"] == null) ? "" : dataRow["picurl"]);
 		}
 
