@@ -86,10 +86,10 @@ namespace Marry.DAL.EntityBase
             Mry_businessphotoDetails mry_businessphotoDetails=new Mry_businessphotoDetails();
 
             DataTable myTable = new DataTable();
-            SqlDataAdapter myCommand;
-            myCommand = new SqlDataAdapter("Select * from [mry_businessphoto] where [photoid]=@photoid", Conn);
-            myCommand.SelectCommand.Parameters.Add(new SqlParameter("photoid",photoid ));
-            myCommand.Fill(myTable);
+            SqlDataAdapter myAdapter;
+            myAdapter = new SqlDataAdapter("Select * from [mry_businessphoto] where [photoid]=@photoid", Conn);
+            myAdapter.SelectCommand.Parameters.Add(new SqlParameter("photoid",photoid ));
+            myAdapter.Fill(myTable);
             DataRow myRow;
             if (myTable.Rows.Count == 0)
                 return null;

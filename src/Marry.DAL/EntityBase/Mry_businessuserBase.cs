@@ -185,10 +185,10 @@ namespace Marry.DAL.EntityBase
             Mry_businessuserDetails mry_businessuserDetails=new Mry_businessuserDetails();
 
             DataTable myTable = new DataTable();
-            SqlDataAdapter myCommand;
-            myCommand = new SqlDataAdapter("Select * from [mry_businessuser] where [buid]=@buid", Conn);
-            myCommand.SelectCommand.Parameters.Add(new SqlParameter("buid",buid ));
-            myCommand.Fill(myTable);
+            SqlDataAdapter myAdapter;
+            myAdapter = new SqlDataAdapter("Select * from [mry_businessuser] where [buid]=@buid", Conn);
+            myAdapter.SelectCommand.Parameters.Add(new SqlParameter("buid",buid ));
+            myAdapter.Fill(myTable);
             DataRow myRow;
             if (myTable.Rows.Count == 0)
                 return null;

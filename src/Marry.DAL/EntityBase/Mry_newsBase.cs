@@ -153,9 +153,9 @@ namespace Marry.DAL.EntityBase
             DataTable dataTable = new DataTable();
 
             string strsql = "Select * from [mry_news] where [newsid]=@newsid";
-            SqlDataAdapter _cmd = new SqlDataAdapter(strsql, Conn);
-            _cmd.SelectCommand.Parameters.Add(new SqlParameter("newsid", newsid));
-            _cmd.Fill(dataTable);
+            SqlDataAdapter adapter = new SqlDataAdapter(strsql, Conn);
+            adapter.SelectCommand.Parameters.Add(new SqlParameter("newsid", newsid));
+            adapter.Fill(dataTable);
 
             if (dataTable.Rows.Count == 0)
             {

@@ -130,10 +130,10 @@ namespace Marry.DAL.EntityBase
             Mry_personalbumDetails mry_personalbumDetails=new Mry_personalbumDetails();
 
             DataTable myTable = new DataTable();
-            SqlDataAdapter myCommand;
-            myCommand = new SqlDataAdapter("Select * from [mry_personalbum] where [albumid]=@albumid", Conn);
-            myCommand.SelectCommand.Parameters.Add(new SqlParameter("albumid",albumid ));
-            myCommand.Fill(myTable);
+            SqlDataAdapter myAdapter;
+            myAdapter = new SqlDataAdapter("Select * from [mry_personalbum] where [albumid]=@albumid", Conn);
+            myAdapter.SelectCommand.Parameters.Add(new SqlParameter("albumid",albumid ));
+            myAdapter.Fill(myTable);
             DataRow myRow;
             if (myTable.Rows.Count == 0)
                 return null;

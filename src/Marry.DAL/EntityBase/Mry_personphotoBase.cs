@@ -92,10 +92,10 @@ namespace Marry.DAL.EntityBase
             Mry_personphotoDetails mry_personphotoDetails=new Mry_personphotoDetails();
 
             DataTable myTable = new DataTable();
-            SqlDataAdapter myCommand;
-            myCommand = new SqlDataAdapter("Select * from [mry_personphoto] where [photoid]=@photoid", Conn);
-            myCommand.SelectCommand.Parameters.Add(new SqlParameter("photoid",photoid ));
-            myCommand.Fill(myTable);
+            SqlDataAdapter myAdapter;
+            myAdapter = new SqlDataAdapter("Select * from [mry_personphoto] where [photoid]=@photoid", Conn);
+            myAdapter.SelectCommand.Parameters.Add(new SqlParameter("photoid",photoid ));
+            myAdapter.Fill(myTable);
             DataRow myRow;
             if (myTable.Rows.Count == 0)
                 return null;
