@@ -256,8 +256,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns></returns>
 		public DataTable GetDataSource()
 		{
-			DataTable dt = SelectTable("SELECT * FROM [mry_asktopics] ORDER BY topcid DESC");
-			return dt;
+			return SelectTable("SELECT * FROM [mry_asktopics] ORDER BY topcid DESC");
 		}
 		/// <summary>
 		/// 获取包含topcid、uid、poster、cateid、subcateid、subject、topicdescr、askdescr、keywords、contentfile、store、asks、hots、questiondate、appendcontentfile、donedate、isbest、isquick、isanonymity、ishide、isdone、issysget、lastaskdate的表
@@ -267,8 +266,7 @@ namespace Marry.DAL.EntityBase
 		public DataTable GetDataSource(QueryParamsCollection qpc)
 		{
 
-			DataTable dt = SelectTable("SELECT * FROM [mry_asktopics] " + qpc.ToString() + " ORDER BY topcid DESC");
-			return dt;
+			return SelectTable("SELECT * FROM [mry_asktopics] " + qpc.ToString() + " ORDER BY topcid DESC");
 		}
 
 		public Mry_asktopicsDetails[] GetDataSourceORM()

@@ -47,8 +47,7 @@ new SqlParameter("couponid",SqlDbType.Int)};
  
 string commandText="Delete From [mry_businesscoupon] where [couponid]=@couponid";
 SqlCommand cmd=BuildCommand(commandText,sps);
-int returnValue=cmd.ExecuteNonQuery();
-return returnValue;
+return cmd.ExecuteNonQuery();
 }
 
 
@@ -73,8 +72,7 @@ SqlParameter[] sps = new SqlParameter[]{
 
 string commandText="Update [mry_businesscoupon] set [buid]=@buid,[startdate]=@startdate,[enddate]=@enddate,[title]=@title,[picurl]=@picurl,[enabled]=@enabled where [couponid]=@couponid";
 SqlCommand cmd=BuildCommand(commandText,sps);
-int returnValue=cmd.ExecuteNonQuery();
-return returnValue;
+return cmd.ExecuteNonQuery();
 }
 
 public Mry_businesscouponDetails GetDetails(

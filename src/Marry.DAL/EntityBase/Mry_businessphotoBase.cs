@@ -55,8 +55,7 @@ namespace Marry.DAL.EntityBase
 
 			SqlCommand myCommand = BuildCommand("Delete From [mry_businessphoto] where [photoid]=@photoid",mySpParams);
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
 
         public int Update(Mry_businessphotoDetails mry_businessphotoDetails)
@@ -78,8 +77,7 @@ namespace Marry.DAL.EntityBase
 			SqlCommand myCommand = BuildCommand("Update [mry_businessphoto] set [albumid]=@albumid,[buid]=@buid,[browsecount]=@browsecount,[photourl]=@photourl,[descr]=@descr where [photoid]=@photoid",mySpParams);
 				
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
         public Mry_businessphotoDetails GetDetails(int photoid)
         {

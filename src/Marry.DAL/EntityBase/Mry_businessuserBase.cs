@@ -102,8 +102,7 @@ namespace Marry.DAL.EntityBase
 
 			SqlCommand myCommand = BuildCommand("Delete From [mry_businessuser] where [buid]=@buid",mySpParams);
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
 
         public int Update(Mry_businessuserDetails mry_businessuserDetails)
@@ -177,8 +176,7 @@ namespace Marry.DAL.EntityBase
 			SqlCommand myCommand = BuildCommand("Update [mry_businessuser] set [parentcid]=@parentcid,[cid]=@cid,[bbsuid]=@bbsuid,[companyname]=@companyname,[logo]=@logo,[viplevel]=@viplevel,[officetimes]=@officetimes,[tel]=@tel,[fax]=@fax,[email]=@email,[mobile]=@mobile,[siteurl]=@siteurl,[address]=@address,[privince]=@privince,[city]=@city,[qq]=@qq,[msn]=@msn,[contact]=@contact,[descrfile]=@descrfile,[pricesfile]=@pricesfile,[solutionsfile]=@solutionsfile,[joindate]=@joindate,[gradevotes]=@gradevotes,[totalgrade]=@totalgrade,[grade]=@grade,[visits]=@visits,[lastvisitIP]=@lastvisitIP,[lastvisits]=@lastvisits,[albumcount]=@albumcount,[photocount]=@photocount,[couponcount]=@couponcount where [buid]=@buid",mySpParams);
 				
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
         public Mry_businessuserDetails GetDetails(int buid)
         {

@@ -77,8 +77,7 @@ namespace Marry.DAL.EntityBase
 
 			SqlCommand myCommand = BuildCommand("Delete From [mry_personalbum] where [albumid]=@albumid",mySpParams);
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
 
         public int Update(Mry_personalbumDetails mry_personalbumDetails)
@@ -122,8 +121,7 @@ namespace Marry.DAL.EntityBase
 			SqlCommand myCommand = BuildCommand("Update [mry_personalbum] set [puid]=@puid,[bbsuid]=@bbsuid,[cid]=@cid,[albumname]=@albumname,[bride]=@bride,[bridegroom]=@bridegroom,[engagementdate]=@engagementdate,[marrydate]=@marrydate,[photographcom]=@photographcom,[cameraman]=@cameraman,[picurl]=@picurl,[descr]=@descr,[createdate]=@createdate,[photocount]=@photocount,[clicks]=@clicks,[isopen]=@isopen where [albumid]=@albumid",mySpParams);
 				
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
         public Mry_personalbumDetails GetDetails(int albumid)
         {

@@ -57,8 +57,7 @@ namespace Marry.DAL.EntityBase
 
 			SqlCommand myCommand = BuildCommand("Delete From [mry_personphoto] where [photoid]=@photoid",mySpParams);
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
 
         public int Update(Mry_personphotoDetails mry_personphotoDetails)
@@ -84,8 +83,7 @@ namespace Marry.DAL.EntityBase
 			SqlCommand myCommand = BuildCommand("Update [mry_personphoto] set [albumid]=@albumid,[puid]=@puid,[photourl]=@photourl,[browsecount]=@browsecount,[descr]=@descr,[grade]=@grade,[clicks]=@clicks where [photoid]=@photoid",mySpParams);
 				
 
-            int ret = myCommand.ExecuteNonQuery();
-            return ret;
+            return myCommand.ExecuteNonQuery();
         }
         public Mry_personphotoDetails GetDetails(int photoid)
         {

@@ -47,8 +47,7 @@ new SqlParameter("albumid",SqlDbType.Int)};
  
 string commandText="Delete From [mry_picturealbum] where [albumid]=@albumid";
 SqlCommand cmd=BuildCommand(commandText,sps);
-int returnValue=cmd.ExecuteNonQuery();
-return returnValue;
+return cmd.ExecuteNonQuery();
 }
 
 
@@ -73,8 +72,7 @@ SqlParameter[] sps = new SqlParameter[]{
 
 string commandText="Update [mry_picturealbum] set [pcid]=@pcid,[cid]=@cid,[albumname]=@albumname,[piccount]=@piccount,[clicks]=@clicks,[picurl]=@picurl where [albumid]=@albumid";
 SqlCommand cmd=BuildCommand(commandText,sps);
-int returnValue=cmd.ExecuteNonQuery();
-return returnValue;
+return cmd.ExecuteNonQuery();
 }
 
 public Mry_picturealbumDetails GetDetails(
