@@ -134,26 +134,26 @@ namespace Marry.DAL.EntityBase
 			da.SelectCommand.Parameters.Add(new System.Data.SqlClient.SqlParameter("questionid",questionid));			
 			da.Fill(RetTable);
 
-			System.Data.DataRow dt=null;
+			System.Data.DataRow dr=null;
 			if(RetTable.Rows.Count==0)
 				return null;
 			else
-				dt=RetTable.Rows[0];
+				dr=RetTable.Rows[0];
 
-			mry_businessquestionsDetails.questionid=System.Convert.ToInt32(dt["questionid"]);
-			mry_businessquestionsDetails.buid=System.Convert.ToInt32(dt["buid"]);
-			mry_businessquestionsDetails.bbsuid=System.Convert.ToInt32(dt["bbsuid"]);
-			mry_businessquestionsDetails.postuname=System.Convert.ToString(dt["postuname"]);
-			mry_businessquestionsDetails.tel=System.Convert.ToString(dt["tel"]);
-			mry_businessquestionsDetails.qq=System.Convert.ToString(dt["qq"]);
-			mry_businessquestionsDetails.msn=System.Convert.ToString(dt["msn"]);
-			mry_businessquestionsDetails.email=System.Convert.ToString(dt["email"]);
-			mry_businessquestionsDetails.content=System.Convert.ToString(dt["content"]);
-			mry_businessquestionsDetails.ip=System.Convert.ToString(dt["ip"]);
-			mry_businessquestionsDetails.postdate=System.Convert.ToDateTime(dt["postdate"]);
-			mry_businessquestionsDetails.ask=System.Convert.ToString(dt["ask"]);
-			mry_businessquestionsDetails.askdate=System.Convert.ToDateTime(dt["askdate"] is System.DBNull ? null : dt["askdate"]);
-			mry_businessquestionsDetails.readed=System.Convert.ToBoolean(dt["readed"]);
+			mry_businessquestionsDetails.questionid=System.Convert.ToInt32(dr["questionid"]);
+			mry_businessquestionsDetails.buid=System.Convert.ToInt32(dr["buid"]);
+			mry_businessquestionsDetails.bbsuid=System.Convert.ToInt32(dr["bbsuid"]);
+			mry_businessquestionsDetails.postuname=System.Convert.ToString(dr["postuname"]);
+			mry_businessquestionsDetails.tel=System.Convert.ToString(dr["tel"]);
+			mry_businessquestionsDetails.qq=System.Convert.ToString(dr["qq"]);
+			mry_businessquestionsDetails.msn=System.Convert.ToString(dr["msn"]);
+			mry_businessquestionsDetails.email=System.Convert.ToString(dr["email"]);
+			mry_businessquestionsDetails.content=System.Convert.ToString(dr["content"]);
+			mry_businessquestionsDetails.ip=System.Convert.ToString(dr["ip"]);
+			mry_businessquestionsDetails.postdate=System.Convert.ToDateTime(dr["postdate"]);
+			mry_businessquestionsDetails.ask=System.Convert.ToString(dr["ask"]);
+			mry_businessquestionsDetails.askdate=System.Convert.ToDateTime(dr["askdate"] is System.DBNull ? null : dr["askdate"]);
+			mry_businessquestionsDetails.readed=System.Convert.ToBoolean(dr["readed"]);
 			return mry_businessquestionsDetails;
 		}
 		#region 分页
@@ -456,19 +456,19 @@ namespace Marry.DAL.EntityBase
 			da.SelectCommand.Parameters.Add(new System.Data.SqlClient.SqlParameter("commentid",commentid));
 			da.Fill(RetTable);
 
-			System.Data.DataRow dt=null;
+			System.Data.DataRow dr=null;
 			if(RetTable.Rows.Count==0)
 				return null;
 			else
-				dt=RetTable.Rows[0];
+				dr=RetTable.Rows[0];
 
-			mry_newscommentDetails.commentid=System.Convert.ToInt32(dt["commentid"]);
-			mry_newscommentDetails.newsid=System.Convert.ToInt32(dt["newsid"]);
-			mry_newscommentDetails.bbsuid=System.Convert.ToInt32(dt["bbsuid"]);
-			mry_newscommentDetails.postname=System.Convert.ToString(dt["postname"]);
-			mry_newscommentDetails.content=System.Convert.ToString(dt["content"]);
-			mry_newscommentDetails.postdate=System.Convert.ToDateTime(dt["postdate"]);
-			mry_newscommentDetails.ip=System.Convert.ToString(dt["ip"]);
+			mry_newscommentDetails.commentid=System.Convert.ToInt32(dr["commentid"]);
+			mry_newscommentDetails.newsid=System.Convert.ToInt32(dr["newsid"]);
+			mry_newscommentDetails.bbsuid=System.Convert.ToInt32(dr["bbsuid"]);
+			mry_newscommentDetails.postname=System.Convert.ToString(dr["postname"]);
+			mry_newscommentDetails.content=System.Convert.ToString(dr["content"]);
+			mry_newscommentDetails.postdate=System.Convert.ToDateTime(dr["postdate"]);
+			mry_newscommentDetails.ip=System.Convert.ToString(dr["ip"]);
 			return mry_newscommentDetails;
 		}
 		#region 分页
