@@ -71,7 +71,7 @@ namespace Marry.DAL.EntityBase
 	    /// <returns></returns>
 	    public Int64 Add(Marry.DAL.Details.Dnt_topicsDetails dnt_topicsDetails)
 	    {
-		    Int64 r=0;
+		    Int64 tid=0;
 		    SqlParameter[] parms = new SqlParameter[]{
 				    new SqlParameter("fid", SqlDbType.SmallInt),
 				    new SqlParameter("iconid", SqlDbType.TinyInt),
@@ -130,8 +130,8 @@ namespace Marry.DAL.EntityBase
 		    SqlCommand cmd=BuildCommand("insert into [Dnt_topics] ([fid],[iconid],[typeid],[readperm],[price],[poster],[posterid],[title],[attention],[postdatetime],[lastpost],[lastpostid],[lastposter],[lastposterid],[views],[replies],[displayorder],[highlight],[digest],[rate],[hide],[attachment],[moderated],[closed],[magic],[identify],[special]) values (@fid,@iconid,@typeid,@readperm,@price,@poster,@posterid,@title,@attention,@postdatetime,@lastpost,@lastpostid,@lastposter,@lastposterid,@views,@replies,@displayorder,@highlight,@digest,@rate,@hide,@attachment,@moderated,@closed,@magic,@identify,@special)",parms);
 		    cmd.ExecuteNonQuery();
 		    cmd=BuildCommand("Select @@Identity");
-		    r=Convert.ToInt64(cmd.ExecuteScalar());
-		    return r;
+		    tid=Convert.ToInt64(cmd.ExecuteScalar());
+		    return tid;
 	    }
 
 	    #endregion

@@ -45,7 +45,7 @@ namespace Marry.DAL.EntityBase
         /// <returns>返回主键</returns>
         public long Add(Marry.DAL.Details.Mry_newsDetails mry_newsDetails)
         {
-            long r = 0;
+            long newsid = 0;
 
             // 参数定义
             SqlParameter[] parameters = new SqlParameter[]{
@@ -81,9 +81,9 @@ namespace Marry.DAL.EntityBase
 
             // 获取自动增量列值
             cmd = this.BuildCommand("Select @@Identity");
-            r = Convert.ToInt64(cmd.ExecuteScalar());
+            newsid = Convert.ToInt64(cmd.ExecuteScalar());
 
-            return r;
+            return newsid;
         }
 
         /// <summary>
