@@ -55,7 +55,7 @@ namespace Marry.DAL.EntityBase
 		/// <returns>ID</returns>
 		public Int64 Add(Mry_personuserDetails mry_personuserDetails)
 		{
-			Int64 maxID = 0;
+			Int64 puid = 0;
 			SqlParameter[] parameters = {
 				new SqlParameter("bbsuid", SqlDbType.Int),
 				new SqlParameter("face", SqlDbType.NVarChar),
@@ -83,9 +83,9 @@ namespace Marry.DAL.EntityBase
 			sqlCmd.ExecuteNonQuery();
 			
 			sqlCmd = BuildCommand("Select @@Identity");
-			maxID = Convert.ToInt64(sqlCmd.ExecuteScalar());
+			puid = Convert.ToInt64(sqlCmd.ExecuteScalar());
 			
-			return maxID;
+			return puid;
 		}
 
 		/// <summary>
