@@ -157,12 +157,12 @@ namespace Marry.DAL.EntityBase
 		public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize)
 		{	
 			DataTable dt = this.SelectTable("SELECT * FROM [mry_friendlinks] ");
-			PagedDataSource objPds1 = new PagedDataSource();
-			objPds1 .DataSource =dt.DefaultView;
-			objPds1.AllowPaging = true;
-			objPds1.CurrentPageIndex = CurrentPageIndex;
-			objPds1.PageSize = PageSize;
-			return objPds1;
+			PagedDataSource pds = new PagedDataSource();
+			pds .DataSource =dt.DefaultView;
+			pds.AllowPaging = true;
+			pds.CurrentPageIndex = CurrentPageIndex;
+			pds.PageSize = PageSize;
+			return pds;
 		}
 		#endregion GetDataSource(CurrentPageIndex, PageSize)
 
@@ -174,13 +174,13 @@ namespace Marry.DAL.EntityBase
 		public PagedDataSource GetDataSource(int CurrentPageIndex, int PageSize, QueryParamsCollection qpc)
 		{			
 			DataTable dt = this.SelectTable("SELECT * FROM [mry_friendlinks] " + qpc.ToString());
-			PagedDataSource objPds1 = new PagedDataSource();
-			objPds1 .DataSource = dt.DefaultView;
-			objPds1.AllowPaging = true;
-			objPds1.CurrentPageIndex = CurrentPageIndex;
-			objPds1.PageSize = PageSize;
+			PagedDataSource pds = new PagedDataSource();
+			pds .DataSource = dt.DefaultView;
+			pds.AllowPaging = true;
+			pds.CurrentPageIndex = CurrentPageIndex;
+			pds.PageSize = PageSize;
 			
-			return objPds1;
+			return pds;
 		}
 		#endregion GetDataSource(int CurrentPageIndex, int PageSize, QueryParamsCollection qpc)
 
