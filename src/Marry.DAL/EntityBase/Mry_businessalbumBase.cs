@@ -27,20 +27,20 @@ namespace Marry.DAL.EntityBase
 		public long Add(Mry_businessalbumDetails mry_businessalbumDetails)
 		{
 			long result=0;
-			SqlParameter[] strParameters = new SqlParameter[] {
+			SqlParameter[] parameters = new SqlParameter[] {
 				new SqlParameter("@buid", SqlDbType.Int),
 				new SqlParameter("@albumname", SqlDbType.NVarChar),
 				new SqlParameter("@picurl", SqlDbType.NVarChar),
 				new SqlParameter("@photocount", SqlDbType.Int),
 				new SqlParameter("@cid", SqlDbType.Int),
 				new SqlParameter("@grade", SqlDbType.SmallInt)};
-			strParameters[0].Value = mry_businessalbumDetails.buid;
-			strParameters[1].Value = mry_businessalbumDetails.albumname;
-			strParameters[2].Value = mry_businessalbumDetails.picurl;
-			strParameters[3].Value = mry_businessalbumDetails.photocount;
-			strParameters[4].Value = mry_businessalbumDetails.cid;
-			strParameters[5].Value = mry_businessalbumDetails.grade;
-			SqlCommand cmd = BuildCommand(@"insert into [Mry_businessalbum] ([buid],[albumname],[picurl],[photocount],[cid],[grade]) values (@buid,@albumname,@picurl,@photocount,@cid,@grade)", strParameters);
+			parameters[0].Value = mry_businessalbumDetails.buid;
+			parameters[1].Value = mry_businessalbumDetails.albumname;
+			parameters[2].Value = mry_businessalbumDetails.picurl;
+			parameters[3].Value = mry_businessalbumDetails.photocount;
+			parameters[4].Value = mry_businessalbumDetails.cid;
+			parameters[5].Value = mry_businessalbumDetails.grade;
+			SqlCommand cmd = BuildCommand(@"insert into [Mry_businessalbum] ([buid],[albumname],[picurl],[photocount],[cid],[grade]) values (@buid,@albumname,@picurl,@photocount,@cid,@grade)", parameters);
 			cmd.ExecuteNonQuery();
 			cmd = BuildCommand("Select @@Identity");
 			result =Convert.ToInt64(cmd.ExecuteScalar());
@@ -52,9 +52,9 @@ namespace Marry.DAL.EntityBase
 		///</summary>
 		public int Delete(int albumid)
 		{
-			SqlParameter[] strParameters = new SqlParameter[] { new SqlParameter("@albumid", SqlDbType.Int)};
-			strParameters[0].Value = albumid;
-			SqlCommand cmd = BuildCommand("Delete From [mry_businessalbum] where [albumid]=@albumid", strParameters);
+			SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@albumid", SqlDbType.Int)};
+			parameters[0].Value = albumid;
+			SqlCommand cmd = BuildCommand("Delete From [mry_businessalbum] where [albumid]=@albumid", parameters);
 			return cmd.ExecuteNonQuery();
 		}
 
@@ -63,7 +63,7 @@ namespace Marry.DAL.EntityBase
 		///</summary>
 		public int Update(Mry_businessalbumDetails mry_businessalbumDetails)
 		{
-			SqlParameter[] strParameters = new SqlParameter[] {
+			SqlParameter[] parameters = new SqlParameter[] {
 				new SqlParameter("@buid", SqlDbType.Int),
 				new SqlParameter("@albumname", SqlDbType.NVarChar),
 				new SqlParameter("@picurl", SqlDbType.NVarChar),
@@ -71,14 +71,14 @@ namespace Marry.DAL.EntityBase
 				new SqlParameter("@cid", SqlDbType.Int),
 				new SqlParameter("@grade", SqlDbType.SmallInt),
 				new SqlParameter("@albumid", SqlDbType.Int)};
-			strParameters[0].Value = mry_businessalbumDetails.buid;
-			strParameters[1].Value = mry_businessalbumDetails.albumname;
-			strParameters[2].Value = mry_businessalbumDetails.picurl;
-			strParameters[3].Value = mry_businessalbumDetails.photocount;
-			strParameters[4].Value = mry_businessalbumDetails.cid;
-			strParameters[5].Value = mry_businessalbumDetails.grade;
-			strParameters[6].Value = mry_businessalbumDetails.albumid;
-			SqlCommand cmd = BuildCommand("Update [mry_businessalbum] set [buid]=@buid,[albumname]=@albumname,[picurl]=@picurl,[photocount]=@photocount,[cid]=@cid,[grade]=@grade where [albumid]=@albumid", strParameters);
+			parameters[0].Value = mry_businessalbumDetails.buid;
+			parameters[1].Value = mry_businessalbumDetails.albumname;
+			parameters[2].Value = mry_businessalbumDetails.picurl;
+			parameters[3].Value = mry_businessalbumDetails.photocount;
+			parameters[4].Value = mry_businessalbumDetails.cid;
+			parameters[5].Value = mry_businessalbumDetails.grade;
+			parameters[6].Value = mry_businessalbumDetails.albumid;
+			SqlCommand cmd = BuildCommand("Update [mry_businessalbum] set [buid]=@buid,[albumname]=@albumname,[picurl]=@picurl,[photocount]=@photocount,[cid]=@cid,[grade]=@grade where [albumid]=@albumid", parameters);
 			return cmd.ExecuteNonQuery();
 		}
 		#endregion
