@@ -52,7 +52,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
             details = user.GetDetails(buid);
             //检查分数
             JsonSerializer jsonserializer = new JsonSerializer();
-            List<JsonGradeItem> temp = new List<JsonGradeItem>();
+            List<JsonGradeItem> defaultGrades = new List<JsonGradeItem>();
             List<Dictionary<string, string>> categorys = new List<Dictionary<string, string>>();
             foreach (string[] s in Utils.arrBusinessCategorys)
             {
@@ -68,7 +68,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                         categorys.Add(type);
                         if (details.grade == "")
                         {
-                            temp.Add(new JsonGradeItem()
+                            defaultGrades.Add(new JsonGradeItem()
                             {
                                 Name = a[0],
                                 Value = 4,
@@ -85,7 +85,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                 {
                     using (JsonWriter writer = new JsonTextWriter(sw))
                     {
-                        jsonserializer.Serialize(writer, temp);
+                        jsonserializer.Serialize(writer, defaultGrades);
                         sw.Flush();
                         details.grade = sw.ToString();
                         writer.Close();
