@@ -53,7 +53,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
             //检查分数
             JsonSerializer jsonserializer = new JsonSerializer();
             List<JsonGradeItem> defaultGrades = new List<JsonGradeItem>();
-            List<Dictionary<string, string>> categorys = new List<Dictionary<string, string>>();
+            List<Dictionary<string, string>> gradeItems = new List<Dictionary<string, string>>();
             foreach (string[] s in Utils.arrBusinessCategorys)
             {
                 if (s[0] == details.cid.ToString())
@@ -65,7 +65,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                         string[] a = aa.Split(',');
                         type.Add("id",a[0]);
                         type.Add("text", a[1]);
-                        categorys.Add(type);
+                        gradeItems.Add(type);
                         if (details.grade == "")
                         {
                             defaultGrades.Add(new JsonGradeItem()
@@ -93,7 +93,7 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                     }
                 }
             }
-            this.rptStors.DataSource = categorys;
+            this.rptStors.DataSource = gradeItems;
             this.rptStors.DataBind();
             if (this.Page.Title != "" && this.Page.Title != null)
             {
