@@ -61,11 +61,11 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                     var arr = s[3].Split('|');
                     foreach (string aa in arr)
                     {
-                        var type = new Dictionary<string, string>();
+                        var gradeItem = new Dictionary<string, string>();
                         string[] a = aa.Split(',');
-                        type.Add("id",a[0]);
-                        type.Add("text", a[1]);
-                        gradeItems.Add(type);
+                        gradeItem.Add("id",a[0]);
+                        gradeItem.Add("text", a[1]);
+                        gradeItems.Add(gradeItem);
                         if (details.grade == "")
                         {
                             defaultGrades.Add(new JsonGradeItem()
