@@ -54,11 +54,11 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
             JsonSerializer jsonserializer = new JsonSerializer();
             List<JsonGradeItem> defaultGrades = new List<JsonGradeItem>();
             List<Dictionary<string, string>> gradeItems = new List<Dictionary<string, string>>();
-            foreach (string[] s in Utils.arrBusinessCategorys)
+            foreach (string[] category in Utils.arrBusinessCategorys)
             {
-                if (s[0] == details.cid.ToString())
+                if (category[0] == details.cid.ToString())
                 {
-                    var arr = s[3].Split('|');
+                    var arr = category[3].Split('|');
                     foreach (string aa in arr)
                     {
                         var gradeItem = new Dictionary<string, string>();
