@@ -58,11 +58,11 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
             {
                 if (category[0] == details.cid.ToString())
                 {
-                    var arr = category[3].Split('|');
-                    foreach (string aa in arr)
+                    var gradeItemTexts = category[3].Split('|');
+                    foreach (string gradeItemText in gradeItemTexts)
                     {
                         var gradeItem = new Dictionary<string, string>();
-                        string[] a = aa.Split(',');
+                        string[] a = gradeItemText.Split(',');
                         gradeItem.Add("id",a[0]);
                         gradeItem.Add("text", a[1]);
                         gradeItems.Add(gradeItem);
