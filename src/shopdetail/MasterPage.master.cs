@@ -62,15 +62,15 @@ public partial class shopdetail_MasterPage : System.Web.UI.MasterPage
                     foreach (string gradeItemText in gradeItemTexts)
                     {
                         var gradeItem = new Dictionary<string, string>();
-                        string[] a = gradeItemText.Split(',');
-                        gradeItem.Add("id",a[0]);
-                        gradeItem.Add("text", a[1]);
+                        string[] idAndText = gradeItemText.Split(',');
+                        gradeItem.Add("id",idAndText[0]);
+                        gradeItem.Add("text", idAndText[1]);
                         gradeItems.Add(gradeItem);
                         if (details.grade == "")
                         {
                             defaultGrades.Add(new JsonGradeItem()
                             {
-                                Name = a[0],
+                                Name = idAndText[0],
                                 Value = 4,
                                 Count = 1
                             });
