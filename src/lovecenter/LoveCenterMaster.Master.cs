@@ -38,7 +38,7 @@ public class lovecenter_LoveCenterMaster : System.Web.UI.MasterPage
         LoginedUserDescr = Utils.GetLoginedUserDescr();
         if (LoginedUserDescr == null)
         {
-            if (Request.Url.AbsoluteUri.ToString().ToLower().IndexOf("personplans.aspx") > -1)
+            if (Request.Url.AbsoluteUri.ToLower().IndexOf("personplans.aspx") > -1)
                 Response.Redirect("~/login.aspx?next=plans");
             else
                 Response.Redirect("~/login.aspx");
