@@ -30,8 +30,8 @@ public partial class RemPassword : System.Web.UI.Page
         {
             using (DbObject bll = new DbObject())
             {
-                object obj = bll.BuildCommand("SELECT email FROM dnt_users WHERE [username] = @username", new SqlParameter("username", txtUname.Text)).ExecuteScalar();
-                if (obj == null)
+                object email = bll.BuildCommand("SELECT email FROM dnt_users WHERE [username] = @username", new SqlParameter("username", txtUname.Text)).ExecuteScalar();
+                if (email == null)
                 {
                     Err = "您输入的用户名不存在";
                     return;
