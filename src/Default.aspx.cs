@@ -226,29 +226,29 @@ public class _Default : System.Web.UI.Page
             using (var db = new DbObject())
             {
                 object daysSincePosted = null;
-                string sql = "0,";
+                string pickedNewsIds = "0,";
                 string topicid = "0";
                 int days = 1;
                 #region topic id
                 topicid = Utils.GetAD("HOME-B-1")[0].newsid.ToString();
                 daysSincePosted = db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where newsid = " + topicid).ExecuteScalar();
-                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); sql += topicid + ","; }
+                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); pickedNewsIds += topicid + ","; }
                 SqlDataSourceHashs.Add("topicid0", topicid);
                 topicid = Utils.GetAD("HOME-B-2")[0].newsid.ToString();
                 daysSincePosted = db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where newsid = " + topicid).ExecuteScalar();
-                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(sql) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); sql += topicid + ","; }
+                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(pickedNewsIds) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); pickedNewsIds += topicid + ","; }
                 SqlDataSourceHashs.Add("topicid1", topicid);
                 topicid = Utils.GetAD("HOME-B-3")[0].newsid.ToString();
                 daysSincePosted = db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where newsid = " + topicid).ExecuteScalar();
-                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(sql) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); sql += topicid + ","; }
+                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(pickedNewsIds) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); pickedNewsIds += topicid + ","; }
                 SqlDataSourceHashs.Add("topicid2", topicid);
                 topicid = Utils.GetAD("HOME-B-4")[0].newsid.ToString();
                 daysSincePosted = db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where newsid = " + topicid).ExecuteScalar();
-                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(sql) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); sql += topicid + ","; }
+                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(pickedNewsIds) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); pickedNewsIds += topicid + ","; }
                 SqlDataSourceHashs.Add("topicid3", topicid);
                 topicid = Utils.GetAD("HOME-B-5")[0].newsid.ToString();
                 daysSincePosted = db.BuildCommand("SELECT datediff(d,postdate,getdate()) FROM mry_news where newsid = " + topicid).ExecuteScalar();
-                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(sql) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); sql += topicid + ","; }
+                if (daysSincePosted == null || Convert.ToInt32(daysSincePosted) > days) { topicid = db.BuildCommand("SELECT TOP 1 newsid FROM mry_news where not newsid in (" + Utils.RemoveRightChar(pickedNewsIds) + ") order by convert(nvarchar(10),postdate) desc, newid()").ExecuteScalar().ToString(); pickedNewsIds += topicid + ","; }
                 SqlDataSourceHashs.Add("topicid4", topicid);
                 topicid = Utils.GetAD("HOME-B-6")[0].newsid.ToString();
                 SqlDataSourceHashs.Add("精彩专题topic", topicid);
