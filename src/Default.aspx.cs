@@ -253,14 +253,14 @@ public class _Default : System.Web.UI.Page
                 topicid = Utils.GetAD("HOME-B-6")[0].newsid.ToString();
                 SqlDataSourceHashs.Add("精彩专题topic", topicid);
                 #endregion
-                foreach (System.Web.UI.Control co in this.Controls[0].Controls)
+                foreach (System.Web.UI.Control control in this.Controls[0].Controls)
                 {
-                    if (co is System.Web.UI.WebControls.SqlDataSource)
+                    if (control is System.Web.UI.WebControls.SqlDataSource)
                     {
-                        var t = co as System.Web.UI.WebControls.SqlDataSource;
+                        var dataSource = control as System.Web.UI.WebControls.SqlDataSource;
                         foreach (var key in SqlDataSourceHashs.Keys)
                         {
-                            if (t.SelectCommand.IndexOf(key) > -1) t.SelectParameters.Add(key, SqlDataSourceHashs[key]);
+                            if (dataSource.SelectCommand.IndexOf(key) > -1) dataSource.SelectParameters.Add(key, SqlDataSourceHashs[key]);
                         }
 
                     }
