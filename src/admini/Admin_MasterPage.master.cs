@@ -48,18 +48,18 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
         XmlDocument doc1 = new XmlDocument();
         doc1.Load(HttpContext.Current.Request.MapPath("~/") + @"/admini/MenuConfigs.xml");
         List<LeftMenu> SourceList = new List<LeftMenu>();
-        foreach (XmlNode item in doc1.LastChild.LastChild.ChildNodes)
+        foreach (XmlNode menuNode in doc1.LastChild.LastChild.ChildNodes)
         {
-            if (item.Attributes["ID"].Value == ID || ID == "")
+            if (menuNode.Attributes["ID"].Value == ID || ID == "")
             {
-                foreach (XmlNode item2 in item.ChildNodes)
+                foreach (XmlNode groupNode in menuNode.ChildNodes)
                 {
                     List<LeftMenuItem> list1 = new List<LeftMenuItem>();
-                    foreach (XmlNode item3 in item2.ChildNodes)
+                    foreach (XmlNode itemNode in groupNode.ChildNodes)
                     {
-                        list1.Add(new LeftMenuItem(item3.Attributes["Title"].Value, item3.Attributes["Url"].Value, Convert.ToBoolean(item3.Attributes["IsChild"].Value), item3.Attributes["Display"] == null ? "" : item3.Attributes["Display"].Value, item3.Attributes["HideChecked"] != null && Convert.ToBoolean(item3.Attributes["HideChecked"].Value)));
+                        list1.Add(new LeftMenuItem(itemNode.Attributes["Title"].Value, itemNode.Attributes["Url"].Value, Convert.ToBoolean(itemNode.Attributes["IsChild"].Value), itemNode.Attributes["Display"] == null ? "" : itemNode.Attributes["Display"].Value, itemNode.Attributes["HideChecked"] != null && Convert.ToBoolean(itemNode.Attributes["HideChecked"].Value)));
                     }
-                    SourceList.Add(new LeftMenu(list1, item2.Attributes["Title"].Value, item.Attributes["ID"].Value));
+                    SourceList.Add(new LeftMenu(list1, groupNode.Attributes["Title"].Value, menuNode.Attributes["ID"].Value));
                 }
 
             }
