@@ -54,12 +54,12 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
             {
                 foreach (XmlNode groupNode in menuNode.ChildNodes)
                 {
-                    List<LeftMenuItem> list1 = new List<LeftMenuItem>();
+                    List<LeftMenuItem> groupItems = new List<LeftMenuItem>();
                     foreach (XmlNode itemNode in groupNode.ChildNodes)
                     {
-                        list1.Add(new LeftMenuItem(itemNode.Attributes["Title"].Value, itemNode.Attributes["Url"].Value, Convert.ToBoolean(itemNode.Attributes["IsChild"].Value), itemNode.Attributes["Display"] == null ? "" : itemNode.Attributes["Display"].Value, itemNode.Attributes["HideChecked"] != null && Convert.ToBoolean(itemNode.Attributes["HideChecked"].Value)));
+                        groupItems.Add(new LeftMenuItem(itemNode.Attributes["Title"].Value, itemNode.Attributes["Url"].Value, Convert.ToBoolean(itemNode.Attributes["IsChild"].Value), itemNode.Attributes["Display"] == null ? "" : itemNode.Attributes["Display"].Value, itemNode.Attributes["HideChecked"] != null && Convert.ToBoolean(itemNode.Attributes["HideChecked"].Value)));
                     }
-                    SourceList.Add(new LeftMenu(list1, groupNode.Attributes["Title"].Value, menuNode.Attributes["ID"].Value));
+                    SourceList.Add(new LeftMenu(groupItems, groupNode.Attributes["Title"].Value, menuNode.Attributes["ID"].Value));
                 }
 
             }
