@@ -45,10 +45,10 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
     /// </summary>
     public static List<LeftMenu> GetDataSourceByID(string ID)
     {
-        XmlDocument doc1 = new XmlDocument();
-        doc1.Load(HttpContext.Current.Request.MapPath("~/") + @"/admini/MenuConfigs.xml");
+        XmlDocument menuConfigs = new XmlDocument();
+        menuConfigs.Load(HttpContext.Current.Request.MapPath("~/") + @"/admini/MenuConfigs.xml");
         List<LeftMenu> SourceList = new List<LeftMenu>();
-        foreach (XmlNode menuNode in doc1.LastChild.LastChild.ChildNodes)
+        foreach (XmlNode menuNode in menuConfigs.LastChild.LastChild.ChildNodes)
         {
             if (menuNode.Attributes["ID"].Value == ID || ID == "")
             {
