@@ -72,11 +72,11 @@ public partial class Admin_MasterPage : System.Web.UI.MasterPage
     public static bool URLIsInID(string ID, string Url)
     {
         List<LeftMenu> SourceList = GetDataSourceByID(ID);
-        foreach (LeftMenu item in SourceList)
+        foreach (LeftMenu menu in SourceList)
         {
-            foreach (LeftMenuItem item2 in item.leftMenuItems)
+            foreach (LeftMenuItem menuItem in menu.leftMenuItems)
             {
-                if (item2.Url.ToLower() == Url.ToLower()) return true;
+                if (menuItem.Url.ToLower() == Url.ToLower()) return true;
             }
         }
         return false;
