@@ -23,7 +23,7 @@ public partial class ShopList : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            bool ILevel = false; //分类级别
+            bool isTopLevel = false; //分类级别
             string CityId = Request.QueryString["city"]; //城市ID
             string cid = Request.QueryString["p"];
             if (cid != null && cid != "")
@@ -39,7 +39,7 @@ public partial class ShopList : System.Web.UI.Page
                 if (checkCate[0] == CategoryId)
                 {
                     CategoryName = checkCate[2];
-                    ILevel = checkCate[1] == "0";
+                    isTopLevel = checkCate[1] == "0";
 
                     //SEO
                     Keywords = Utils.FormatKeywords(checkCate[5], CityId != null ? CityId : "福州");
@@ -60,7 +60,7 @@ public partial class ShopList : System.Web.UI.Page
 
                 if (CategoryId != null && CategoryId != "")
                 {
-                    if (!ILevel)
+                    if (!isTopLevel)
                     {
                         queryParams.Add("cid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Int);
                     }
