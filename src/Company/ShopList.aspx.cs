@@ -25,13 +25,13 @@ public partial class ShopList : System.Web.UI.Page
         {
             bool isTopLevel = false; //分类级别
             string CityId = Request.QueryString["city"]; //城市ID
-            string cid = Request.QueryString["p"];
-            if (cid != null && cid != "")
+            string categoryPath = Request.QueryString["p"];
+            if (categoryPath != null && categoryPath != "")
             {
-                CategoryId = Utils.GetArrText(Utils.arrBusinessCategorys, cid, 4, 0);
+                CategoryId = Utils.GetArrText(Utils.arrBusinessCategorys, categoryPath, 4, 0);
                 if (CategoryId == "")
                 {
-                    CategoryId = Utils.GetArrText(Utils.arrBusinessCategorys, cid, 4, 0);
+                    CategoryId = Utils.GetArrText(Utils.arrBusinessCategorys, categoryPath, 4, 0);
                 }
             }
             foreach (string[] checkCate in Utils.arrBusinessCategorys)
