@@ -145,13 +145,13 @@ public class NewsHome : System.Web.UI.Page
 
     protected QueryParameter GetNotINParamByTable(DataTable dt)
     {
-        string r = "";
+        string newsIds = "";
         for (int i = 0; i < dt.Rows.Count; i++)
         {
-            r += dt.Rows[i]["newsid"];
-            if (i < dt.Rows.Count - 1) r += ",";
+            newsIds += dt.Rows[i]["newsid"];
+            if (i < dt.Rows.Count - 1) newsIds += ",";
         }
-        if (r != "") return new QueryParameter("newsid", r, QueryMethodOperator.IsIn, QueryDataType.Expression) { _BeforeText = "not " };
+        if (newsIds != "") return new QueryParameter("newsid", newsIds, QueryMethodOperator.IsIn, QueryDataType.Expression) { _BeforeText = "not " };
         return new QueryParameter();
     }
 
