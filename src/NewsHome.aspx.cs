@@ -46,18 +46,18 @@ public class NewsHome : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            List<Marry.DAL.Details.Mry_adsDetails> adTmp;
-            adTmp = Utils.GetAD("newshome-scroll-%");
-            for (int i = 0; i < adTmp.Count; i++)
+            List<Marry.DAL.Details.Mry_adsDetails> scrollAds;
+            scrollAds = Utils.GetAD("newshome-scroll-%");
+            for (int i = 0; i < scrollAds.Count; i++)
             {
-                ImageLinks += adTmp[i].picurl;
-                if (i < adTmp.Count - 1) ImageLinks += "|";
+                ImageLinks += scrollAds[i].picurl;
+                if (i < scrollAds.Count - 1) ImageLinks += "|";
             }
             ImageLinks += "&bcastr_link=";
-            for (int i = 0; i < adTmp.Count; i++)
+            for (int i = 0; i < scrollAds.Count; i++)
             {
-                ImageLinks += adTmp[i].url;
-                if (i < adTmp.Count - 1) ImageLinks += "|";
+                ImageLinks += scrollAds[i].url;
+                if (i < scrollAds.Count - 1) ImageLinks += "|";
             }
             ImageLinks += "&bcastr_title=";
 
