@@ -44,8 +44,8 @@ public partial class shopdetail_Reserve : System.Web.UI.Page
             Utils.IsLogined ? Utils.GetLoginedUserDescr().bbsUid : 0,
             txtpostuname.Text,
             txtreservedate.Text == "" ? Utils.MinDate : Convert.ToDateTime(txtreservedate.Text),
-            Convert.ToString(txttel.Text),
-            Convert.ToString(txtmemo.Text),
+            txttel.Text,
+            txtmemo.Text,
             DateTime.Now,
             Request.ServerVariables["REMOTE_ADDR"],
             false);

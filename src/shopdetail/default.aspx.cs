@@ -117,13 +117,13 @@ public partial class ShopDetail : System.Web.UI.Page
             _Mry_businessquestionsDetails.Fill(
             buid,
             Utils.IsLogined ? Utils.GetLoginedUserDescr().userid : 0,
-            Convert.ToString(Utils.IsLogined ? Utils.GetLoginedUserDescr().uname : txtpostuname.Text),
-            Convert.ToString(txttel.Text),
-            Convert.ToString(txtqq.Text),
-            Convert.ToString(txtmsn.Text),
+            Utils.IsLogined ? Utils.GetLoginedUserDescr().uname : txtpostuname.Text,
+            txttel.Text,
+            txtqq.Text,
+            txtmsn.Text,
             txtEmail.Text,
 
-            Convert.ToString(txtcontent.Text),
+            txtcontent.Text,
             Request.ServerVariables["REMOTE_ADDR"],
             DateTime.Now,
             "",
