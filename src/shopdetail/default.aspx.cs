@@ -35,26 +35,26 @@ public partial class ShopDetail : System.Web.UI.Page
             QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
 
             ImageLinks = "";
-             System.Data.DataTable dtXML = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", ref recordCount, ref recordCount, QPC);
-            for (int i = 0; i < dtXML.Rows.Count; i++)
+             System.Data.DataTable dtActivities = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", ref recordCount, ref recordCount, QPC);
+            for (int i = 0; i < dtActivities.Rows.Count; i++)
             {
-                ImageLinks += "/uploadfiles/" + dtXML.Rows[i]["picurl"];
-                if (i < dtXML.Rows.Count - 1)
+                ImageLinks += "/uploadfiles/" + dtActivities.Rows[i]["picurl"];
+                if (i < dtActivities.Rows.Count - 1)
                 {
                     ImageLinks += "|";
                 }
             }
             ImageLinks += "&bcastr_link=";
-            for (int i = 0; i < dtXML.Rows.Count; i++)
+            for (int i = 0; i < dtActivities.Rows.Count; i++)
             {
-                ImageLinks += string.Format("/vip/{1}/act_{0}.html", dtXML.Rows[i]["activityid"], buid);
-                if (i < dtXML.Rows.Count - 1)
+                ImageLinks += string.Format("/vip/{1}/act_{0}.html", dtActivities.Rows[i]["activityid"], buid);
+                if (i < dtActivities.Rows.Count - 1)
                 {
                     ImageLinks += "|";
                 }
             }
 
-            rptActivitys.DataSource = dtXML;
+            rptActivitys.DataSource = dtActivities;
             rptActivitys.DataBind();
 
             QPC.Clear();
