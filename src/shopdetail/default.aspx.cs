@@ -69,10 +69,10 @@ public partial class ShopDetail : System.Web.UI.Page
                 PageIndex = Convert.ToInt32(Request.QueryString["page"]);
             }
 
-            Mry_businessquestions businessdal2 = new Mry_businessquestions(commonDal.Conn);
+            Mry_businessquestions questionsdal = new Mry_businessquestions(commonDal.Conn);
             QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.NumberType);
 
-            rptLevewords.DataSource = businessdal2.GetDataSource(PageIndex, PAGESIZE, ref RecordCount, ref PageCount, QPC);
+            rptLevewords.DataSource = questionsdal.GetDataSource(PageIndex, PAGESIZE, ref RecordCount, ref PageCount, QPC);
             rptLevewords.DataBind();
 
            
