@@ -24,8 +24,7 @@ public partial class shopdetail_Coupons : System.Web.UI.Page
             }
             using (Mry_businesscoupon dal = new Mry_businesscoupon())
             {
-                string sqlMember = "SELECT companyname FROM Mry_businessuser WHERE buid = " + buid;
-                string adtitle = dal.BuildCommand(sqlMember).ExecuteScalar().ToString();
+                string adtitle = dal.BuildCommand("SELECT companyname FROM Mry_businessuser WHERE buid = " + buid).ExecuteScalar().ToString();
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 QPC.Add("buid", buid, QueryMethodOperator.Like, QueryDataType.StringType);
                 QPC.Add("enabled", 1, QueryMethodOperator.Equal, QueryDataType.NumberType);
