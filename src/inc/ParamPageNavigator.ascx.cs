@@ -124,11 +124,11 @@ public static string RemoveRightChar(string SourceText)
 protected string ConvertToRewrite(string Url,string RewriteExpr)
 {
   string result = "";
-  string temp = "";
+  string suffix = "";
   if(RewriteExpr.IndexOf("*")>-1)
   {
     result = RewriteExpr.Split(new char[] { '*'})[0];
-    temp = RewriteExpr.Split(new char[] { '*'})[1];
+    suffix = RewriteExpr.Split(new char[] { '*'})[1];
   }
   else result = RewriteExpr;
   bool f = true;
@@ -137,8 +137,8 @@ protected string ConvertToRewrite(string Url,string RewriteExpr)
    if(!f)result+=s.Substring (s.IndexOf("=")+1,s.Length-s.IndexOf("=")-1)+"/";
    f = false;
   }
-  if(temp!="") result = RemoveRightChar(result);
-  return result+temp;
+  if(suffix!="") result = RemoveRightChar(result);
+  return result+suffix;
 }
 public string GetPageUrl(int Page,string[] Filters)
 {
