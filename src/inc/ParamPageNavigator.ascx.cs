@@ -131,11 +131,11 @@ protected string ConvertToRewrite(string Url,string RewriteExpr)
     suffix = RewriteExpr.Split(new char[] { '*'})[1];
   }
   else result = RewriteExpr;
-  bool f = true;
+  bool first = true;
   foreach(string s in Url.Split(new char[] { '&' ,'?'}))
   {
-   if(!f)result+=s.Substring (s.IndexOf("=")+1,s.Length-s.IndexOf("=")-1)+"/";
-   f = false;
+   if(!first)result+=s.Substring (s.IndexOf("=")+1,s.Length-s.IndexOf("=")-1)+"/";
+   first = false;
   }
   if(suffix!="") result = RemoveRightChar(result);
   return result+suffix;
