@@ -14,7 +14,7 @@
         #line default
         #line hidden
         
-        public static Marry.DAL.Details.Mry_chineselunisolarDetails payable = new Marry.DAL.Details.Mry_chineselunisolarDetails();
+        public static Marry.DAL.Details.Mry_chineselunisolarDetails almanac = new Marry.DAL.Details.Mry_chineselunisolarDetails();
         
         protected System.Web.HttpApplication ApplicationInstance {
             get {
@@ -31,7 +31,7 @@ public inc_PageHead() {
 }
 
 protected void Page_Load(object sender, System.EventArgs e) {
-		if (!base.IsPostBack && (payable == null || payable.cldate.ToLongDateString() != DateTime.Now.ToLongDateString()))
+		if (!base.IsPostBack && (almanac == null || almanac.cldate.ToLongDateString() != DateTime.Now.ToLongDateString()))
 		{
 			using (Marry.DAL.Mry_chineselunisolar dal = new Marry.DAL.Mry_chineselunisolar())
 			{
@@ -40,12 +40,12 @@ protected void Page_Load(object sender, System.EventArgs e) {
 				System.Collections.Generic.List<Marry.DAL.Details.Mry_chineselunisolarDetails> dals = dal.GetDataSourceLST(qParam);
 				if (dals.Count > 0)
 				{
-				//先在本地处理好再替换共享的 payable
+				//先在本地处理好再替换共享的 almanac
 				Marry.DAL.Details.Mry_chineselunisolarDetails today = dals[0];
                today.payable = this.GetFront(today.payable); 
 			   today.taboo= this.GetFront(today.taboo); 
 			   today.conflict = this.GetFront(today.conflict  ); 
-			   payable = today;
+			   almanac = today;
 				}
 		   }
 	   }

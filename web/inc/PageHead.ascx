@@ -12,8 +12,8 @@
     </div>
     <div id="almanac">
         <%= DateTime.Now.ToString("yyyy年M月d日") %>
-        宜：<span id="payable"><%= HttpUtility.HtmlEncode(payable.payable) %></span>
-        忌：<span id="taboo"><%= HttpUtility.HtmlEncode(payable.taboo) %></span>
-        冲：<span id="conflict"><%= HttpUtility.HtmlEncode(payable.conflict) %></span>
+        宜：<span id="payable"><%= HttpUtility.HtmlEncode(almanac.payable) %></span>
+        忌：<span id="taboo"><%= HttpUtility.HtmlEncode(almanac.taboo) %></span>
+        冲：<span id="conflict"><%= HttpUtility.HtmlEncode(almanac.conflict) %></span>
     </div>
 </div>
