@@ -55,9 +55,9 @@ protected string GetFront(string Src)
   {
     string result = "";
 	int i=0;
-    string[] sx = Src.Split(new string[]{"　"," "},StringSplitOptions.RemoveEmptyEntries);
+    string[] words = Src.Split(new string[]{"　"," "},StringSplitOptions.RemoveEmptyEntries);
 	bool f = false;
-    foreach(string s in sx)
+    foreach(string s in words)
 	{   
 	  i++;
 	  if(s=="嫁娶") f=true;
