@@ -56,18 +56,18 @@ protected string GetFront(string Src)
     string result = "";
 	int i=0;
     string[] words = Src.Split(new string[]{"　"," "},StringSplitOptions.RemoveEmptyEntries);
-	bool f = false;
+	bool hasMarriage = false;
     foreach(string s in words)
 	{   
 	  i++;
-	  if(s=="嫁娶") f=true;
+	  if(s=="嫁娶") hasMarriage=true;
 	  else
 	  {
 	    result+=s + " ";
 	    if(i>3) break;
 	  }
 	}
-      if (f) result = "嫁娶 " + result;
+      if (hasMarriage) result = "嫁娶 " + result;
     return result.Trim();
   }
 }
