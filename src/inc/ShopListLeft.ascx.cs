@@ -15,7 +15,7 @@
         
         protected System.Web.HttpApplication ApplicationInstance {
             get {
-                return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+                return this.Context.ApplicationInstance;
             }
         }
         
