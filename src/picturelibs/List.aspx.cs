@@ -19,7 +19,7 @@ public class picturelibs_List : System.Web.UI.Page, System.Web.SessionState.IReq
     ///</summary>
     protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
     

@@ -19,7 +19,7 @@ public class picturelibs_Photo : System.Web.UI.Page, System.Web.SessionState.IRe
     ///</summary>
     protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
     
