@@ -23,7 +23,7 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
         {
             using (Mry_personuser dal = new Mry_personuser())
             {
-                detail = dal.GetDetails(Convert.ToInt32(uid));
+                detail = dal.GetDetails(uid);
                 if (detail.lastvisitIP != Request.ServerVariables["REMOTE_ADDR"])
                 {
                     string[] visitArr = detail.lastvisits.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
