@@ -50,10 +50,10 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
                 }
 
                 List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
-                string[] visitArr2 = detail.lastvisits.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string st in visitArr2)
+                string[] recentVisits = detail.lastvisits.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string visit in recentVisits)
                 {
-                    string[] aa = st.Split('|');
+                    string[] aa = visit.Split('|');
 
                     Dictionary<String, string> d = new Dictionary<String, string>();
                     d.Add("pic", "");
