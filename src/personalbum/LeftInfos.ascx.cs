@@ -53,13 +53,13 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
                 string[] recentVisits = detail.lastvisits.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string visit in recentVisits)
                 {
-                    string[] aa = visit.Split('|');
+                    string[] fields = visit.Split('|');
 
                     Dictionary<String, string> d = new Dictionary<String, string>();
                     d.Add("pic", "");
-                    d.Add("uid", aa[0]);
-                    d.Add("name", aa[1]);
-                    d.Add("date", aa[2]);
+                    d.Add("uid", fields[0]);
+                    d.Add("name", fields[1]);
+                    d.Add("date", fields[2]);
                     list.Add(d);
                 }
 
