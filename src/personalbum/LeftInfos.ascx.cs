@@ -55,12 +55,12 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
                 {
                     string[] fields = visit.Split('|');
 
-                    Dictionary<String, string> d = new Dictionary<String, string>();
-                    d.Add("pic", "");
-                    d.Add("uid", fields[0]);
-                    d.Add("name", fields[1]);
-                    d.Add("date", fields[2]);
-                    list.Add(d);
+                    Dictionary<String, string> visitor = new Dictionary<String, string>();
+                    visitor.Add("pic", "");
+                    visitor.Add("uid", fields[0]);
+                    visitor.Add("name", fields[1]);
+                    visitor.Add("date", fields[2]);
+                    list.Add(visitor);
                 }
 
                 rptMain.DataSource = list;
