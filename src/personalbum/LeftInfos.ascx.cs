@@ -49,7 +49,7 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
                     ).ExecuteNonQuery();
                 }
 
-                List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
+                List<Dictionary<string, string>> visitors = new List<Dictionary<string, string>>();
                 string[] recentVisits = detail.lastvisits.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string visit in recentVisits)
                 {
@@ -60,10 +60,10 @@ public partial class personalbum_LeftInfos : System.Web.UI.UserControl
                     visitor.Add("uid", fields[0]);
                     visitor.Add("name", fields[1]);
                     visitor.Add("date", fields[2]);
-                    list.Add(visitor);
+                    visitors.Add(visitor);
                 }
 
-                rptMain.DataSource = list;
+                rptMain.DataSource = visitors;
                 rptMain.DataBind();
             }
         }
