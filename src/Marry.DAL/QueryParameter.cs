@@ -77,8 +77,8 @@ namespace Marry.DAL
 			string temp1="";
 			string temp2="";
 			string temp3="";
-			string temp5="";
-			string temp6="";
+			string open="";
+			string close="";
 
 			if(this.IsNoInit)
 			{
@@ -86,37 +86,37 @@ namespace Marry.DAL
 			}
 			if(this._DataType==QueryDataType.Text)
 			{
-				temp5="'";
-				temp6="'";
+				open="'";
+				close="'";
 			}
 			else if(this._DataType==QueryDataType.Number)
 			{
-				temp5="";
-				temp6="";
+				open="";
+				close="";
 			}
 			else if(this._DataType==QueryDataType.AccessDbDate)
 			{
-				temp5="#";
-				temp6="#";
+				open="#";
+				close="#";
 			}
 			else if(this._DataType==QueryDataType.IN)
 			{
-				temp5="(";
-				temp6=")";
+				open="(";
+				close=")";
 			}
-			if(this._Operator==QueryMethodOperator.IsIn) {temp5="(";temp6=")";}
+			if(this._Operator==QueryMethodOperator.IsIn) {open="(";close=")";}
 
 			//字符串值中的单引号写成两个，值不会跳出引号
-			string Literal(object value) { return temp5 == "'" ? value.ToString().Replace("'", "''") : value.ToString(); }
+			string Literal(object value) { return open == "'" ? value.ToString().Replace("'", "''") : value.ToString(); }
 
 			if(this._IsBetween)
 			{
-				temp2=temp2+ temp5+Literal(this._BetweenValue1)+temp6;
-				temp3=temp3+ temp5+Literal(this._BetweenValue2)+temp6;
+				temp2=temp2+ open+Literal(this._BetweenValue1)+close;
+				temp3=temp3+ open+Literal(this._BetweenValue2)+close;
 				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +temp2 +" AND "+temp3+" "+this._rightExtends;
 			}
 
-			temp1= temp1+ temp5+Literal(this._ColumnValue)+temp6;
+			temp1= temp1+ open+Literal(this._ColumnValue)+close;
 			
 
 			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+temp1+this._rightExtends;
