@@ -74,9 +74,9 @@ namespace Marry.DAL
 
 		public override string ToString()
 		{
-			string temp1="";
-			string temp2="";
-			string temp3="";
+			string valueText="";
+			string lowText="";
+			string highText="";
 			string open="";
 			string close="";
 
@@ -111,15 +111,15 @@ namespace Marry.DAL
 
 			if(this._IsBetween)
 			{
-				temp2=temp2+ open+Literal(this._BetweenValue1)+close;
-				temp3=temp3+ open+Literal(this._BetweenValue2)+close;
-				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +temp2 +" AND "+temp3+" "+this._rightExtends;
+				lowText=lowText+ open+Literal(this._BetweenValue1)+close;
+				highText=highText+ open+Literal(this._BetweenValue2)+close;
+				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +lowText +" AND "+highText+" "+this._rightExtends;
 			}
 
-			temp1= temp1+ open+Literal(this._ColumnValue)+close;
+			valueText= valueText+ open+Literal(this._ColumnValue)+close;
 			
 
-			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+temp1+this._rightExtends;
+			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+valueText+this._rightExtends;
 		}
 
 		private string getOperatorString(QueryMethodOperator qmo)
