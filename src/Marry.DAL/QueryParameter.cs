@@ -111,12 +111,12 @@ namespace Marry.DAL
 
 			if(this._IsBetween)
 			{
-				lowText=lowText+ open+Literal(this._BetweenValue1)+close;
-				highText=highText+ open+Literal(this._BetweenValue2)+close;
+				lowText=open+Literal(this._BetweenValue1)+close;
+				highText=open+Literal(this._BetweenValue2)+close;
 				return this._BeforeText + this._leftExtends + this._ColumnName+ " BETWEEN " +lowText +" AND "+highText+" "+this._rightExtends;
 			}
 
-			valueText= valueText+ open+Literal(this._ColumnValue)+close;
+			valueText=open+Literal(this._ColumnValue)+close;
 			
 
 			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+valueText+this._rightExtends;
