@@ -250,18 +250,18 @@ namespace Marry.DAL
 			Marry.DAL.Details.Mry_personalbumDetails album = personalbum.GetDetails(photo.albumid);
 			if (album.picurl == photo.photourl)
 			{
-				object obj = this.BuildCommand("SELECT photourl FROM mry_personphoto WHERE albumid = @albumid", new System.Data.SqlClient.SqlParameter[]
+				object coverUrl = this.BuildCommand("SELECT photourl FROM mry_personphoto WHERE albumid = @albumid", new System.Data.SqlClient.SqlParameter[]
 				{
 						new System.Data.SqlClient.SqlParameter("albumid",photo.albumid)
 				}).ExecuteScalar();
 
-				if (obj == null)
+				if (coverUrl == null)
 				{
 					album.picurl = "";
 				}
 				else
 				{
-					album.picurl = obj.ToString();
+					album.picurl = coverUrl.ToString();
 				}
 			}
 			album.photocount--;
