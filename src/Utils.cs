@@ -534,13 +534,13 @@ public static class Utils
 		List<Dictionary<string, string>> list = new List<Dictionary<string, string>>();
 		foreach (string visit in (lastvisits ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 		{
-			string[] a = visit.Split('|');
-			if (a.Length < 3)
+			string[] fields = visit.Split('|');
+			if (fields.Length < 3)
 				continue;
-			Dictionary<string, string> d = new Dictionary<string, string>();
-			d.Add("name", a[1]);
-			d.Add("date", a[2]);
-			list.Add(d);
+			Dictionary<string, string> item = new Dictionary<string, string>();
+			item.Add("name", fields[1]);
+			item.Add("date", fields[2]);
+			list.Add(item);
 		}
 		return list;
 	}
