@@ -13,9 +13,9 @@ namespace Marry.DAL
 			return base.Add(value);
 		}
 
-		public void Remove(SetParameter obj)
+		public void Remove(SetParameter value)
 		{
-			base.Remove(obj);
+			base.Remove(value);
 		}
 
 		public SetParameter this[int index]
