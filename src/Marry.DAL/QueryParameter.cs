@@ -122,9 +122,9 @@ namespace Marry.DAL
 			return this._BeforeText + this._leftExtends + this._ColumnName+ " "+ this.getOperatorString(this._Operator)+" "+valueText+this._rightExtends;
 		}
 
-		private string getOperatorString(QueryMethodOperator qmo)
+		private string getOperatorString(QueryMethodOperator op)
 		{
-			switch(qmo)
+			switch(op)
 			{
 				case QueryMethodOperator.Equation:
 					return "=";
