@@ -151,7 +151,7 @@ public class NewsHome : System.Web.UI.Page
             newsIds += dt.Rows[i]["newsid"];
             if (i < dt.Rows.Count - 1) newsIds += ",";
         }
-        if (newsIds != "") return new QueryParameter("newsid", newsIds, QueryMethodOperator.IsIn, QueryDataType.Expression) { _BeforeText = "not " };
+        if (newsIds != "") return new QueryParameter("newsid", newsIds, QueryMethodOperator.IsIn, QueryDataType.Number) { _BeforeText = "not " };
         return new QueryParameter();
     }
 

@@ -62,11 +62,11 @@ public partial class ShopList : System.Web.UI.Page
                 {
                     if (!isTopLevel)
                     {
-                        queryParams.Add("cid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Int);
+                        queryParams.Add("cid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
                     }
                     else
                     {
-                        queryParams.Add("parentcid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Int);
+                        queryParams.Add("parentcid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
                     }
                 }
                 if (CityId != null)

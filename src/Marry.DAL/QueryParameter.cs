@@ -84,7 +84,7 @@ namespace Marry.DAL
 			{
 				return "";
 			}
-			if(this._DataType==QueryDataType.Text)
+			if(this._DataType==QueryDataType.String)
 			{
 				open="'";
 				close="'";

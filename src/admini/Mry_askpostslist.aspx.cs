@@ -64,7 +64,7 @@ public class Mry_askpostsList : System.Web.UI.Page, System.Web.SessionState.IReq
                 if (Request.QueryString["keywords"] != null)
                 {
                     queryParams.BeginBracket();
-                    queryParams.Add("asker", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
+                    queryParams.Add("asker", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
                     queryParams.EndBracket();
 
                     txtKeywords.Text = Request.QueryString["keywords"];

@@ -65,9 +65,9 @@ public class Mry_businessreserveList : System.Web.UI.Page, System.Web.SessionSta
                 if (Request.QueryString["keywords"] != null)
                 {
                     queryParams.BeginBracket();
-                    queryParams.Add("buid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
-                    queryParams.Add("bbsuid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
-                    queryParams.Add("ip", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
+                    queryParams.Add("buid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                    queryParams.Add("bbsuid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                    queryParams.Add("ip", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
                     queryParams.EndBracket();
 
                     txtKeywords.Text = Request.QueryString["keywords"];

@@ -65,9 +65,9 @@ public class Mry_personalbumList : System.Web.UI.Page, System.Web.SessionState.I
                 if (Request.QueryString["keywords"] != null)
                 {
                     queryParams.BeginBracket();
-                    queryParams.Add("puid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
-                    queryParams.Add("albumname", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
-                    queryParams.Add("descr", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.Char);
+                    queryParams.Add("puid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                    queryParams.Add("albumname", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                    queryParams.Add("descr", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
                     queryParams.EndBracket();
 
                     txtKeywords.Text = Request.QueryString["keywords"];

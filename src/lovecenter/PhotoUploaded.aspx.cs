@@ -22,7 +22,7 @@ public partial class lovecenter_PhotoUploaded : System.Web.UI.Page
                 using (Mry_personphoto DAL = new Mry_personphoto())
                 {
                     Marry.DAL.QueryParamsCollection Qparams = new Marry.DAL.QueryParamsCollection();
-                    Qparams.Add("photoid", Request.QueryString["ids"], Marry.DAL.QueryMethodOperator.IsIn, Marry.DAL.QueryDataType.Int);
+                    Qparams.Add("photoid", Request.QueryString["ids"], Marry.DAL.QueryMethodOperator.IsIn, Marry.DAL.QueryDataType.Number);
 
                     rptMain.DataSource = DAL.GetDataSource(Qparams);
                     rptMain.DataBind();
@@ -33,7 +33,7 @@ public partial class lovecenter_PhotoUploaded : System.Web.UI.Page
                 using (Mry_businessphoto DAL = new Mry_businessphoto())
                 {
                     Marry.DAL.QueryParamsCollection Qparams = new Marry.DAL.QueryParamsCollection();
-                    Qparams.Add("photoid", Request.QueryString["ids"], Marry.DAL.QueryMethodOperator.IsIn, Marry.DAL.QueryDataType.Int);
+                    Qparams.Add("photoid", Request.QueryString["ids"], Marry.DAL.QueryMethodOperator.IsIn, Marry.DAL.QueryDataType.Number);
 
                     rptMain.DataSource = DAL.GetDataSource(Qparams);
                     rptMain.DataBind();

@@ -11,9 +11,9 @@ namespace Marry.Tests
         {
             var q = new QueryParamsCollection();
             q.Add("ishide", 0);
-            q.Add("cid", 3, QueryMethodOperator.Equal, QueryDataType.Int);
+            q.Add("cid", 3, QueryMethodOperator.Equal, QueryDataType.Number);
             q.Add("photocount", 0, QueryMethodOperator.GreaterThen);
-            q.Add("title", "abc", QueryMethodOperator.NotEquals, QueryDataType.Char);
+            q.Add("title", "abc", QueryMethodOperator.NotEquals, QueryDataType.String);
             Assert.Equal(" where ishide = 0 AND cid = 3 AND photocount > 0 AND title <> 'abc'", q.ToString());
 
             q.Clear();
@@ -24,10 +24,10 @@ namespace Marry.Tests
         public void BracketOrsAKeywordSearchOverColumns()
         {
             var q = new QueryParamsCollection();
-            q.Add("cid", 2, QueryMethodOperator.Equals, QueryDataType.Numeric);
+            q.Add("cid", 2, QueryMethodOperator.Equals, QueryDataType.Number);
             q.BeginBracket();
             q.Add("companyname", "%婚纱%", QueryMethodOperator.Like, QueryDataType.String);
-            q.Add("address", "%婚纱%", QueryMethodOperator.LIKE, QueryDataType.StringType);
+            q.Add("address", "%婚纱%", QueryMethodOperator.LIKE, QueryDataType.String);
             q.EndBracket();
             Assert.Equal(" where cid = 2 AND (companyname Like '%婚纱%' OR address Like '%婚纱%')", q.ToString());
         }
@@ -45,9 +45,9 @@ namespace Marry.Tests
         public void InTakesAListOrASubQuery()
         {
             var q = new QueryParamsCollection();
-            q.Add("photoid", "4,5,6", QueryMethodOperator.IsIn, QueryDataType.Int);
-            q.Add("topcid", "(SELECT topcid FROM mry_askposts where uid = 7)", QueryMethodOperator.In, QueryDataType.Int);
-            q.Add(new QueryParameter("newsid", "1,2", QueryMethodOperator.IsIn, QueryDataType.Expression) { _BeforeText = "not " });
+            q.Add("photoid", "4,5,6", QueryMethodOperator.IsIn, QueryDataType.Number);
+            q.Add("topcid", "(SELECT topcid FROM mry_askposts where uid = 7)", QueryMethodOperator.In, QueryDataType.Number);
+            q.Add(new QueryParameter("newsid", "1,2", QueryMethodOperator.IsIn, QueryDataType.Number) { _BeforeText = "not " });
             Assert.Equal(" where photoid IN (4,5,6) AND topcid IN (SELECT topcid FROM mry_askposts where uid = 7) AND not newsid IN (1,2)", q.ToString());
         }
 

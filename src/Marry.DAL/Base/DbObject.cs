@@ -20,15 +20,7 @@ namespace Marry.DAL
 		String,
 		Number,
 		AccessDbDate,
-		IN,
-		Text = String,
-		Char = String,
-		StringType = String,
-		Int = Number,
-		Integer = Number,
-		NumberType = Number,
-		Numeric = Number,
-		Expression = Number,
+		IN
 	}
 	public enum QueryMethodOperator 
 	{ 
