@@ -67,7 +67,7 @@ public class NewsHome : System.Web.UI.Page
                 QueryParamsCollection qParams = new QueryParamsCollection();
                 //-----------------顶部----------------------
                 //标题
-                qParams.Add("recommand", "1", QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("recommand", "1", QueryMethodOperator.Equation, QueryDataType.Number);
                 DataTable dt = bll.GetDataSource(1, 2, "newsid,descr,title", ref record, ref count, qParams);
                 rptTop_ntit.DataSource = dt;
                 rptTop_ntit.DataBind();
@@ -79,62 +79,62 @@ public class NewsHome : System.Web.UI.Page
 
                 //row 1
                 qParams.Clear();
-                qParams.Add("cid", 101, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 101, QueryMethodOperator.Equation, QueryDataType.Number);
                 dt = bll.GetDataSource(1, 1, "newsid,descr,title", ref record, ref count, qParams);
                 rptList1_tit.DataSource = dt;
                 rptList1_tit.DataBind();
                 qParams.Clear();
                 qParams.Add(GetNotINParamByTable(dt));
-                qParams.Add("cid", 101, QueryMethodOperator.Equals, QueryDataType.Number);
-                qParams.Add("picurl", "", QueryMethodOperator.NotEquals, QueryDataType.String);
+                qParams.Add("cid", 101, QueryMethodOperator.Equation, QueryDataType.Number);
+                qParams.Add("picurl", "", QueryMethodOperator.NotEquation, QueryDataType.String);
                 rptList1_tit_c.DataSource = bll.GetDataSource(1, 6, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList1_tit_c.DataBind();
                 qParams.Clear();
                 qParams.Clear();
-                qParams.Add("cid", 106, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 106, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptList1_tit_l.DataSource = bll.GetDataSource(1, 7, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList1_tit_l.DataBind();
                 qParams.Clear();
-                qParams.Add("cid", 112, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 112, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptList1_tit_r.DataSource = bll.GetDataSource(1, 10, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList1_tit_r.DataBind();
 
                 //row 2
                 qParams.Clear();
-                qParams.Add("cid", 400, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 400, QueryMethodOperator.Equation, QueryDataType.Number);
                 dt = bll.GetDataSource(1, 1, "newsid,descr,title", ref record, ref count, qParams);
                 rptList2_tit.DataSource = dt;
                 rptList2_tit.DataBind();
                 qParams.Clear();
                 qParams.Add(GetNotINParamByTable(dt));
-                qParams.Add("cid", 400, QueryMethodOperator.Equals, QueryDataType.Number);
-                qParams.Add("picurl", "", QueryMethodOperator.NotEquals, QueryDataType.String);
+                qParams.Add("cid", 400, QueryMethodOperator.Equation, QueryDataType.Number);
+                qParams.Add("picurl", "", QueryMethodOperator.NotEquation, QueryDataType.String);
                 rptList2_tit_c.DataSource = bll.GetDataSource(1, 6, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList2_tit_c.DataBind();
                 qParams.Clear();
-                qParams.Add("cid", 104, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 104, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptList2_tit_l.DataSource = bll.GetDataSource(1, 7, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList2_tit_l.DataBind();
                 qParams.Clear();
-                qParams.Add("cid", 109, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 109, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptList2_tit_r.DataSource = bll.GetDataSource(1, 14, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList2_tit_r.DataBind();
 
                 //row 3
                 qParams.Clear();
-                qParams.Add("recommand", "1", QueryMethodOperator.Equals, QueryDataType.Number);
-                qParams.Add("cid", 108, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("recommand", "1", QueryMethodOperator.Equation, QueryDataType.Number);
+                qParams.Add("cid", 108, QueryMethodOperator.Equation, QueryDataType.Number);
                 dt = bll.GetDataSource(1, 1, "newsid,descr,title", ref record, ref count, qParams);
                 rptList3_tit.DataSource = dt;
                 rptList3_tit.DataBind();
                 qParams.Clear();
                 qParams.Add(GetNotINParamByTable(dt));
-                qParams.Add("cid", 108, QueryMethodOperator.Equals, QueryDataType.Number);
-                qParams.Add("picurl", "", QueryMethodOperator.NotEquals, QueryDataType.String);
+                qParams.Add("cid", 108, QueryMethodOperator.Equation, QueryDataType.Number);
+                qParams.Add("picurl", "", QueryMethodOperator.NotEquation, QueryDataType.String);
                 rptList3_tit_c.DataSource = bll.GetDataSource(1, 6, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList3_tit_c.DataBind();
                 qParams.Clear();
-                qParams.Add("cid", 503, QueryMethodOperator.Equals, QueryDataType.Number);
+                qParams.Add("cid", 503, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptList3_tit_l.DataSource = bll.GetDataSource(1, 7, "cid,newsid,descr,title,picurl", ref record, ref count, qParams);
                 rptList3_tit_l.DataBind();
                 qParams.Clear();

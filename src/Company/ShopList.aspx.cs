@@ -62,18 +62,18 @@ public partial class ShopList : System.Web.UI.Page
                 {
                     if (!isTopLevel)
                     {
-                        queryParams.Add("cid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
+                        queryParams.Add("cid", CategoryId, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.Number);
                     }
                     else
                     {
-                        queryParams.Add("parentcid", CategoryId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
+                        queryParams.Add("parentcid", CategoryId, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.Number);
                     }
                 }
                 if (CityId != null)
                 {
-                    queryParams.Add("city", CityId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.String);
+                    queryParams.Add("city", CityId, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.String);
                 }
-                queryParams.Add("companyname", "", Marry.DAL.QueryMethodOperator.NotEqual, Marry.DAL.QueryDataType.String);//不为空
+                queryParams.Add("companyname", "", Marry.DAL.QueryMethodOperator.NotEquation, Marry.DAL.QueryDataType.String);//不为空
 
                 this.rptMain.DataSource = bll.Page("Mry_businessuser", "buid", "buid,city,companyname,logo,viplevel,couponcount,address,totalgrade,visits,photocount", "viplevel desc,totalgrade desc,buid desc"
                     , queryParams.ToString(), ParamPageNavigator1.CurrentPageIndex, 9, ref RecordCount, ref PageCount);

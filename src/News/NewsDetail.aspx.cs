@@ -57,7 +57,7 @@ public partial class NewsDetail : System.Web.UI.Page
 
                 //相关阅读
                 Marry.DAL.QueryParamsCollection queryParams = new Marry.DAL.QueryParamsCollection();
-                queryParams.Add("cid", newsDetails.cid, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
+                queryParams.Add("cid", newsDetails.cid, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.Number);
                 int RecordCount = 0;
                 this.rptAboutNews.DataSource = bll.Page("Mry_news", "newsid", "newsid,title", "newsid desc", queryParams.ToString(), 1, 10, ref RecordCount, ref RecordCount);
                 this.rptAboutNews.DataBind();

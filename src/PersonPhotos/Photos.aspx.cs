@@ -52,8 +52,8 @@ public partial class PersonPhotos_Photos : System.Web.UI.Page
 
                 if (cid > -1) param.Add("cid", cid);
                 param.Add("isopen", 1);
-                param.Add("photocount", 0, QueryMethodOperator.GreaterThen);
-                param.Add("picurl", "", QueryMethodOperator.NotEqual);
+                param.Add("photocount", 0, QueryMethodOperator.BigTo);
+                param.Add("picurl", "", QueryMethodOperator.NotEquation);
 
                 rptMain.DataSource = bll.Page("v_AlbumUnames", "albumid", "albumid,puid,albumname,picurl,photocount,clicks,isopen,createdate,username,nickname", "createdate desc", param.ToString(), ParamPageNavigator1.CurrentPageIndex, 12, ref RecordCount, ref PageCount);
                 rptMain.DataBind();

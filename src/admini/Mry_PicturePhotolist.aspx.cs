@@ -54,7 +54,7 @@ using Marry.DAL.Details.Base;
                         }
                         if (Request.QueryString["albumid"] != null)
                         {
-                            queryParams.Add("albumid", Request.QueryString["albumid"], QueryMethodOperator.Equal, QueryDataType.Number);
+                            queryParams.Add("albumid", Request.QueryString["albumid"], QueryMethodOperator.Equation, QueryDataType.Number);
                         }
                         rptMain.DataSource = _Mry_picturephoto.GetDataSource(pageIndex, PAGESIZE, "picurl,picid,albumid,picname,clicks", ref recordCount, ref pageCount, queryParams);  
 						rptMain.DataBind();

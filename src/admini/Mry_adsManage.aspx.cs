@@ -166,7 +166,7 @@ public partial class Mry_adsManage : System.Web.UI.Page
         using (Mry_news dal = new Mry_news())
         {
             QueryParamsCollection querys = new QueryParamsCollection();
-            querys.Add("title", "%" + txtFindKeywords.Text + "%", QueryMethodOperator.LIKE, QueryDataType.String);
+            querys.Add("title", "%" + txtFindKeywords.Text + "%", QueryMethodOperator.Like, QueryDataType.String);
             int total = 0;
 
             rptFound.DataSource = dal.GetDataSource(1, 100, ref total, ref total, querys);

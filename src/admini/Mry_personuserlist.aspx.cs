@@ -28,8 +28,8 @@ public partial class Mry_personuserList : System.Web.UI.Page
 				if (Request.QueryString["keywords"] != null)
 				{
                     querys.BeginBracket();
-                    querys.Add("puid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.LIKE, QueryDataType.String);
-                    querys.Add("bbsuid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.LIKE, QueryDataType.String);
+                    querys.Add("puid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
+                    querys.Add("bbsuid", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
                     querys.EndBracket();
                     txtKeywords.Text = Request.QueryString["keywords"];
                 }

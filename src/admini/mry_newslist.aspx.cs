@@ -66,11 +66,11 @@ public partial class admin_NewsList : Page
 
                 if (Request.QueryString["cid"] != null)
                 {
-                    myParams.Add("cid", Request.QueryString["cid"], QueryMethodOperator.Equal, QueryDataType.Number);
+                    myParams.Add("cid", Request.QueryString["cid"], QueryMethodOperator.Equation, QueryDataType.Number);
                 }
                 if (Request.QueryString["parentcid"] != null)
                 {
-                    myParams.Add("parentcid", Request.QueryString["parentcid"], QueryMethodOperator.Equal, QueryDataType.Number);
+                    myParams.Add("parentcid", Request.QueryString["parentcid"], QueryMethodOperator.Equation, QueryDataType.Number);
                 }
 
                 if (Request.QueryString["page"] != null)

@@ -37,7 +37,7 @@ public partial class lovecenter_BusinessReserveList : System.Web.UI.Page
                     txtKeywords.Text = Request.QueryString["keywords"];
 
                 }
-                queryParams.Add("buid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equal, QueryDataType.Number);
+                queryParams.Add("buid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equation, QueryDataType.Number);
 
                 // 判断是否是翻页跳转
                 if (Request.QueryString["page"] != null)

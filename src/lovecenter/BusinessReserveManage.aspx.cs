@@ -36,7 +36,7 @@ public partial class lovecenter_BusinessReserveManage : System.Web.UI.Page
                     SetParamsCollection uparams = new SetParamsCollection();
                     uparams.Add(new SetParameter("readed", "1", SetDataType.Int));
                     QueryParamsCollection qparams = new QueryParamsCollection();
-                    qparams.Add("reserveid", Request.QueryString["id"], QueryMethodOperator.Equals, QueryDataType.Number);
+                    qparams.Add("reserveid", Request.QueryString["id"], QueryMethodOperator.Equation, QueryDataType.Number);
                     mry_businessreserve.Update(uparams, qparams);
                 }
             }

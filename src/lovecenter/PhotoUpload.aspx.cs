@@ -24,7 +24,7 @@ public partial class lovecenter_PhotoUpload : System.Web.UI.Page
                 using (Mry_personalbum bll = new Mry_personalbum())
                 {
                     QueryParamsCollection queryParams = new QueryParamsCollection();
-                    queryParams.Add("puid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equal, QueryDataType.Number);
+                    queryParams.Add("puid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equation, QueryDataType.Number);
 
                     ddlPhotoAlbums.DataSource = bll.GetDataSource(queryParams);
                     ddlPhotoAlbums.DataBind();
@@ -37,7 +37,7 @@ public partial class lovecenter_PhotoUpload : System.Web.UI.Page
                 using (Mry_businessalbum bll = new Mry_businessalbum())
                 {
                     QueryParamsCollection queryParams = new QueryParamsCollection();
-                    queryParams.Add("buid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equal, QueryDataType.Number);
+                    queryParams.Add("buid", Utils.GetLoginedUserDescr().uid, QueryMethodOperator.Equation, QueryDataType.Number);
 
                     ddlPhotoAlbums.DataSource = bll.GetDataSource(queryParams);
                     ddlPhotoAlbums.DataBind();

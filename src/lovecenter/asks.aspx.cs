@@ -29,12 +29,12 @@ public partial class lovecenter_Asks : System.Web.UI.Page
                 }
                 if (Request.QueryString["act"] != "mypost")
                 {
-                    qparams.Add("uid", Utils.GetLoginedUserDescr().bbsUid, QueryMethodOperator.Equals, QueryDataType.Number);
+                    qparams.Add("uid", Utils.GetLoginedUserDescr().bbsUid, QueryMethodOperator.Equation, QueryDataType.Number);
                 }
                 else {
                     qparams.Add("topcid", "(SELECT topcid FROM mry_askposts where uid = " + Utils.GetLoginedUserDescr().bbsUid.ToString() + ")", QueryMethodOperator.In, QueryDataType.Number);
                 }
-                qparams.Add("ishide", 0, QueryMethodOperator.Equals, QueryDataType.Number);
+                qparams.Add("ishide", 0, QueryMethodOperator.Equation, QueryDataType.Number);
                 this.rptMain.DataSource = mry_asktopics.Page("Mry_asktopics", "topcid", "topcid,subcateid,subject,isbest,asks,hots,isdone,lastaskdate", "topcid desc", qparams.ToString(), this.ParamPageNavigator1.CurrentPageIndex, 10, ref recordCount, ref pageCount);
                 this.rptMain.DataBind();
             }

@@ -45,8 +45,8 @@ public partial class personalbum_Default : System.Web.UI.Page
                     queryCollection.Add("albumname", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like,QueryDataType.String);
                     queryCollection.EndBracket();
                 }
-                queryCollection.Add("puid", uid, QueryMethodOperator.Equal, QueryDataType.Number);
-                queryCollection.Add("isopen", "1", QueryMethodOperator.Equal, QueryDataType.Number);
+                queryCollection.Add("puid", uid, QueryMethodOperator.Equation, QueryDataType.Number);
+                queryCollection.Add("isopen", "1", QueryMethodOperator.Equation, QueryDataType.Number);
                 //传引用型参数的查询数据源方法
                 if (Request.QueryString["page"] != null)
                 {

@@ -45,9 +45,9 @@ public partial class personalbum_Photo : System.Web.UI.Page
                 Title = _Mry_personphotoDetails.descr + " " + _Mry_personalbumDetails.albumname + " 相册 | " + System.Configuration.ConfigurationManager.AppSettings["app_name"];
                 //网址参数查询条件限制
                 QueryParamsCollection queryCollection = new QueryParamsCollection();
-                queryCollection.Add("puid", _Mry_personphotoDetails.puid, QueryMethodOperator.Equal, QueryDataType.Number);
-                queryCollection.Add("photocount", 0, QueryMethodOperator.GreaterThan, QueryDataType.Number);
-                queryCollection.Add("picurl", "", QueryMethodOperator.NotEqual, QueryDataType.String);
+                queryCollection.Add("puid", _Mry_personphotoDetails.puid, QueryMethodOperator.Equation, QueryDataType.Number);
+                queryCollection.Add("photocount", 0, QueryMethodOperator.BigTo, QueryDataType.Number);
+                queryCollection.Add("picurl", "", QueryMethodOperator.NotEquation, QueryDataType.String);
 
                 //传引用型参数的查询数据源方法
                 rptMain.DataSource = albummanage.GetDataSource(PageIndex, PAGESIZE, "albumid,albumname,picurl,photocount", ref RecordCount, ref PageCount, queryCollection);

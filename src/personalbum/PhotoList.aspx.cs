@@ -38,7 +38,7 @@ public partial class personalbum_PhotoList : System.Web.UI.Page
                     queryCollection.Add("descr", "%" + Request.QueryString["keywords"] + "%", QueryMethodOperator.Like, QueryDataType.String);
                     queryCollection.EndBracket();
                 }
-                queryCollection.Add("albumid", Request.QueryString["id"], QueryMethodOperator.Equal, QueryDataType.Number);
+                queryCollection.Add("albumid", Request.QueryString["id"], QueryMethodOperator.Equation, QueryDataType.Number);
 
                 //分页对象的参数赋值，按当前索引号查询数据（一般只查询当前显示的一页）
                 if (Request.QueryString["page"] != null)

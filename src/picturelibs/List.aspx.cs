@@ -119,9 +119,9 @@ public class picturelibs_List : System.Web.UI.Page, System.Web.SessionState.IReq
                 if (Request.QueryString["keywords"] != null) {
                     queryParams.Add("albumname", "%" + Request.QueryString["keywords"] + "%", Marry.DAL.QueryMethodOperator.Like, Marry.DAL.QueryDataType.String);
                 } else if (cid != null) {
-                    queryParams.Add("cid", cid, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
+                    queryParams.Add("cid", cid, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.Number);
                 }
-                queryParams.Add("photocount", 0, Marry.DAL.QueryMethodOperator.MoreThan, Marry.DAL.QueryDataType.Number);
+                queryParams.Add("photocount", 0, Marry.DAL.QueryMethodOperator.BigTo, Marry.DAL.QueryDataType.Number);
 
                 rptMain.DataSource = album.Page("v_BusinessAlbumUname", "albumid", "buid,companyname,albumid,albumname,photocount,picurl", "albumid desc", queryParams.ToString(), ParamPageNavigator1.CurrentPageIndex, 15, ref RecordCount, ref PageCount);
                 rptMain.DataBind();

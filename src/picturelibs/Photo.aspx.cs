@@ -105,7 +105,7 @@ public class picturelibs_Photo : System.Web.UI.Page, System.Web.SessionState.IRe
 
                 Marry.DAL.Mry_businessphoto photo = new Marry.DAL.Mry_businessphoto(album.Conn);
                 Marry.DAL.QueryParamsCollection queryParams = new Marry.DAL.QueryParamsCollection();
-                queryParams.Add("albumid", albumId, Marry.DAL.QueryMethodOperator.Equal, Marry.DAL.QueryDataType.Number);
+                queryParams.Add("albumid", albumId, Marry.DAL.QueryMethodOperator.Equation, Marry.DAL.QueryDataType.Number);
                 System.Data.DataTable table = photo.GetDataSource(PageIndex, 1, ref RecordCount, ref PageCount, queryParams);
                 if (table.Rows.Count > 0) {
                     detail = new Marry.DAL.Details.Mry_businessphotoDetails(table.Rows[0]);

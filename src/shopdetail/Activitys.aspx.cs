@@ -30,7 +30,7 @@ public partial class shopdetail_Activitys : System.Web.UI.Page
                 int recordCount = 0;
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 Mry_businessactivity businessdal = new Mry_businessactivity(commonDal.Conn);
-                QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+                QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
                 rptActivitys.DataSource = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid", ref recordCount, ref recordCount, QPC);
                 rptActivitys.DataBind();
 
@@ -57,7 +57,7 @@ public partial class shopdetail_Activitys : System.Web.UI.Page
                 using (Mry_businessactivity dal = new Mry_businessactivity())
                 {
                     QPC.Clear();
-                    QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+                    QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
                     if (Request.QueryString["keywords"] != null)
                     {
                         QPC.BeginBracket();

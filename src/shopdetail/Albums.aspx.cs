@@ -22,7 +22,7 @@ public partial class shopdetail_Albums : System.Web.UI.Page
                     buid = Convert.ToInt32(Request.QueryString["buid"]);
                 }
                 QueryParamsCollection QPC = new QueryParamsCollection();
-                QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+                QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
                 Mry_businessalbum businessdal = new Mry_businessalbum(dal.Conn);
                 rptAlbums.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 12, ref RecordCount, ref PageCount, QPC);
                 rptAlbums.DataBind();

@@ -27,7 +27,7 @@ public partial class shopdetail_Coupons : System.Web.UI.Page
                 string adtitle = dal.BuildCommand("SELECT companyname FROM Mry_businessuser WHERE buid = " + buid).ExecuteScalar().ToString();
                 QueryParamsCollection QPC = new QueryParamsCollection();
                 QPC.Add("buid", buid, QueryMethodOperator.Like, QueryDataType.String);
-                QPC.Add("enabled", 1, QueryMethodOperator.Equal, QueryDataType.Number);
+                QPC.Add("enabled", 1, QueryMethodOperator.Equation, QueryDataType.Number);
 
                 rptMain.DataSource = dal.GetDataSource(1, 999, "couponid,startdate,enddate,title,picurl,enabled", ref RecordCount, ref PageCount, QPC);
                 rptMain.DataBind();

@@ -36,7 +36,7 @@ public partial class shopdetail_Photos : System.Web.UI.Page
                 string companyname = Convert.ToString(commonDal.BuildCommand("SELECT companyname FROM mry_businessuser WHERE buid = " + buid).ExecuteScalar());
                 this.Title = albumname + " " + companyname+" 商家相册 | " + ConfigurationManager.AppSettings["app_name"];
                 QueryParamsCollection QPC = new QueryParamsCollection();
-                QPC.Add("albumid", albumid, QueryMethodOperator.Equal, QueryDataType.Number);  
+                QPC.Add("albumid", albumid, QueryMethodOperator.Equation, QueryDataType.Number);  
 
                 Mry_businessphoto businessdal = new Mry_businessphoto(commonDal.Conn);
                 rptMain.DataSource = businessdal.GetDataSource(ParamPageNavigator1.CurrentPageIndex, 10, ref RecordCount, ref PageCount, QPC);

@@ -32,7 +32,7 @@ public partial class ShopDetail : System.Web.UI.Page
             int recordCount = 0;
             QueryParamsCollection QPC = new QueryParamsCollection();
             Mry_businessactivity businessdal = new Mry_businessactivity(commonDal.Conn);
-            QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+            QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
 
             ImageLinks = "";
              System.Data.DataTable dtActivities = businessdal.GetDataSource(1, 7, "activityname,startdate,enddate,activityid,picurl", ref recordCount, ref recordCount, QPC);
@@ -59,7 +59,7 @@ public partial class ShopDetail : System.Web.UI.Page
 
             QPC.Clear();
             Mry_businessalbum albumdal = new Mry_businessalbum(commonDal.Conn);
-            QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+            QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
             rptAlbums.DataSource = albumdal.GetDataSource(1, 999, ref recordCount, ref recordCount, QPC);
             rptAlbums.DataBind();
 
@@ -70,7 +70,7 @@ public partial class ShopDetail : System.Web.UI.Page
             }
 
             Mry_businessquestions questionsdal = new Mry_businessquestions(commonDal.Conn);
-            QPC.Add("buid", buid, QueryMethodOperator.Equal, QueryDataType.Number);
+            QPC.Add("buid", buid, QueryMethodOperator.Equation, QueryDataType.Number);
 
             rptLevewords.DataSource = questionsdal.GetDataSource(PageIndex, PAGESIZE, ref RecordCount, ref PageCount, QPC);
             rptLevewords.DataBind();

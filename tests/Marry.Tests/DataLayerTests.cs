@@ -28,7 +28,7 @@ namespace Marry.Tests
                 Assert.True(got.ishome);
 
                 var qpc = new QueryParamsCollection();
-                qpc.Add("keywords", name, QueryMethodOperator.Equal, QueryDataType.String);
+                qpc.Add("keywords", name, QueryMethodOperator.Equation, QueryDataType.String);
                 int records = 0, pages = 0;
                 DataTable page = dal.GetDataSource(1, 1, ref records, ref pages, qpc);
                 Assert.Equal(2, records);

@@ -11,9 +11,9 @@ namespace Marry.Tests
         {
             var q = new QueryParamsCollection();
             q.Add("ishide", 0);
-            q.Add("cid", 3, QueryMethodOperator.Equal, QueryDataType.Number);
-            q.Add("photocount", 0, QueryMethodOperator.GreaterThen);
-            q.Add("title", "abc", QueryMethodOperator.NotEquals, QueryDataType.String);
+            q.Add("cid", 3, QueryMethodOperator.Equation, QueryDataType.Number);
+            q.Add("photocount", 0, QueryMethodOperator.BigTo);
+            q.Add("title", "abc", QueryMethodOperator.NotEquation, QueryDataType.String);
             Assert.Equal(" where ishide = 0 AND cid = 3 AND photocount > 0 AND title <> 'abc'", q.ToString());
 
             q.Clear();
@@ -24,10 +24,10 @@ namespace Marry.Tests
         public void BracketOrsAKeywordSearchOverColumns()
         {
             var q = new QueryParamsCollection();
-            q.Add("cid", 2, QueryMethodOperator.Equals, QueryDataType.Number);
+            q.Add("cid", 2, QueryMethodOperator.Equation, QueryDataType.Number);
             q.BeginBracket();
             q.Add("companyname", "%婚纱%", QueryMethodOperator.Like, QueryDataType.String);
-            q.Add("address", "%婚纱%", QueryMethodOperator.LIKE, QueryDataType.String);
+            q.Add("address", "%婚纱%", QueryMethodOperator.Like, QueryDataType.String);
             q.EndBracket();
             Assert.Equal(" where cid = 2 AND (companyname Like '%婚纱%' OR address Like '%婚纱%')", q.ToString());
         }

@@ -32,15 +32,7 @@ namespace Marry.DAL
 		SmallTo,
 		BigEquaTo,
 		SmallEquaTo,
-		IsIn,
-		Equal = Equation,
-		Equals = Equation,
-		NotEqual = NotEquation,
-		NotEquals = NotEquation,
-		LIKE = Like,
-		GreaterThen = BigTo,
-		GreaterThan = BigTo,
-		MoreThan = BigTo,
+		IsIn
 	}
 
 	public enum QueryConditionOperator
