@@ -34,7 +34,7 @@ public partial class lovecenter_BusinessReserveManage : System.Web.UI.Page
                         Utils.ShowUCenterMessage("抱歉，非法操作。","");
                     }
                     SetParamsCollection uparams = new SetParamsCollection();
-                    uparams.Add(new SetParameter("readed", "1", SetDataType.Int));
+                    uparams.Add(new SetParameter("readed", "1", SetDataType.Number));
                     QueryParamsCollection qparams = new QueryParamsCollection();
                     qparams.Add("reserveid", Request.QueryString["id"], QueryMethodOperator.Equation, QueryDataType.Number);
                     mry_businessreserve.Update(uparams, qparams);

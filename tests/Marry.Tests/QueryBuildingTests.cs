@@ -57,7 +57,7 @@ namespace Marry.Tests
             var s = new SetParamsCollection();
             Assert.Equal("", s.ToString());
             s.Add(new SetParameter("picurl", "a/b.jpg"));
-            s.Add(new SetParameter("readed", "1", SetDataType.Int));
+            s.Add(new SetParameter("readed", "1", SetDataType.Number));
             s.Add(new SetParameter("clicks", 5));
             s.Add(new SetParameter("descr", "说明", SetDataType.String));
             Assert.Equal(" SET picurl='a/b.jpg',readed=1,clicks=5,descr='说明'", s.ToString());

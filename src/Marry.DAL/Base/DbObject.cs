@@ -11,8 +11,7 @@ namespace Marry.DAL
 	public enum SetDataType
 	{ 
 		String,  
-		Number,
-		Int = Number,
+		Number
 	}
 
 	public enum QueryDataType
