@@ -5,8 +5,7 @@ public class LoginedUserDescription {
 	public enum EnumUserType
 	{
 		Person = 0,
-		Business,
-		Personal = Person
+		Business
 	}
 	
 	public int userid;

@@ -15,7 +15,7 @@ public partial class lovecenter_Album : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+            if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
             {
                 using (Mry_personalbum action = new Mry_personalbum())
                 {
@@ -47,7 +47,7 @@ public partial class lovecenter_Album : System.Web.UI.Page
     {
         if (e.CommandName == "delete")
         {
-            if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+            if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
             {
                 using (Mry_personalbum _Mry_personalbum = new Mry_personalbum())
                 {

@@ -29,7 +29,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
             //只能修改、删除自己的照片
             using (Marry.DAL.Base.DbObject db = new Marry.DAL.Base.DbObject())
             {
-                string sql = LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType
+                string sql = LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType
                     ? "SELECT COUNT(photoid) FROM mry_personphoto WHERE photoid = @photoid AND puid = @uid"
                     : "SELECT COUNT(photoid) FROM mry_businessphoto WHERE photoid = @photoid AND buid = @uid";
                 if (Convert.ToInt32(db.BuildCommand(sql, new SqlParameter("photoid", Convert.ToInt32(Request.QueryString["id"])), new SqlParameter("uid", Utils.GetLoginedUserDescr().uid)).ExecuteScalar()) == 0)
@@ -44,7 +44,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
             //编辑
             if (Request.QueryString["id"] != null)
             {
-                if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+                if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
                 {
                     using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
                     {
@@ -92,7 +92,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
     protected void btnDelete_Click(object sender, System.EventArgs e)
     {
 
-        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {
@@ -126,7 +126,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
 
     protected void btnOK_Click(object sender, System.EventArgs e)
     {
-        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {
@@ -175,7 +175,7 @@ public partial class lovecenter_PhotoEdit : System.Web.UI.Page
     protected void btnSetSurface_Click(object sender, EventArgs e)
     {
 
-        if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+        if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
         {
             using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
             {

@@ -20,7 +20,7 @@ public partial class lovecenter_Photos : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+            if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
             {
                 using (Mry_personphoto action = new Mry_personphoto())
                 {
@@ -59,7 +59,7 @@ public partial class lovecenter_Photos : System.Web.UI.Page
     {
         if (e.CommandName == "delete")
         {
-            if (LoginedUserDescription.EnumUserType.Personal == Utils.GetLoginedUserDescr().UserType)
+            if (LoginedUserDescription.EnumUserType.Person == Utils.GetLoginedUserDescr().UserType)
             {
                 using (Mry_personphoto _Mry_personphoto = new Mry_personphoto())
                 {
