@@ -61,7 +61,7 @@ using Marry.DAL.Details.Base;
                     _Mry_PictureAlbumDetails.picurl = "";
                 }
                 string[] cidstr = txtcid.Value.Split(',');
-                _Mry_PictureAlbumDetails.Fill(Convert.ToInt32(cidstr[0]), Convert.ToInt32(cidstr[1]), Convert.ToString(txtalbumname.Text),
+                _Mry_PictureAlbumDetails.Fill(Convert.ToInt32(cidstr[0]), Convert.ToInt32(cidstr[1]), txtalbumname.Text,
                     _Mry_PictureAlbumDetails.piccount, _Mry_PictureAlbumDetails.clicks, _Mry_PictureAlbumDetails.picurl);				
 			    if(Request.QueryString["id"] != null)
 				{

@@ -68,7 +68,7 @@ public partial class Mry_PicturePhotoManage : System.Web.UI.Page
                 }
                 _Mry_PicturePhotoDetails.albumid = Request.QueryString["albumid"] == null ? 1 : Convert.ToInt32(Request.QueryString["albumid"]);
             }
-            _Mry_PicturePhotoDetails.Fill(_Mry_PicturePhotoDetails.albumid, Convert.ToString(txtpicname.Text), _Mry_PicturePhotoDetails.clicks, _Mry_PicturePhotoDetails.picurl);
+            _Mry_PicturePhotoDetails.Fill(_Mry_PicturePhotoDetails.albumid, txtpicname.Text, _Mry_PicturePhotoDetails.clicks, _Mry_PicturePhotoDetails.picurl);
             string filepath = Server.MapPath("~/uploadfiles/") + _Mry_PicturePhotoDetails.picurl;
             string sourcefile = filepath + "_src" + Path.GetExtension(FileUpload1.PostedFile.FileName);
             if (FileUpload1.PostedFile.ContentLength > 0)

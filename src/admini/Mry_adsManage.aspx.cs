@@ -135,7 +135,7 @@ public partial class Mry_adsManage : System.Web.UI.Page
                 txturl.Text = "http://" + txturl.Text;
             }
 
-            _Mry_adsDetails.Fill(Convert.ToString(txtkeywords.Text), Convert.ToString(txtchsname.Text), txtDispText.Text, rbl0.Checked ? Convert.ToInt32(txtnewsid.Text) : 0, rbl0.Checked, _Mry_adsDetails.picurl, Convert.ToString(txturl.Text));
+            _Mry_adsDetails.Fill(txtkeywords.Text, txtchsname.Text, txtDispText.Text, rbl0.Checked ? Convert.ToInt32(txtnewsid.Text) : 0, rbl0.Checked, _Mry_adsDetails.picurl, txturl.Text);
 
             if (Request.QueryString["id"] != null || Request.QueryString["keyword"] != null)            
 			{

@@ -63,7 +63,7 @@ public partial class Mry_askpostsManage : System.Web.UI.Page
             {
                 _Mry_askpostsDetails = LogicMry_askposts.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
             }
-            _Mry_askpostsDetails.Fill(Convert.ToInt32(this.txttopcid.Text), Convert.ToInt32(this.txtuid.Text), Convert.ToString(this.txtasker.Text), Convert.ToString(this.txtcontent.Text), Convert.ToString(this.txtappendcontent.Text), Convert.ToDateTime(this.txtaskdate.Text), Convert.ToBoolean(this.chkisaccept.Checked), Convert.ToBoolean(this.chkisanonymity.Checked), Convert.ToBoolean(this.chkissysget.Checked), Convert.ToInt32(this.txtrecommands.Text));
+            _Mry_askpostsDetails.Fill(Convert.ToInt32(this.txttopcid.Text), Convert.ToInt32(this.txtuid.Text), this.txtasker.Text, this.txtcontent.Text, this.txtappendcontent.Text, Convert.ToDateTime(this.txtaskdate.Text), this.chkisaccept.Checked, this.chkisanonymity.Checked, this.chkissysget.Checked, Convert.ToInt32(this.txtrecommands.Text));
             if (Request.QueryString["id"] != null)
             {
                 LogicMry_askposts.Update(_Mry_askpostsDetails);

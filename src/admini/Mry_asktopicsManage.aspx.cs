@@ -91,7 +91,7 @@ public class Mry_asktopicsManage : System.Web.UI.Page, System.Web.SessionState.I
             {
                 _Mry_asktopicsDetails = _Mry_asktopics.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
             }
-            _Mry_asktopicsDetails.Fill(Convert.ToInt32(txtuid.Text),Convert.ToString(txtposter.Text),Convert.ToInt32(txtcateid.Text),Convert.ToInt32(txtsubcateid.Text),Convert.ToString(txtsubject.Text),Convert.ToString(txttopicdescr.Text),Convert.ToString(txtaskdescr.Text),Convert.ToString(txtkeywords.Text),Convert.ToString(txtcontentfile.Text),Convert.ToInt32(txtstore.Text),Convert.ToInt32(txtasks.Text),Convert.ToInt32(txthots.Text),Convert.ToDateTime(txtquestiondate.Text),Convert.ToString(txtappendcontentfile.Text),Convert.ToDateTime(txtdonedate.Text),Convert.ToBoolean(chkisbest.Checked),Convert.ToBoolean(chkisquick.Checked),Convert.ToBoolean(chkisanonymity.Checked),Convert.ToBoolean(chkishide.Checked),Convert.ToBoolean(chkisdone.Checked),Convert.ToBoolean(chkissysget.Checked),Convert.ToDateTime(txtlastaskdate.Text));
+            _Mry_asktopicsDetails.Fill(Convert.ToInt32(txtuid.Text),txtposter.Text,Convert.ToInt32(txtcateid.Text),Convert.ToInt32(txtsubcateid.Text),txtsubject.Text,txttopicdescr.Text,txtaskdescr.Text,txtkeywords.Text,txtcontentfile.Text,Convert.ToInt32(txtstore.Text),Convert.ToInt32(txtasks.Text),Convert.ToInt32(txthots.Text),Convert.ToDateTime(txtquestiondate.Text),txtappendcontentfile.Text,Convert.ToDateTime(txtdonedate.Text),chkisbest.Checked,chkisquick.Checked,chkisanonymity.Checked,chkishide.Checked,chkisdone.Checked,chkissysget.Checked,Convert.ToDateTime(txtlastaskdate.Text));
             if (Request.QueryString["id"] != null)
             {
                 _Mry_asktopics.Update(_Mry_asktopicsDetails);

@@ -60,7 +60,7 @@ using Marry.DAL.Details.Base;
                 {
                     _Mry_businessactivityDetails = _Mry_businessactivity.GetDetails(System.Convert.ToInt32(Request.QueryString["id"]));
                 }
-                _Mry_businessactivityDetails.Fill(Convert.ToInt32(txtbuid.Text), Convert.ToString(txtactivityname.Text), Convert.ToDateTime(txtstartdate.Text), Convert.ToDateTime(txtenddate.Text), Convert.ToString(txtdescr.Text), Convert.ToString(txtpicurl.Text));
+                _Mry_businessactivityDetails.Fill(Convert.ToInt32(txtbuid.Text), txtactivityname.Text, Convert.ToDateTime(txtstartdate.Text), Convert.ToDateTime(txtenddate.Text), txtdescr.Text, txtpicurl.Text);
                 if (Request.QueryString["id"] != null)
                 {
                     _Mry_businessactivity.Update(_Mry_businessactivityDetails);

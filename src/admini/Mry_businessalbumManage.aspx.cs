@@ -50,7 +50,7 @@ public partial class Mry_businessalbumManage : System.Web.UI.Page
 			{
 				_Mry_businessalbumDetails = dal.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
 			}
-					_Mry_businessalbumDetails.Fill(Convert.ToInt32(txtbuid.Text),Convert.ToString(txtalbumname.Text),Convert.ToString(txtthumbnailurl.Text),Convert.ToInt32(txtphotocount.Text),Convert.ToInt32(txtcid.Text),Convert.ToInt32(txtgrade.Text));
+					_Mry_businessalbumDetails.Fill(Convert.ToInt32(txtbuid.Text),txtalbumname.Text,txtthumbnailurl.Text,Convert.ToInt32(txtphotocount.Text),Convert.ToInt32(txtcid.Text),Convert.ToInt32(txtgrade.Text));
 
 			if (Request.QueryString["id"] != null)
 			{

@@ -87,9 +87,9 @@ public partial class Mry_businesscouponManage : Page
 		
 			Convert.ToDateTime(txtenddate.Text),
 		
-			Convert.ToString(txttitle.Text),
+			txttitle.Text,
 		
-			Convert.ToString(txtpicurl.Text),
+			txtpicurl.Text,
 		
 			_Mry_businesscouponDetails.enabled
 	

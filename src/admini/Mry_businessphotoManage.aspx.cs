@@ -57,7 +57,7 @@ public class Mry_businessphotoManage : System.Web.UI.Page, System.Web.SessionSta
             {
                 _Mry_businessphotoDetails = _Mry_businessphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
             }
-            _Mry_businessphotoDetails.Fill(Convert.ToInt32(txtalbumid.Text),Convert.ToInt32(txtbuid.Text),Convert.ToInt32(txtbrowsecount.Text),Convert.ToString(txtpicurl.Text),Convert.ToString(txtdescr.Text));
+            _Mry_businessphotoDetails.Fill(Convert.ToInt32(txtalbumid.Text),Convert.ToInt32(txtbuid.Text),Convert.ToInt32(txtbrowsecount.Text),txtpicurl.Text,txtdescr.Text);
             if (Request.QueryString["id"] != null)
             {
                 _Mry_businessphoto.Update(_Mry_businessphotoDetails);

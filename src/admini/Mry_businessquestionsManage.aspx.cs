@@ -103,23 +103,23 @@ public partial class Mry_businessquestionsManage : Page
 		
 			Convert.ToInt32(txtbbsuid.Text),
 		
-			Convert.ToString(txtpostuname.Text),
+			txtpostuname.Text,
 		
-			Convert.ToString(txttel.Text),
+			txttel.Text,
 		
-			Convert.ToString(txtqq.Text),
+			txtqq.Text,
 		
-			Convert.ToString(txtmsn.Text),
+			txtmsn.Text,
 
             txtEmail.Text,
 		
-			Convert.ToString(txtcontent.Text),
+			txtcontent.Text,
 		
-			Convert.ToString(txtip.Text),
+			txtip.Text,
 		
 			Convert.ToDateTime(txtpostdate.Text),
 		
-			Convert.ToString(txtask.Text),
+			txtask.Text,
             System.DateTime.Now,		
 			_Mry_businessquestionsDetails.readed
 	

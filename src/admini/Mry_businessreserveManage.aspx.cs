@@ -94,17 +94,17 @@ public partial class Mry_businessreserveManage : Page
 		
 			Convert.ToInt32(txtbbsuid.Text),
 		
-			Convert.ToString(txtpostname.Text),
+			txtpostname.Text,
 		
 			Convert.ToDateTime(txtreservedate.Text),
 		
-			Convert.ToString(txttel.Text),
+			txttel.Text,
 		
-			Convert.ToString(txtmemo.Text),
+			txtmemo.Text,
 		
 			Convert.ToDateTime(txtpostdate.Text),
 		
-			Convert.ToString(txtip.Text),
+			txtip.Text,
 		
 			_Mry_businessreserveDetails.readed
 	

@@ -94,7 +94,7 @@ public partial class Mry_friendlinksManage : System.Web.UI.Page
                 txtkeywords.Text = txtsitename.Text;
             }
 
-            _Mry_friendlinksDetails.Fill(Convert.ToString(this.txtsitename.Text), Convert.ToString(this.txtkeywords.Text), _Mry_friendlinksDetails.picurl, Convert.ToString(this.txturl.Text), Convert.ToBoolean(this.chkishome.Checked), Convert.ToBoolean(this.chkisbusiness.Checked));
+            _Mry_friendlinksDetails.Fill(this.txtsitename.Text, this.txtkeywords.Text, _Mry_friendlinksDetails.picurl, this.txturl.Text, this.chkishome.Checked, this.chkisbusiness.Checked);
             if (Request.QueryString["id"] != null)
             {
                 LogicMry_friendlinks.Update(_Mry_friendlinksDetails);

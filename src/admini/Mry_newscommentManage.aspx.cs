@@ -50,7 +50,7 @@ public partial class Mry_newscommentManage : System.Web.UI.Page
 			{
 				_Mry_newscommentDetails = dal.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
 			}
-					_Mry_newscommentDetails.Fill(Convert.ToInt32(txtnewsid.Text),Convert.ToInt32(txtbbsuid.Text),Convert.ToString(txtpostname.Text),Convert.ToString(txtcontent.Text),Convert.ToDateTime(txtpostdate.Text),Convert.ToString(txtip.Text));
+					_Mry_newscommentDetails.Fill(Convert.ToInt32(txtnewsid.Text),Convert.ToInt32(txtbbsuid.Text),txtpostname.Text,txtcontent.Text,Convert.ToDateTime(txtpostdate.Text),txtip.Text);
 
 			if (Request.QueryString["id"] != null)
 			{

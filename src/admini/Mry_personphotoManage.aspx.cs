@@ -59,7 +59,7 @@ public class Mry_personphotoManage : System.Web.UI.Page, System.Web.SessionState
             {
                 _Mry_personphotoDetails = _Mry_personphoto.GetDetails(Convert.ToInt32(Request.QueryString["id"]));
             }
-            _Mry_personphotoDetails.Fill(Convert.ToInt32(txtalbumid.Text),Convert.ToInt32(txtpuid.Text),Convert.ToString(txtphotourl.Text),Convert.ToInt32(txtbrowsecount.Text),Convert.ToString(txtdescr.Text),Convert.ToInt32(txtgrade.Text),_Mry_personphotoDetails.clicks);
+            _Mry_personphotoDetails.Fill(Convert.ToInt32(txtalbumid.Text),Convert.ToInt32(txtpuid.Text),txtphotourl.Text,Convert.ToInt32(txtbrowsecount.Text),txtdescr.Text,Convert.ToInt32(txtgrade.Text),_Mry_personphotoDetails.clicks);
             if (Request.QueryString["id"] != null)
             {
                 _Mry_personphoto.Update(_Mry_personphotoDetails);
